@@ -1,0 +1,28 @@
+namespace TELVAVEL.WMDL
+{
+    /// <summary>
+    /// Base for model objects; each operation goes to the given factory, and a null factory throws.
+    /// </summary>
+    public abstract class AbstractDataObject
+    {
+        public virtual AbstractDataObject Get(int id, AbstractDataObjectFactory factory)
+        {
+            return factory.Get(id);
+        }
+
+        public virtual void Insert(AbstractDataObjectFactory factory)
+        {
+            factory.Insert(this);
+        }
+
+        public virtual void Update(AbstractDataObjectFactory factory)
+        {
+            factory.Update(this);
+        }
+
+        public virtual void Delete(AbstractDataObjectFactory factory)
+        {
+            factory.Delete(this);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using TELVAVEL.Fw;
+
+namespace TELVAVEL.WMDL.ERM
+{
+	/// <summary>
+	/// Summary description for ErmCalendarentry.
+	/// </summary>
+	internal class ErmCalendarentry: AbstractErmCalendarentry
+	{
+        public ErmCalendarentry()
+            : base()
+        {
+        }
+	}
+}

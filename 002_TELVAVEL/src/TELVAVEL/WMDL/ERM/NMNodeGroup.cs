@@ -1,0 +1,15 @@
+using TELVAVEL.Fw;
+
+namespace TELVAVEL.WMDL.ERM
+{
+	/// <summary>
+	/// Summary description for NMNodeGroup.
+	/// </summary>
+	public class NMNodeGroup: AbstractNMNodeGroup
+	{
+        public NMNodeGroup()
+            : base()
+        {
+        }
+    }
+}

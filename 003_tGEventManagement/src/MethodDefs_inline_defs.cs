@@ -1,0 +1,2 @@
+#pragma warning disable 1591
+#pragma warning restore 1591

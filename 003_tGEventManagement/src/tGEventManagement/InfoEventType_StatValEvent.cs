@@ -1,0 +1,24 @@
+using Ch.Elca.Iiop.Idl;
+using omg.org.CORBA;
+using Ch.Elca.Iiop;
+using Ch.Elca.Iiop.Util;
+using Ch.Elca.Iiop.Cdr;
+using Ch.Elca.Iiop.Services;
+
+namespace tGEventManagement
+{
+  /// <summary>
+  /// Event-type value 8 after masking with 12. It sets only bit 0x8 of the type field.
+  /// </summary>
+  [RepositoryIDAttribute("IDL:tGEventManagement/InfoEventType_StatValEvent:1.0")]
+  sealed public class InfoEventType_StatValEvent : Ch.Elca.Iiop.Idl.IIdlEntity
+  {
+            
+    //IDL: const short ConstVal = 8;
+    public const short ConstVal = (short)8;
+    
+    private InfoEventType_StatValEvent()
+    {
+    }
+  }
+}

@@ -1,0 +1,20 @@
+using Ch.Elca.Iiop.Idl;
+
+namespace tGEventManagement_30
+{
+	/// <summary>
+	/// Type field value 0x20, compared after masking with 0xF0.
+	/// </summary>
+	[RepositoryID("IDL:tGEventManagement_30/InfoEventType_StatValEvent:1.0")]
+    public sealed class InfoEventType_StatValEvent: IIdlEntity
+    {
+		/// <summary>
+		/// It sits in the 0xF0 field and is compared by equality.
+		/// </summary>
+		public const short ConstVal = 32;
+
+		private InfoEventType_StatValEvent()
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using log4net;
+
+namespace TELVAVEL.NMWS
+{
+    public class Logger
+    {
+        /// <summary>
+        /// All components share this single log4net logger, configured under "NMWS".
+        /// </summary>
+        public static readonly ILog Log = LogManager.GetLogger("NMWS");
+    }
+}

@@ -1,0 +1,11 @@
+using log4net;
+
+namespace RT.WMSAP {
+		/// <summary>
+		/// Shared log4net logger under the name "WMSAP"; logging configuration for that name
+		/// applies to all callers.
+		/// </summary>
+		public class Logger {
+				public static readonly ILog Log = LogManager.GetLogger("WMSAP");
+		}
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace TELVAVEL.Oracle.Configurator
+{
+    public partial class LogfileForm : Form
+    {
+        /// <summary>
+        /// Holds a read-only view of the log file. Content is loaded by MainForm.
+        /// </summary>
+        public LogfileForm()
+        {
+            InitializeComponent();
+        }
+    }
+}
