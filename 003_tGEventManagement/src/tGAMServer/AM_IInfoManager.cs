@@ -62,7 +62,7 @@ namespace tGAMServer
 		long getCustomUUIDs(int lSessionID, [WideChar(false)] [StringValue()] out string uuidDC, [WideChar(false)] [StringValue()] out string uuidMOT);
 
 		[FromIdlName("getStatValueCounterUnitTable")]
-		long getStatValueCounterUnitTable(int lSessionID, [IdlSequence(0)] out tGAMServer.DCRegistration.SCounterUnitInfo[] counterUnitTable);
+		long getStatValueCounterUnitTable(int lSessionID, [IdlSequence(0)] out DCRegistration.SCounterUnitInfo[] counterUnitTable);
 
 		/// <summary>
 		/// Identifiers are sent as wide strings, unlike the narrow uuids elsewhere; the timeouts

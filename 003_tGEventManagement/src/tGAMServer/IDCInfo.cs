@@ -11,7 +11,7 @@ namespace tGAMServer
 		/// All calls return a 64-bit status and deliver results through out parameters.
 		/// </summary>
 		[FromIdlName("getInfo")]
-		long getInfo(int lSessionID, out tGAMServer.DCRegistration.SDCInfo info);
+		long getInfo(int lSessionID, out DCRegistration.SDCInfo info);
 
 		[FromIdlName("hasConfigurations")]
 		long hasConfigurations(int lSessionID, out bool bIndicator);
@@ -23,13 +23,13 @@ namespace tGAMServer
 		long hasMethods(int lSessionID, out bool bIndicator);
 
 		[FromIdlName("getMethods")]
-		long getMethods(int lSessionID, [IdlSequence(0)] out tGAMServer.DCRegistration.SDCMethodDef[] seqMethods);
+		long getMethods(int lSessionID, [IdlSequence(0)] out DCRegistration.SDCMethodDef[] seqMethods);
 
 		/// <summary>
 		/// lMethodID selects one entry of the kind returned by getMethods.
 		/// </summary>
 		[FromIdlName("getMethod")]
-		long getMethod(int lSessionID, int lMethodID, out tGAMServer.DCRegistration.SDCMethodDef methodDef);
+		long getMethod(int lSessionID, int lMethodID, out DCRegistration.SDCMethodDef methodDef);
 
 		/// <summary>
 		/// Error codes apply per method, so the same lMethodID must be passed.

@@ -33,13 +33,13 @@ namespace tGAMServer
 		/// Synchronous: results come back in sOut when the call returns.
 		/// </summary>
 		[FromIdlName("executeSyncMethod")]
-		long executeSyncMethod(int lSessionID, int lTransID, tGAMServer.MethodDefs.SMethodIn sIn, out tGAMServer.MethodDefs.SMethodOut sOut);
+		long executeSyncMethod(int lSessionID, int lTransID, MethodDefs.SMethodIn sIn, out MethodDefs.SMethodOut sOut);
 
 		/// <summary>
 		/// Asynchronous: only a reference id is returned, no method output.
 		/// </summary>
 		[FromIdlName("executeASyncMethod")]
-		long executeASyncMethod(int lSessionID, int lTransID, tGAMServer.MethodDefs.SMethodIn sIn, out int lRefID);
+		long executeASyncMethod(int lSessionID, int lTransID, MethodDefs.SMethodIn sIn, out int lRefID);
 
 		[FromIdlName("getFrameworkVersion")]
 		long getFrameworkVersion(int lSessionID, out tGCommon.SVersion sVer);

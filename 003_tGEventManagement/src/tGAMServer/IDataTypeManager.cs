@@ -23,6 +23,6 @@ namespace tGAMServer
 		/// eObjectType selects the registration kind used alongside the repository id.
 		/// </summary>
 		[FromIdlName("getObjectsWithSameConfig")]
-		long getObjectsWithSameConfig(int lSessionID, tGAMServer.DCRegistration.RegTypes eObjectType, [WideChar(false)] [StringValue()] string strRepositoryID, [IdlSequence(0)] out tGCommon.SIdNamePair[] seqObjectUUIDs);
+		long getObjectsWithSameConfig(int lSessionID, DCRegistration.RegTypes eObjectType, [WideChar(false)] [StringValue()] string strRepositoryID, [IdlSequence(0)] out tGCommon.SIdNamePair[] seqObjectUUIDs);
 	}
 }

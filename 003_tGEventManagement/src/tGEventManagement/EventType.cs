@@ -18,5 +18,6 @@ namespace tGEventManagement {
         ET_STATVAL_EVENT = 4,
         ET_SYNC_EVENT = 5,
         ET_CONTROL_EVENT = 6,
+        ET_ALIVE = 7, // keep-alive event the AM AppCon skips (004 AmEvents.ProcessEvent)
     }
 }

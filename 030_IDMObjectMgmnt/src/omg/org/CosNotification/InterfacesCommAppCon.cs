@@ -3,6 +3,7 @@ namespace omg.org.CosNotification {
   using System.Runtime.InteropServices;
   using Ch.Elca.Iiop;
   using Ch.Elca.Iiop.Idl;
+  using omg.org.CORBA;
 
   [RepositoryIDAttribute("IDL:omg.org/CosNotification/Property:1.0")]
   [Serializable, StructLayout(LayoutKind.Auto), IdlStruct, ExplicitSerializationOrdered]

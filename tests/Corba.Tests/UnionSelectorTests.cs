@@ -1,0 +1,64 @@
+using omg.org.CORBA;
+using tGAMObjectSearch;
+using tGAMServer;
+using Xunit;
+
+namespace Corba.Tests
+{
+    // The IDL unions carry their own rules: a getter answers only for the branch the
+    // discriminator selects, and SetDefault refuses a discriminator that has a branch.
+    public class UnionSelectorTests
+    {
+        [Fact]
+        public void SearchResultSelector_ReturnsOnlyTheSelectedBranch()
+        {
+            SearchResultSelector sel = new SearchResultSelector();
+            Assert.Throws<BAD_OPERATION>(() => sel.GetOQRL_MN());
+
+            SMOSearchResult[] mos = new SMOSearchResult[2];
+            sel.SetOQRL_MO(mos);
+            Assert.Equal(eSearchObject.SO_MO, sel.Discriminator);
+            Assert.Same(mos, sel.GetOQRL_MO());
+            Assert.Throws<BAD_OPERATION>(() => sel.GetOQRL_MOT());
+
+            // switching branch hides the earlier array
+            sel.SetOQRL_DC(new SDCSearchResult[1]);
+            Assert.Single(sel.GetOQRL_DC());
+            Assert.Throws<BAD_OPERATION>(() => sel.GetOQRL_MO());
+        }
+
+        [Fact]
+        public void SearchResultSelector_SetDefaultRefusesCoveredValues()
+        {
+            SearchResultSelector sel = new SearchResultSelector();
+            BAD_PARAM ex = Assert.Throws<BAD_PARAM>(() => sel.SetDefault(eSearchObject.SO_MN));
+            Assert.Equal(0x22, ex.Minor);
+            Assert.Equal(CompletionStatus.Completed_MayBe, ex.Status);
+
+            sel.SetDefault((eSearchObject)7);
+            Assert.True(sel.IsInitalized);
+            Assert.Throws<BAD_OPERATION>(() => sel.GetOQRL_MN());
+        }
+
+        [Fact]
+        public void FilterTypeSelector_BooleanDiscriminatorPicksBranch()
+        {
+            FilterTypeSelector sel = new FilterTypeSelector();
+            Assert.Throws<BAD_OPERATION>(() => sel.GetdispMO());
+
+            sel.SetdispMO("node/object");
+            Assert.True(sel.Discriminator);
+            Assert.Equal("node/object", sel.GetdispMO());
+            Assert.Throws<BAD_OPERATION>(() => sel.GetuniqMO());
+
+            sel.SetuniqMO(new SMOUniqueFilter());
+            Assert.False(sel.Discriminator);
+            Assert.Throws<BAD_OPERATION>(() => sel.GetdispMO());
+            sel.GetuniqMO();
+
+            // both boolean values have a branch, so there is no default to select
+            Assert.Throws<BAD_PARAM>(() => sel.SetDefault(true));
+            Assert.Throws<BAD_PARAM>(() => sel.SetDefault(false));
+        }
+    }
+}
