@@ -14,6 +14,10 @@ if [ -z "${DISPLAY:-}" ]; then
     XVFB_PID=$!
     export DISPLAY=:99
 fi
+# The stand-in servers and hosts the tests talk to.
+for script in scripts/start-*.sh; do
+    bash "$script" || echo "$script failed"
+done
 for dll in tests/*/bin/Debug/*.Tests.dll; do
     name=$(basename "$dll" .dll)
     timeout 900 mono "$RUNNER" "$dll" -noappdomain -xml "$RESULTS/$name.xml" || echo "$name: runner exited with $?"

@@ -627,9 +627,9 @@ namespace TELVAVEL.ExternalObjectConfigurator
                 string str = AppDomain.CurrentDomain.BaseDirectory + "Config.xml";
                 if (File.Exists(str))
 				{
-					// Colons, dots and spaces in the current time are replaced by underscores so
+					// Colons, dots, spaces and slashes in the current time are replaced by underscores so
 					// the backup name stays a valid file name. Each save keeps its own .bak file.
-					File.Copy(str, string.Concat(str, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_"), ".bak"), true);
+					File.Copy(str, string.Concat(str, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_"), ".bak"), true);
 				}
 				Configuration.Instance.Save();
 			}
@@ -656,7 +656,7 @@ namespace TELVAVEL.ExternalObjectConfigurator
 				}
 				if (File.Exists(Configuration.Instance.XmlFile))
 				{
-					File.Copy(Configuration.Instance.XmlFile, string.Concat(Configuration.Instance.XmlFile, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_"), ".bak"), true);
+					File.Copy(Configuration.Instance.XmlFile, string.Concat(Configuration.Instance.XmlFile, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_"), ".bak"), true);
 				}
 				if (this.WriteData2Xml())
 				{
@@ -1563,7 +1563,7 @@ namespace TELVAVEL.ExternalObjectConfigurator
 				string str = AppDomain.CurrentDomain.BaseDirectory + "Config.xml";
 				if (File.Exists(str))
 				{
-					File.Copy(str, string.Concat(str, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_"), ".bak"), true);
+					File.Copy(str, string.Concat(str, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_"), ".bak"), true);
 				}
 				Configuration.Instance.Save();
 			}
@@ -1575,7 +1575,7 @@ namespace TELVAVEL.ExternalObjectConfigurator
 			{
 				if (File.Exists(Configuration.Instance.XmlFile))
 				{
-					File.Copy(Configuration.Instance.XmlFile, string.Concat(Configuration.Instance.XmlFile, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_"), ".bak"), true);
+					File.Copy(Configuration.Instance.XmlFile, string.Concat(Configuration.Instance.XmlFile, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_"), ".bak"), true);
 				}
 				this.ConsolidateData();
 				this._monitoringList.Sort(new Comparison<Monitoring>(this.CompareMonitoring));
@@ -1612,7 +1612,7 @@ namespace TELVAVEL.ExternalObjectConfigurator
 				string str2 = str;
 				string str3 = ".";
 				DateTime now = DateTime.Now;
-				File.Copy(str1, str2 + str3 + now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + ".bak", true);
+				File.Copy(str1, str2 + str3 + now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + ".bak", true);
 			}
 			this.WriteDefaultSelection2Xml();
 			this.SetStatus(string.Concat(new object[] { "Default Selection Data saved to ", str, "! (", this._defaultSelectionList.Count, " Default Selections)" }));

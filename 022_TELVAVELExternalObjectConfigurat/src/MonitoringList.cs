@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System;
+using Zalvarex.GeneralLedger.Win;
 
 namespace TELVAVEL.ExternalObjectConfigurator
 {

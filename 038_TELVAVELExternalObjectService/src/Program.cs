@@ -69,17 +69,17 @@ namespace TELVAVEL.ExternalObjectService
                 // Splits the mapping file path into its directory and file name; the loop stops
                 // before the last element, so the watcher directory gets every segment but the
                 // file name.
-                string[] paths = Configuration.Instance.XmlFile.Split('\\');
+                string[] paths = Configuration.Instance.XmlFile.Split(Path.DirectorySeparatorChar);
                 string path = "";
                 for (int i = 0; i < paths.GetUpperBound(0); i++)
                 {
-                    if (path.Length == 0)
+                    if (i == 0)
                     {
                         path += paths[i];
                     }
                     else
                     {
-                        path += "\\" + paths[i];
+                        path += Path.DirectorySeparatorChar + paths[i];
                     }
                 }
 				FileSystemWatcher watcher = new FileSystemWatcher();
@@ -365,6 +365,10 @@ namespace TELVAVEL.ExternalObjectService
                                 {
                                     if (_nodes.ContainsKey(monitoring.NMNode))
                                     {
+                                        if ((object) _browse != (object) _nodes[monitoring.NMNode])
+                                        {
+                                            state2 = 0;
+                                        }
                                         _browse = _nodes[monitoring.NMNode];
                                     }
                                     else
@@ -699,7 +703,7 @@ namespace TELVAVEL.ExternalObjectService
 		{
             Logger.Log.Info("Program::Init");
 			// Configuration aus der lokalen Configdatei
-			Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + @"\config.xml");
+			Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "config.xml");
 			_nodes.Clear();
 
 			try
@@ -816,7 +820,7 @@ namespace TELVAVEL.ExternalObjectService
 		{
 			try
 			{
-                Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + @"\config.xml");
+                Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "config.xml");
 
                 Logger.Log.Info("ExternalObject2SMCService  V. " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + " © ZALVAREX AG 1999 - 2008");
 
