@@ -9,7 +9,6 @@ using tGCommon;
 
 using System.Net.NetworkInformation;
 using Zalvarex.Am.Mathoper;
-using Zalvarex.Am.Appcon.Reptree.Configuration;
 using Zalvarex.Am.Appcon.Reptree;
 using Zalvarex.Utils.Logger;
 

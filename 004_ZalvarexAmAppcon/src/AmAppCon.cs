@@ -1,4 +1,5 @@
 using Zalvarex.Utils.Appcon;
+using Zalvarex.Idm.Appcon;
 
 namespace Zalvarex.Am.Appcon
 {

@@ -88,7 +88,7 @@ namespace Zalvarex.Am.Appcon
         {
             // String-list events are acknowledged but dropped: nothing is queued and no provider
             // sees them.
-            return eClientCondition.ClientOk;
+            return eClientCondition.CLC_GOOD;
         }
 		//==============================================================================
 		//------------------------------------------------------------------------------
@@ -609,7 +609,7 @@ namespace Zalvarex.Am.Appcon
                 // the same callback object.
                 if (m_IntfEventClient == null)
                     m_IntfEventClient = new EventReceiver(this);
-                tGSessionManagement.IClientSessionManager amSessionManager = AmSession.AMSessionManager;
+                ClientServices.AM_ISessionManager amSessionManager = AmSession.AMSessionManager;
                 // 0 is passed for the second argument because no value for it is known here.
                 ACReturn ret = new ACReturn(amSessionManager.registerForEvents(AmSession.SID,
                     0, // because we do not know...
@@ -650,7 +650,7 @@ namespace Zalvarex.Am.Appcon
 
             try
             {
-                tGSessionManagement.IClientSessionManager amSessionManager = AmSession.AMSessionManager;
+                ClientServices.AM_ISessionManager amSessionManager = AmSession.AMSessionManager;
 
                 ACReturn ret = new ACReturn(amSessionManager.unregister(AmSession.SID),
                     AmSession);
@@ -743,7 +743,7 @@ namespace Zalvarex.Am.Appcon
         {
 			// Keep-alive events only prove the connection and are never passed to providers.
 			if(serverEvent.EventBase.eEventType == Idl.EventType.ET_ALIVE)
-                return eClientCondition.ClientOk;
+                return eClientCondition.CLC_GOOD;
 
 			// One AmEvent instance is shared by all providers, so a provider that changes it
 			// affects the others.
@@ -769,7 +769,7 @@ namespace Zalvarex.Am.Appcon
                     }
                 }
             } 
-            return eClientCondition.ClientOk;
+            return eClientCondition.CLC_GOOD;
 		}
 		//---------------------------------------------------------------------------
 		/// <summary>Process_state_change_event(Idl.SEventBaseInfo BaseInfoEvent)
@@ -784,7 +784,7 @@ namespace Zalvarex.Am.Appcon
 		internal eClientCondition ProcessStateChangeEvent(Idl.SEventBaseInfo BaseInfoEvent)
         {
             // Acknowledged only; providers are not told about state changes.
-            return eClientCondition.ClientOk;
+            return eClientCondition.CLC_GOOD;
 		}
 		//---------------------------------------------------------------------------
 		/// <summary>ProcessDuplicateInfoEvent(Idl.SEventBaseInfo BaseInfoEvent)
@@ -799,7 +799,7 @@ namespace Zalvarex.Am.Appcon
 		internal eClientCondition ProcessDuplicateInfoEvent(Idl.SEventBaseInfo BaseInfoEvent)
         {
             // Acknowledged only; providers are not told about duplicate info.
-            return eClientCondition.ClientOk;
+            return eClientCondition.CLC_GOOD;
 		}
 		//---------------------------------------------------------------------------
 		/// <summary>ProcessTestEvent(Idl.SEvent serverEvent)
@@ -830,7 +830,7 @@ namespace Zalvarex.Am.Appcon
                     }
                 }
             } 
-            return eClientCondition.ClientOk;
+            return eClientCondition.CLC_GOOD;
 		}
         #endregion
 

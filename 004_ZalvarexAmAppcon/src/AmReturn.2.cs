@@ -36,6 +36,14 @@ namespace Zalvarex.Am.Appcon
         Err_NoValidAssemblyInfo = 18,
         Err_WrongAmServerVersion = 19,
         Err_PleaseReduceCountOfUUIDs = 20,
+        // codes the newer AM AppCon (folder 005) uses
+        Err_AmServerRegisteredButNotReachable = 21,
+        Err_AmServerRegisteredButNotRunning = 22,
+        Err_EncryptDecryptFailed = 23,
+        Err_MethodOnlyValidForIdmLogins = 24,
+        Err_NoValidServerUUID = 25,
+        Err_PageDataInvalid = 26,
+        Err_WrongType = 27,
         /// <summary>
         /// Shares the value 10000 with Warn_Warnings, so the two cannot be told apart by value.
         /// </summary>
@@ -48,6 +56,7 @@ namespace Zalvarex.Am.Appcon
         RemoteError = 9999999,
     }
 
+#if AMRETURN_V12 // a later version of AMReturn (AMReturn.cs), built on another ACReturn: kept, not built
     /// <summary>
     /// AMReturn is the AM specific implementation of the general ACReturn
     /// </summary>
@@ -166,4 +175,5 @@ namespace Zalvarex.Am.Appcon
             MessageStringsInit();
         }
     }
+#endif
 }

@@ -2,10 +2,10 @@ using System;
 
 using tGAMServer;
 using tGCommon;
-using RTAppConCommon10.Appcon.Common;
+using tGCommon;
 using Zalvarex.Utils.Logger;
 using Zalvarex.Am.Appcon.ACException;
-using RTAppConSharedRSI_01.Appcon.DCRegistration;
+using DCRegistration;
 
 
 namespace Zalvarex.Am.Appcon {

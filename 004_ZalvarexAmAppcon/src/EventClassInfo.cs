@@ -1,7 +1,6 @@
 using System;
 using tMOEManagement;
 using tGAMServer;
-using Zalvarex.Am.Appcon.Utils;
 using System.Xml;
 
 namespace Zalvarex.Am.Appcon

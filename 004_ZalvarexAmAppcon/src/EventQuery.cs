@@ -192,7 +192,7 @@ namespace Zalvarex.Am.Appcon
                 sscrit.m_wStr = "";
                 // The first entry of each group takes the joiner from the previous group. The
                 // first group gets OP_NONE, and later groups get OP_AND.
-                eOperatorType lastOperator = eOperatorType.OP_NONE;
+                eOperatorType lastOperator = eOperatorType.OT_NONE;
 
 
                 if (eqs.EvTypes != null && eqs.EvTypes.Count > 0)
@@ -200,15 +200,15 @@ namespace Zalvarex.Am.Appcon
                     int eCount = 0;
                     foreach (IfAmEx.AmEvent.EEventType ev in eqs.EvTypes)
                     {
-                        sscrit.m_SType = eSearchType.SE_EvType;
+                        sscrit.m_SType = eSearchType.ST_EVENT_TYPE;
                         // Values within one group are OR-ed together, and the groups are AND-ed
                         // with each other.
-                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OP_OR);
+                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OT_OR);
                         sscrit.m_LongVar = (int)ev;
                         sc[index++] = sscrit;
                         eCount++;
                     }
-                    lastOperator = eOperatorType.OP_AND;
+                    lastOperator = eOperatorType.OT_AND;
                 }
 
 
@@ -218,13 +218,13 @@ namespace Zalvarex.Am.Appcon
                     int eCount = 0;
                     foreach (IfAmEx.AmEvent.EEventState ev in eqs.EvState)
                     {
-                        sscrit.m_SType = eSearchType.SE_EvState;
-                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OP_OR);
+                        sscrit.m_SType = eSearchType.ST_USER_STATE;
+                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OT_OR);
                         sscrit.m_LongVar = (int)ev;
                         sc[index++] = sscrit;
                         eCount++;
                     }
-                    lastOperator = eOperatorType.OP_AND;
+                    lastOperator = eOperatorType.OT_AND;
                 }
 
                 // Severity
@@ -233,15 +233,15 @@ namespace Zalvarex.Am.Appcon
                     int eCount = 0;
                     foreach (IfAmEx.AmEvent.ESeverity ev in eqs.EvSeverity)
                     {
-                        sscrit.m_SType = eSearchType.SE_EvSeverity;
-                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OP_OR);
+                        sscrit.m_SType = eSearchType.ST_SEVERITY;
+                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OT_OR);
                         // Severity is sent as a bit mask. For example, a severity value of 3
                         // becomes 8.
                         sscrit.m_LongVar = (1 << (int)ev);
                         sc[index++] = sscrit;
                         eCount++;
                     }
-                    lastOperator = eOperatorType.OP_AND;
+                    lastOperator = eOperatorType.OT_AND;
                 }
 
                 // ATTENTION: UUID search crit. has to be the last one because
@@ -251,8 +251,8 @@ namespace Zalvarex.Am.Appcon
                     int eCount = 0;
                     foreach (string s in eqs.MeUUIDs)
                     {
-                        sscrit.m_SType = eSearchType.SE_MeUuid;
-                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OP_OR);
+                        sscrit.m_SType = eSearchType.ST_DYN_UUID;
+                        sscrit.m_Op = (eCount == 0) ? (lastOperator) : (eOperatorType.OT_OR);
                         sscrit.m_LongVar = 0;
                         // m_Str stays set for the time and order-by entries after this. Only
                         // m_LongVar is overwritten there.
@@ -260,7 +260,7 @@ namespace Zalvarex.Am.Appcon
                         sc[index++] = sscrit;
                         eCount++;
                     }
-                    lastOperator = eOperatorType.OP_AND;
+                    lastOperator = eOperatorType.OT_AND;
                 }
 
                 // Time interval between all following searches
@@ -268,37 +268,37 @@ namespace Zalvarex.Am.Appcon
                 { // build time interval from age
 
                     // SE_StartTime:
-                    sscrit.m_SType = eSearchType.SE_StartTime;
-                    sscrit.m_Op = eOperatorType.OP_AND;
+                    sscrit.m_SType = eSearchType.ST_CREATION_TIME_START;
+                    sscrit.m_Op = eOperatorType.OT_AND;
                     // The window ends at the current Unix time. For example, with an age of 3600,
                     // it covers the last hour.
                     sscrit.m_LongVar = Utilities.UnixTime() - eqs.ageInSec;
                     sc[index++] = sscrit;
 
                     // SE_EndTime:
-                    sscrit.m_SType = eSearchType.SE_EndTime;
-                    sscrit.m_Op = eOperatorType.OP_AND;
+                    sscrit.m_SType = eSearchType.ST_CREATION_TIME_END;
+                    sscrit.m_Op = eOperatorType.OT_AND;
                     sscrit.m_LongVar = Utilities.UnixTime();
                     sc[index++] = sscrit;
                 }
                 else
                 {	// build time interval from dateTime
                     // SE_StartTime:
-                    sscrit.m_SType = eSearchType.SE_StartTime;
-                    sscrit.m_Op = eOperatorType.OP_AND;
+                    sscrit.m_SType = eSearchType.ST_CREATION_TIME_START;
+                    sscrit.m_Op = eOperatorType.OT_AND;
                     sscrit.m_LongVar = Utilities.DateTimeToTime(eqs.dateTimeStart);
                     sc[index++] = sscrit;
 
                     // SE_EndTime:
-                    sscrit.m_SType = eSearchType.SE_EndTime;
-                    sscrit.m_Op = eOperatorType.OP_AND;
+                    sscrit.m_SType = eSearchType.ST_CREATION_TIME_END;
+                    sscrit.m_Op = eOperatorType.OT_AND;
                     sscrit.m_LongVar = Utilities.DateTimeToTime(eqs.dateTimeEnd);
                     sc[index++] = sscrit;
                 }
 
                 // Order by clause:
-                sscrit.m_SType = eSearchType.SE_OrderBy;
-                sscrit.m_Op = eOperatorType.OP_NONE;
+                sscrit.m_SType = eSearchType.ST_ORDER_BY;
+                sscrit.m_Op = eOperatorType.OT_NONE;
                 // This combines direction and column. The default sortOrder is Descending (0).
                 sscrit.m_LongVar = (int)(eqs.sortOrder) | (int)(eqs.orderBy);
                 sc[index++] = sscrit;

@@ -87,7 +87,7 @@ namespace Zalvarex.Am.Appcon
             tGEventManagement.SEvent[] evts;
             try
             {
-                long retCode = m_intfSearchHandler.getResultSet(m_amSys.Session.SID, (int)pos, out evts);
+                long retCode = m_intfSearchHandler.getResultSet(m_amSys.Session.SID, (tGEventManagement.eRangeType)pos, out evts);
                 if (retCode != 0)
                 {
                     ACReturn errRet = new ACReturn(retCode, m_amSys.AmSession, false);

@@ -161,28 +161,28 @@ namespace Zalvarex.Am.Appcon
          // UNIT_NONE and any unknown code both give an empty string.
          switch ((eJobUnits) i)
          {
-            case eJobUnits.UNIT_NONE:
+            case eJobUnits.JTU_GENERIC:
                return "";
 
-            case eJobUnits.UNIT_BYTES_PER_SECOND:
+            case eJobUnits.JTU_B_SEC:
                return "Bytes/sec";
 
-            case eJobUnits.UNIT_KB_PER_SECOND:
+            case eJobUnits.JTU_KB_SEC:
                return "KB/sec";
 
-            case eJobUnits.UNIT_MB_PER_SECOND:
+            case eJobUnits.JTU_MB_SEC:
                return "MB/sec";
 
-            case eJobUnits.UNIT_MS:
+            case eJobUnits.JTU_MIILI_SEC:
                return "ms";
 
-            case eJobUnits.UNIT_S:
+            case eJobUnits.JTU_SEC:
                return "sec";
 
-            case eJobUnits.UNIT_H:
+            case eJobUnits.JTU_HOURS:
                return "h";
 
-            case eJobUnits.UNIT_NODES_PER_SECOND:
+            case eJobUnits.JTU_NODES_SEC:
                return "Nodes/sec";
 
             default:

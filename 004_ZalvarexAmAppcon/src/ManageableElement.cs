@@ -1,7 +1,7 @@
 using System;
 using tGAMServer;
 using tGCommon;
-using RTAppConCommon10.Appcon.Common;
+using tGCommon;
 using Zalvarex.Am.Appcon.ACException;
 using Zalvarex.Utils.Logger;
 
@@ -212,7 +212,7 @@ namespace Zalvarex.Am.Appcon {
 
 
         long retValue = m_manageableElement.setMonitoringState(
-          AmSession.SID, transaction.TransactionId, command);
+          AmSession.SID, transaction.TransactionId, (MonitoringCommand)command);
 
         if (retValue != 0) {
           Zalvarex.Utils.Appcon.ACReturn acr = new Zalvarex.Utils.Appcon.ACReturn(retValue, AmSession);
@@ -236,7 +236,7 @@ namespace Zalvarex.Am.Appcon {
 
 
         long retValue = m_manageableElement.triggerSetMonState(
-          AmSession.SID, transaction.TransactionId, command);
+          AmSession.SID, transaction.TransactionId, (MonitoringCommand)command);
 
         if (retValue != 0) {
           Zalvarex.Utils.Appcon.ACReturn acr = new Zalvarex.Utils.Appcon.ACReturn(retValue, AmSession);
@@ -257,7 +257,7 @@ namespace Zalvarex.Am.Appcon {
     /// </summary>
     private void Init () {
 
-      IManageableElement_package.MeInfo_2_2 meInfo;
+      tGAMServer.IManageableElement_package.MeInfo_2_2 meInfo;
 
       long retValue = m_manageableElement.getMeInfo (AmSession.SID, out meInfo);
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using TorriVo = Zalvarex.Utils.Logger.Logger;
 using ACRetCode = Zalvarex.Utils.Appcon.ACRetCode;
 using ACReturn = Zalvarex.Utils.Appcon.ACReturn;
+using Zalvarex.Am.Appcon.ACException;
 
 
 namespace Zalvarex.Am.Appcon
@@ -41,9 +42,9 @@ namespace Zalvarex.Am.Appcon
             {
                 Int64 retCode = m_managedNode.getNodeProperties(
                     AmSession.SID,          // lSID
-                    ref props);             // pNodeProperties
+                    out props);             // pNodeProperties
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getNodeProperties returned error: " + returnValue.Text);
@@ -88,9 +89,9 @@ namespace Zalvarex.Am.Appcon
                 Int64 retCode = m_managedNode.getDCById(
                     AmSession.SID,          // lSID
                     dcId,                   // lId
-                    ref dcIf);              // pDataCollector
+                    out dcIf);              // pDataCollector
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getDCById returned error: " + returnValue.Text);
@@ -115,8 +116,8 @@ namespace Zalvarex.Am.Appcon
 
             try
             {
-                Int64 retCode = m_managedNode.getFirstContactPort(AmSession.SID, ref port);
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                Int64 retCode = m_managedNode.getFirstContactPort(AmSession.SID, out port);
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getFirstContactPort returned error: " + returnValue.Text);
@@ -141,8 +142,8 @@ namespace Zalvarex.Am.Appcon
             {
                 Int64 retCode = m_managedNode.getInformation(
                     AmSession.SID, // int lSID 
-                    ref rawInfo);  // see tGAgent.idl             
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                    out rawInfo);  // see tGAgent.idl             
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getInformation returned error: " + returnValue.Text);
@@ -197,8 +198,8 @@ namespace Zalvarex.Am.Appcon
             tGCommon.ShortObjInfo[] resultList = null;
             try
             {
-                Int64 retCode = m_managedNode.getDCsInShortForm(AmSession.SID, ref resultList);
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                Int64 retCode = m_managedNode.getDCsInShortForm(AmSession.SID, out resultList);
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getDCsInShortForm returned error: " + returnValue.Text);
@@ -229,9 +230,9 @@ namespace Zalvarex.Am.Appcon
             {
                 Int64 retCode = m_managedNode.getMNConfig(
                     AmSession.SID,          // lSID
-                    ref cfg);               // pMNConfig
+                    out cfg);               // pMNConfig
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getMNConfig returned error: " + returnValue.Text);
@@ -257,9 +258,9 @@ namespace Zalvarex.Am.Appcon
         {
             Int64 retCode = m_managedNode.getName(
                 AmSession.SID,              // lSID
-                ref m_name);                // strName
+                out m_name);                // strName
 
-            if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+            if (retCode != (int)AMRetCode.OK)
             {
                 ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                 Zalvarex.Utils.Logger.Logger.Error("getName returned error: " + returnValue.Text);

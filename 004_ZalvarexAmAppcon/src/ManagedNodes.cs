@@ -36,11 +36,11 @@ namespace Zalvarex.Am.Appcon
                 Int64 retCode = AmSession.AMNodeManager.getNodeById(
                     AmSession.SID,
                     id,                     // lNodeId
-                    ref nodeIf);
+                    out nodeIf);
 
                 // Every code other than ACRV_OK counts as failure; nothing is treated as a partial
                 // success.
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getNodeById returned error: " + returnValue.Text);
@@ -70,9 +70,9 @@ namespace Zalvarex.Am.Appcon
                 Int64 retCode = ((ClientServices.IClientServices)AmSession.AMClientServices).getServerState(
                     AmSession.SID,
                     groupId,
-                    ref ret);
+                    out ret);
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getServerState returned error: " + returnValue.Text);
@@ -123,9 +123,9 @@ namespace Zalvarex.Am.Appcon
             {
                 Int64 retCode = AmSession.AMNodeManager.getNodesInShortForm(
                         AmSession.SID,          // lSID
-                        ref resultList);        // pResultList
+                        out resultList);        // pResultList
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {                    
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getNodesInShortForm returned error: " + returnValue.Text);
@@ -158,9 +158,9 @@ namespace Zalvarex.Am.Appcon
             {
                 Int64 retCode = AmSession.AMInfoManager.getSystemCategories(
                         AmSession.SID,          // lSID
-                        ref resultList);        // pResultList
+                        out resultList);        // pResultList
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getSystemCategories returned error: " + returnValue.Text);
@@ -197,9 +197,9 @@ namespace Zalvarex.Am.Appcon
             {
                 Int64 retCode = AmSession.AMInfoManager.getSystemCategories(
                         AmSession.SID,          // lSID
-                        ref resultList);        // pResultList
+                        out resultList);        // pResultList
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getSystemCategories returned error: " + returnValue.Text);
@@ -241,9 +241,9 @@ namespace Zalvarex.Am.Appcon
             {
                 Int64 retCode = AmSession.AMInfoManager.getKnownDCs(
                      AmSession.SID,       // int lSID 
-                     ref resultList);     // see ModelCommon.idl
+                     out resultList);     // see ModelCommon.idl
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getKnownDCs returned error: " + returnValue.Text);
@@ -278,9 +278,9 @@ namespace Zalvarex.Am.Appcon
                 Int64 retCode = AmSession.AMInfoManager.getDCInfo(
                     AmSession.SID,          // lSID
                     staticUuidDc,           // strUuidDC
-                    ref dcInfoIf);
+                    out dcInfoIf);
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getDCInfo returned error: " + returnValue.Text);
@@ -307,9 +307,9 @@ namespace Zalvarex.Am.Appcon
                 Int64 retCode = AmSession.AMInfoManager.getMOTInfo(
                     AmSession.SID,          // lSID
                     staticUuidMot,          // strUuidMOT
-                    ref motInfoIf);
+                    out motInfoIf);
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getMOTInfo returned error: " + returnValue.Text);
@@ -349,10 +349,10 @@ namespace Zalvarex.Am.Appcon
                      0,                      // lNoOfChild
 
                      flags,                  // flags
-                     ref xml,                // strXmlMETree
-                     ref attach);            // pAttachment
+                     out xml,                // strXmlMETree
+                     out attach);            // pAttachment
 
-                if (retCode != (int)AMRetCode.AC_ReturnValue.ACRV_OK)
+                if (retCode != (int)AMRetCode.OK)
                 {
                     ACReturn returnValue = new ACReturn(retCode, AmSession, false);
                     Zalvarex.Utils.Logger.Logger.Error("getXML_ME_Tree returned error: " + returnValue.Text);

@@ -1,5 +1,5 @@
 using System;
-using Zalvarex.Am.Appcon.DCRegistration;
+using DCRegistration;
 using tGCommon;
 
 namespace Zalvarex.Am.Appcon {

@@ -1,9 +1,9 @@
 using tGAMServer;
 using tGDataTaskManager;
-using RTAppConCommon10.Appcon.Common;
+using tGCommon;
 using Zalvarex.Am.Appcon.ACException;
 using Zalvarex.Utils.Logger;
-using RTAppConSharedRSI_01.Appcon.DCRegistration;
+using DCRegistration;
 
 namespace Zalvarex.Am.Appcon {
   public class StatValCounterInfo {

@@ -61,7 +61,7 @@ namespace Zalvarex.Idm.Appcon {
                     // Each envelope is expected to hold an SComponentInstance in its any field; a
                     // different type throws an InvalidCastException, ending the loop with the
                     // entries read so far.
-                    guid.getData((long)EIDMDataType.e_IDMDataType_Component, out sEnv);
+                    guid.getData((int)EIDMDataType.e_IDMDataType_Component, out sEnv);
                     SComponentInstance sc = (SComponentInstance)sEnv.m_anyData;
                     ret.AddComponent(sc);
                 }

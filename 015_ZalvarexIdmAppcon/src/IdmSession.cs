@@ -86,7 +86,7 @@ namespace Zalvarex.Idm.Appcon {
 
             // A non-zero result is a remote error code that ACReturn turns into text right away,
             // because late resolution is off.
-            long i = m_IdmSessionManager.windowsAuthentication(logStruct, new Zalvarex.Utils.Appcon.PingerBaseImpl(this), ref m_SID, out m_IdmClientServices);
+            long i = m_IdmSessionManager.windowsAuthentication(logStruct, new Zalvarex.Utils.Appcon.PingerBaseImpl(this), out m_SID, out m_IdmClientServices);
             if (i != 0)
                 return new ACReturn(i, this, false);
             return new ACReturn();

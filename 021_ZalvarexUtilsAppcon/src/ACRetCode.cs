@@ -32,6 +32,17 @@ namespace Zalvarex.Utils.Appcon
         Err_NameServiceNotFound = 27,
         Err_NameServiceGeneral = 28,
         Err_NotImplemented = 29,
+        Err_Connectionfault = 30,
+        Err_Internal = 31,
+        Err_AppconSysError = 32,
+        Err_InvalidServerInstanceSpecifier = 33,
+        Err_NSNotFound = 34,
+        Err_SessionManagerObjectNotFound = 35,
+        Err_UnknownHost = 36,
+        InvalidLoginMethod = 37,
+        InvalidSessionState = 38,
+        UnknownError = 39,
+        ACRC_WRONG_CATEGORY_ID = 40,
 
         Warn_Warnings = 10000,
 
@@ -40,7 +51,9 @@ namespace Zalvarex.Utils.Appcon
         /// <summary>
         /// Codes at or above this value are reserved for derived return codes.
         /// </summary>
-        DerivedReturnCode = 100000
+        DerivedReturnCode = 100000,
+        // the return codes of the IDM AppCon are derived ones
+        Idm = DerivedReturnCode
 
     }
 
@@ -57,5 +70,6 @@ namespace Zalvarex.Utils.Appcon
         // 6 unused
         InstallerType = 7,         // 7
         AppConType = 8,         // 8
+        AC_Client_Custom1 = 9,
     }
 }

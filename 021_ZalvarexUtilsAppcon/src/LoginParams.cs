@@ -147,7 +147,19 @@ namespace Zalvarex.Utils.Appcon
         SSO = 0,
         IDM,
         WINDOWS,
-        LEGACY
+        LEGACY,
+        // names the AM and IDM AppCon use
+        Legacy = LEGACY,
+        Idm = IDM,
+        WinAut = WINDOWS,
+        am_si = LEGACY,
+        idm_si = IDM,
+        idm_dn = 4,
+        idm_uuid = 5,
+        IDM_Legacy_Login = LEGACY,
+        IDM_ADM_Custom_Login = IDM,
+        IDM_Godzilla_Login = 6,
+        IDM_Onyx_Login = 7
     }
 
     # endregion

@@ -114,7 +114,7 @@ namespace Zalvarex.Utils.Appcon
         protected internal virtual ACReturn InitInterfaces()
         {
             // load the client services interface
-            long lRet = m_ClientServicesBase.getInfoManager(m_SID, ref m_InfoManagerBase);
+            long lRet = m_ClientServicesBase.getInfoManager(m_SID, out m_InfoManagerBase);
             // A nonzero server code is turned into an ACReturn with its readable text before
             // logging.
             if (lRet != 0)
@@ -201,7 +201,7 @@ namespace Zalvarex.Utils.Appcon
                 int RetVal = 0;
                 // Any status other than RET_OK, or any exception, counts as a lost line for
                 // SignalConnectionProblems.
-                long LongStatus = m_SessionManager.isAliveTest(m_SID, RetVal, ref Value);
+                long LongStatus = m_SessionManager.isAliveTest(m_SID, RetVal, out Value);
 
                 if (LongStatus != (int)ClientServices.SessionManagerRetVal.RET_OK)
                 {
@@ -604,7 +604,7 @@ namespace Zalvarex.Utils.Appcon
                 if (this.IsConnected)
                 {
                     ClientServices.ServerMessage msg = new ClientServices.ServerMessage();
-                    ClientServicesBase.getMessage(m_SID, AmMsgId, ref msg);
+                    ClientServicesBase.getMessage(m_SID, AmMsgId, out msg);
 
                     errText = msg.strMessage;
                     User = msg.strUser;
@@ -681,7 +681,7 @@ namespace Zalvarex.Utils.Appcon
                 return new ACReturn(ACRetCode.Err_NoValidConnection);
             }
             ClientServices.SSessionListEntry[] Entries = null;
-            m_SessionManager.getCurrentSessions(this.SID, ref Entries);
+            m_SessionManager.getCurrentSessions(this.SID, out Entries);
             // Assumes the server always fills Entries; a null list would throw here, since this
             // method has no catch.
             Users = new string[Entries.Length];

@@ -22,7 +22,16 @@ namespace Zalvarex.Utils.Appcon
         // would occur, if something is wrong
         Invalid = 5,
         // unknown state also
-        Unknown = 6
+        Unknown = 6,
+        // names the AM and IDM AppCon use
+        Active = Connected,
+        Established = Connected,
+        AC_CONNECTED = Connected,
+        SESSION_STATE_CONNECTED = Connected,
+        NotConnected = Pending,
+        ConnectionFailed = Disconnected,
+        DisconnectedRemote = Disconnected,
+        NoSesssion = Disconnected
     };
 
     /// <summary>

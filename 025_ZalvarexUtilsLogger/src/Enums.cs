@@ -50,6 +50,12 @@ namespace Zalvarex.Utils.Logger
         /// </summary>
         Low = 2,
         Medium = 1,
-        High = 0
+        High = 0,
+        // the names the AppCon libraries use
+        IMPORTANT = High,
+        RED = High,
+        MEDIUM = Medium,
+        Normal = Medium,
+        Minimal = Low
     }
 }

@@ -540,7 +540,7 @@ namespace Zalvarex.Utils.Logger
                 // The source level is read through the SeverityLevel property, which takes
                 // syncLock again; this works only because Monitor locks are re-entrant on the same
                 // thread.
-                mainLogSource = new LogSource("MainSource", SeverityLevel);
+                mainLogSource = new LogSource("MainSource", (SourceLevels)SeverityLevel);
                 mainLogSource.Listeners.Clear();
                 mainLogSource.Listeners.Add(listener);
 

@@ -3,7 +3,7 @@ using System.Collections;
 using tGDataTaskManager;
 using tGCommon;
 
-using RTAppConCommon10.Appcon.Common;
+using tGCommon;
 using Zalvarex.Utils.Logger;
 using System.Xml;
 

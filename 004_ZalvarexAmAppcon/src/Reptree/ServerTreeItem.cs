@@ -3,7 +3,6 @@ using System.Xml;
 using System.Collections.Generic;
 
 using Zalvarex.Utils.Appcon;
-using Zalvarex.Am.Appcon.Reptree.Configuration;
 using Zalvarex.Am.Appcon.Reptree;
 using Zalvarex.Utils.Logger;
 using Zalvarex.Am.Appcon.Messagecodes;

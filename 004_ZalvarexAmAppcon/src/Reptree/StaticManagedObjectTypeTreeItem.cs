@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Zalvarex.Am.Appcon.ACException;
-using Zalvarex.Am.Appcon.Utils;
 using Zalvarex.Utils.Appcon;
 using System;
 using System.Xml;

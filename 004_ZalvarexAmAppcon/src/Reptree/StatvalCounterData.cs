@@ -5,7 +5,7 @@ namespace Zalvarex.Am.Appcon.Reptree
    public class StatvalCounterData
    {
       // class member for the StatValCounter info struct
-      private Agl.WMLCOT.StatValCounterInfo m_counter;
+      private StatValCounterInfo m_counter;
 
       // class member for the MOT
       private Zalvarex.Am.Appcon.Reptree.StatvalCounterCategoryTreeItem m_category;
@@ -30,7 +30,7 @@ namespace Zalvarex.Am.Appcon.Reptree
          Zalvarex.Am.Appcon.Reptree.DataCollectorTreeItem dataCollector,
          Zalvarex.Am.Appcon.Reptree.ManagedObjectTreeItem managedObject,
          Zalvarex.Am.Appcon.Reptree.StatvalCounterCategoryTreeItem category,
-         Agl.WMLCOT.StatValCounterInfo counter
+         StatValCounterInfo counter
          )
       {
          // The constructor stores the references only and checks none of them, so any of the six
@@ -46,7 +46,7 @@ namespace Zalvarex.Am.Appcon.Reptree
 
       /// <summary> The proxy copy of the StatValCounterInfo struct. As this is a copy, several changes have no effect
       /// Change the local copy anyway, so that changes become visible immediately</summary>
-      public Agl.WMLCOT.StatValCounterInfo Counter
+      public StatValCounterInfo Counter
       {
          // Each getter returns the value held at construction; later changes in the tree are not
          // reflected here.

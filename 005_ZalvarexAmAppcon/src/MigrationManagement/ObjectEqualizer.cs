@@ -1,8 +1,5 @@
 namespace Zalvarex.Am.Appcon.MigrationManagement
 {
-	using tGAMMigrationMgmt = RTAMMigrationManagement.V1;
-	using tGCommon = RTCommonAsm.V1;
-
 	/// <summary>
 	/// class to equalize objects
 	/// </summary>

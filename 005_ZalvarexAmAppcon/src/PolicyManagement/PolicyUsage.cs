@@ -1,7 +1,5 @@
 namespace Zalvarex.Am.Appcon.PolicyManagement
 {
-	using tGEventManagement = RTAMEventManagement.V1;
-
 	/// <summary>
 	/// Holds some metadata for the specified rule in <see cref="Policy.GetUsage">Policy.GetUsage()</see>.
 	/// </summary>

@@ -104,7 +104,7 @@ namespace Zalvarex.Utils.Logger.Configuration
         /// If you're trying to set an invalid path name it will throw a <see cref="ConfigurationErrorsException" /> error.
         /// </remarks>
         /// <value>Returns or sets the path of the configured logfile.</value>
-        [StringValidator(InvalidCharacters = "~!@#$%^&*()[]{}/;'\"|", MinLength = 1, MaxLength = 1024)]
+        [StringValidator(InvalidCharacters = "~!@#$%^&*()[]{};'\"|", MinLength = 1, MaxLength = 1024)]
         [ConfigurationProperty("LogDirectory", DefaultValue = ".", IsRequired = false)]
         public string LogDirectory
         {

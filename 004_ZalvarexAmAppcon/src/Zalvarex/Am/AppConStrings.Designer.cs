@@ -176,5 +176,42 @@ namespace Zalvarex.Am {
                 return ResourceManager.GetString("ErrStr_XmlFormatError", resourceCulture);
             }
         }
+    
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please enter a message.
+        /// </summary>
+        internal static string Msg_EmptyMessage {
+            get {
+                return ResourceManager.GetString("Msg_EmptyMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please specify a host.
+        /// </summary>
+        internal static string Msg_HostNotSpecified {
+            get {
+                return ResourceManager.GetString("Msg_HostNotSpecified", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please select at least one object.
+        /// </summary>
+        internal static string Msg_SelectAnObject {
+            get {
+                return ResourceManager.GetString("Msg_SelectAnObject", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please specify a user name.
+        /// </summary>
+        internal static string Msg_UserNameNotSpecified {
+            get {
+                return ResourceManager.GetString("Msg_UserNameNotSpecified", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,45 @@
+using System;
+using Xunit;
+using Zalvarex.Utils.Appcon;
+using Zalvarex.Utils.Rtcryptography.Authentication;
+using Zalvarex.Utils.Rtcryptography.Cryptography;
+
+namespace AppconBase.Tests
+{
+    public class CryptographyTests
+    {
+        [Fact]
+        public void LoginPasswordIsStoredEncryptedAndDecryptsBack()
+        {
+            LoginParams login = new LoginParams(eLoginType.LEGACY);
+            login.Password = "s3cret";
+            Assert.NotEqual("s3cret", login.Password);
+            string plain = "";
+            Assert.True(TGenWrapper.decrypt(login.Password, ref plain));
+            Assert.Equal("s3cret", plain);
+        }
+
+        [Fact]
+        public void DecryptRefusesInputItDidNotMake()
+        {
+            string result = "unchanged";
+            Assert.False(TGenWrapper.decrypt("not base64!", ref result));
+            Assert.False(TGenWrapper.decrypt(Convert.ToBase64String(new byte[40]), ref result));
+            Assert.False(TGenWrapper.encrypt(null, ref result));
+            Assert.Equal("unchanged", result);
+        }
+
+        [Fact]
+        public void IdmResponseDependsOnPasswordAndNonce()
+        {
+            IdmAuthenticationClient client = new IdmAuthenticationClient();
+            byte[] a, b, c;
+            Assert.True(client.createResponse("pw", 42, out a));
+            Assert.True(client.createResponse("pw", 42, out b));
+            Assert.True(client.createResponse("pw", 43, out c));
+            Assert.Equal(a, b);
+            Assert.NotEqual(a, c);
+            Assert.False(client.createResponse(null, 42, out a));
+        }
+    }
+}
