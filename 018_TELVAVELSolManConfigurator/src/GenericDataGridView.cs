@@ -235,7 +235,7 @@ namespace TELVAVEL.SolManConfigurator
                     this.Columns["MtNameShrt"].Visible = false;
                     this.Columns["CusGrpName"].Visible = false;
                     this.Columns["MsegName"].Visible = false;
-                    this.Columns["MtsysId"].Visible = false;
+                    this.Columns["MtSysId"].Visible = false;
                     this.Columns["MtClass"].Visible = false;
                     this.Columns["MtmcName"].Visible = false;
                     this.Columns["MtNumRange"].Visible = false;
@@ -252,9 +252,9 @@ namespace TELVAVEL.SolManConfigurator
                     this.Columns["NMNodeId"].Visible = false;
                     this.Columns["NMMOT"].Visible = false;
                     this.Columns["Id"].Visible = false;
-                    this.Columns["tid"].Visible = false;
+                    this.Columns["Tid"].Visible = false;
                     this.Columns["DefaultSelection"].Visible = false;
-                    this.Columns["SAPSystemId"].Visible = false;
+                    this.Columns["SapSystemId"].Visible = false;
                     this.Columns["SAPSystem"].Visible = false;
                     this.Columns["Monitor"].Visible = false;
                     this.Columns["MonitorSet"].Visible = false;

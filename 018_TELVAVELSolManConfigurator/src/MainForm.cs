@@ -252,7 +252,8 @@ namespace TELVAVEL.SolManConfigurator
             menuStrip1.SuspendLayout();
             SuspendLayout();
             // imageList1
-            imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            // The tree icons (MainForm.resx is missing) are 9 blank placeholders.
+            for (int i = 0; i < 9; i++) imageList1.Images.Add(new Bitmap(16, 16));
             imageList1.TransparentColor = Color.Transparent;
             imageList1.Images.SetKeyName(0, "RT_kugel.ico");
             // statusStrip1
@@ -451,7 +452,7 @@ namespace TELVAVEL.SolManConfigurator
             ClientSize = new Size(997, 654);
             Controls.Add(statusStrip1);
             Controls.Add(menuStrip1);
-            Icon = (Icon)resources.GetObject("$this.Icon");
+            Icon = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
             IsMdiContainer = true;
             MainMenuStrip = menuStrip1;
             Name = "MainForm";
@@ -1497,9 +1498,9 @@ namespace TELVAVEL.SolManConfigurator
                 string str = AppDomain.CurrentDomain.BaseDirectory + "Config.xml";
                 if (File.Exists(str))
                 {
-                    // The backup name holds the local time with ':', '.' and ' ' turned into '_'.
+                    // The backup name holds the local time with ':', '.', ' ' and '/' turned into '_'.
                     // A second backup within the same second overwrites the first.
-                    File.Copy(str, str + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + ".bak", true);
+                    File.Copy(str, str + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + ".bak", true);
                 }
                 Configuration.Instance.Save();
             }
@@ -1524,7 +1525,7 @@ namespace TELVAVEL.SolManConfigurator
                 }
                 if (File.Exists(Configuration.Instance.XmlFile))
                 {
-                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + ".bak", true);
+                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + ".bak", true);
                 }
                 if (WriteData2Xml())
                 {
@@ -1798,7 +1799,7 @@ namespace TELVAVEL.SolManConfigurator
                 string str = AppDomain.CurrentDomain.BaseDirectory + "Config.xml";
                 if (File.Exists(str))
                 {
-                    File.Copy(str, str + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + ".bak", true);
+                    File.Copy(str, str + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + ".bak", true);
                 }
                 Configuration.Instance.Save();
             }
@@ -1809,7 +1810,7 @@ namespace TELVAVEL.SolManConfigurator
                 _sapDataForm.dataGridView1.Refresh();
                 if (File.Exists(Configuration.Instance.XmlFile))
                 {
-                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + ".bak", true);
+                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + "." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + ".bak", true);
                 }
                 // The grid's current ticks are merged and the list is sorted before writing.
                 // WriteData2Xml also sorts again and writes only rows with Selection set.
@@ -1850,7 +1851,7 @@ namespace TELVAVEL.SolManConfigurator
                 string str2 = str;
                 string str3 = ".";
                 DateTime now = DateTime.Now;
-                File.Copy(str1, str2 + str3 + now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + ".bak", true);
+                File.Copy(str1, str2 + str3 + now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + ".bak", true);
             }
             WriteDefaultSelection2Xml();
             SetStatus(string.Concat("Default Selection Data saved to ", str, "! (", _defaultSelectionList.Count, " Default Selections)"));

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using Zalvarex.Am.Misc;
+using Zalvarex.Utils.Rtcryptography.Cryptography;
+using RT.JMX2SMCenter;
 
 namespace TELVAVEL.JMX.Configurator
 {
@@ -37,7 +38,7 @@ namespace TELVAVEL.JMX.Configurator
         private string _nmWebserviceDomain = SystemInformation.UserDomainName;
         private string _nmWebserviceUser = SystemInformation.UserName;
         private string _nmWebservicePassword = "";
-        private string _javaClassPath = AppDomain.CurrentDomain.BaseDirectory + "LIB;" + AppDomain.CurrentDomain.BaseDirectory + "LIB\\commons-logging-1.1.1.jar";
+        private string _javaClassPath = AppDomain.CurrentDomain.BaseDirectory + "LIB" + System.IO.Path.PathSeparator + AppDomain.CurrentDomain.BaseDirectory + "LIB" + System.IO.Path.DirectorySeparatorChar + "commons-logging-1.1.1.jar";
         private string _javaLibraryPath = "./";
         private string _remoteJMX = "false";
         private string _remoteJMXPortSvc = "9191";

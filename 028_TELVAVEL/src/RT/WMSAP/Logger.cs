@@ -1,6 +1,6 @@
 using log4net;
 
-namespace RT.WMSAP {
+namespace TELVAVEL.WMSAP {
 		/// <summary>
 		/// Shared log4net logger under the name "WMSAP"; logging configuration for that name
 		/// applies to all callers.

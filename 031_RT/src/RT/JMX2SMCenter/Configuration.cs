@@ -25,10 +25,10 @@ namespace RT.JMX2SMCenter
 		private string _extension = "";
 
 		/// <summary>
-		/// Both entries sit under LIB beside the executable, separated by ';' as Windows class
-		/// paths require.
+		/// Both entries sit under LIB beside the executable, separated by the platform's class
+		/// path separator.
 		/// </summary>
-		private string _javaClassPath=AppDomain.CurrentDomain.BaseDirectory + "LIB;" + AppDomain.CurrentDomain.BaseDirectory + "LIB\\commons-logging-1.1.1.jar";
+		private string _javaClassPath=Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LIB") + Path.PathSeparator + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LIB", "commons-logging-1.1.1.jar");
 
 		private string _javaLibraryPath = "./";
 
@@ -214,7 +214,7 @@ namespace RT.JMX2SMCenter
 			get { if (_xmlFile.Contains("\\"))
 					return _xmlFile;
 				else
-          return AppDomain.CurrentDomain.BaseDirectory+_xmlFile;
+          return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _xmlFile);
 			}
 			set{_xmlFile = value;}
 		}
@@ -346,7 +346,7 @@ namespace RT.JMX2SMCenter
 			try
 			{
 				string result="";
-				Zalvarex.Am.Misc.TGenWrapper.decrypt(data, ref result);
+				Zalvarex.Utils.Rtcryptography.Cryptography.TGenWrapper.decrypt(data, ref result);
 				return result;
 			}
 			catch(Exception ex)
@@ -361,7 +361,7 @@ namespace RT.JMX2SMCenter
 			try
 			{
 				string result="";
-				Zalvarex.Am.Misc.TGenWrapper.encrypt(data, ref result);
+				Zalvarex.Utils.Rtcryptography.Cryptography.TGenWrapper.encrypt(data, ref result);
 				return result;
 			}
 			catch(Exception ex)

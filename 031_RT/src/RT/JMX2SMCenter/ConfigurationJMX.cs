@@ -206,7 +206,7 @@ namespace RT.JMX2SMCenter
 			try
 			{
 				string result="";
-				Zalvarex.Am.Misc.TGenWrapper.decrypt(data, ref result);
+				Zalvarex.Utils.Rtcryptography.Cryptography.TGenWrapper.decrypt(data, ref result);
 				return result;
 			}
 			catch(Exception ex)
@@ -221,7 +221,7 @@ namespace RT.JMX2SMCenter
 			try
 			{
 				string result="";
-				Zalvarex.Am.Misc.TGenWrapper.encrypt(data, ref result);
+				Zalvarex.Utils.Rtcryptography.Cryptography.TGenWrapper.encrypt(data, ref result);
 				return result;
 			}
 			catch(Exception ex)

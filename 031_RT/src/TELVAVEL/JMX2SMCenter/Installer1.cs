@@ -1,7 +1,7 @@
 using System.Configuration.Install;
 using System.ServiceProcess;
 
-namespace TELVAVEL.JMX2SMCenter
+namespace RT.JMX2SMCenter
 {
     [System.ComponentModel.RunInstaller(true)]
     public class Installer1 : Installer

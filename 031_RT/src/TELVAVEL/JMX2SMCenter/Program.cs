@@ -9,10 +9,10 @@ using System.Net;
 using System.Net.Sockets;
 using log4net;
 using log4net.Config;
-using TELVAVEL.JMX2SMCenter.NMWebReference;
-using TELVAVEL.JAVA;
+using RT.JMX2SMCenter.NMWebReference;
+using Runtime.JAVA;
 
-namespace TELVAVEL.JMX2SMCenter
+namespace RT.JMX2SMCenter
 {
     static class Program
     {
@@ -100,20 +100,9 @@ namespace TELVAVEL.JMX2SMCenter
             Logger.Log.Info("JMX2SMCenter Working Thread start!");
 
             // Konfigurationsänderung überwachen
-            string[] xmlFile = Configuration.Instance.XmlFile.Split('\\');
-            string strPath = "";
-            // The loop stops before the last element, which rebuilds the directory. For example,
-            // "C:\svc\config.xml" gives the path "C:\svc" and the filter "config.xml".
-            for (int i = 0; i < xmlFile.GetUpperBound(0); i++)
-            {
-                if (strPath.Length == 0)
-                    strPath += xmlFile[i];
-                else
-                    strPath += '\\' + xmlFile[i];
-            }
             FileSystemWatcher XmlFileWatcher = new FileSystemWatcher();
-            XmlFileWatcher.Path = strPath;
-            XmlFileWatcher.Filter = xmlFile[xmlFile.GetUpperBound(0)];
+            XmlFileWatcher.Path = Path.GetDirectoryName(Configuration.Instance.XmlFile);
+            XmlFileWatcher.Filter = Path.GetFileName(Configuration.Instance.XmlFile);
             XmlFileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
             XmlFileWatcher.Changed += new FileSystemEventHandler(OnXmlFileChanged);
             XmlFileWatcher.EnableRaisingEvents = true;

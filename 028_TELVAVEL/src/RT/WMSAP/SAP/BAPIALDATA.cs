@@ -1,6 +1,6 @@
-namespace RT.WMSAP.SAP {
+namespace TELVAVEL.WMSAP.SAP {
     using System.Xml.Serialization;
-    using SAP.Connector;
+    using global::SAP.Connector;
     
     
     /// <remarks />

@@ -2,7 +2,7 @@ using SAP.Connector;
 using System;
 using System.Xml.Serialization;
 
-namespace RT.WMSAP.SAP
+namespace TELVAVEL.WMSAP.SAP
 {
 	// アラート生成日時用の BAPI 構造体。
 	[Serializable]

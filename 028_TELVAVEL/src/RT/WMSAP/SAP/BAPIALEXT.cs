@@ -2,7 +2,7 @@ using SAP.Connector;
 using System;
 using System.Xml.Serialization;
 
-namespace RT.WMSAP.SAP
+namespace TELVAVEL.WMSAP.SAP
 {
 	/// <summary>
 	/// Mirrors the ABAP structure BAPIALEXT for the SAP .NET Connector. Length is the byte size of

@@ -1,4 +1,4 @@
-namespace RT.WMSAP.SAP {
+namespace TELVAVEL.WMSAP.SAP {
     using System;
     using global::SAP.Connector;
     

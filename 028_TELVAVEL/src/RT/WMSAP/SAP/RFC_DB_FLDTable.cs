@@ -1,6 +1,6 @@
-namespace RT.WMSAP.SAP {
+namespace TELVAVEL.WMSAP.SAP {
     using System;
-    using SAP.Connector;
+    using global::SAP.Connector;
     
     
     /// <remarks />
@@ -13,7 +13,7 @@ namespace RT.WMSAP.SAP {
         }
         
         public override System.Object CreateNewRow() {
-            return new RT.WMSAP.SAP.RFC_DB_FLD();
+            return new TELVAVEL.WMSAP.SAP.RFC_DB_FLD();
         }
 
         public new RFC_DB_FLD this[int index] {

@@ -1,6 +1,6 @@
-namespace RT.WMSAP.SAP {
+namespace TELVAVEL.WMSAP.SAP {
     using System;
-    using SAP.Connector;
+    using global::SAP.Connector;
     
     
     /// <remarks />
@@ -13,7 +13,7 @@ namespace RT.WMSAP.SAP {
         }
         
         public override System.Object CreateNewRow() {
-            return new RT.WMSAP.SAP.RTC_IM_IF_BAPI_CTRL_S();
+            return new TELVAVEL.WMSAP.SAP.RTC_IM_IF_BAPI_CTRL_S();
         }
         
         public new RTC_IM_IF_BAPI_CTRL_S this[int index] {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace RT.WMSAP.SAP {
+namespace TELVAVEL.WMSAP.SAP {
     using System.Web.Services;
     using System.ComponentModel;
     using System.Web.Services.Protocols;

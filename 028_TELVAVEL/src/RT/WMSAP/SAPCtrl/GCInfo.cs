@@ -1,4 +1,4 @@
-namespace RT.WMSAP.SAPCtrl {
+namespace TELVAVEL.WMSAP.SAPCtrl {
 	
 	
 	/// <summary>
@@ -45,7 +45,7 @@ namespace RT.WMSAP.SAPCtrl {
 		/// This is the only field without an initializer, so it holds the enum's zero value until
 		/// the caller sets a colour.
 		/// </summary>
-		private RT.WMSAP.SAPCtrlWebReference.STATECOLOR dispstatus;
+		private TELVAVEL.WMSAP.SAPCtrlWebReference.STATECOLOR dispstatus;
 		
 		public long ClsBytesAfter {
 			get {
@@ -87,7 +87,7 @@ namespace RT.WMSAP.SAPCtrl {
 			}
 		}
 		
-		public RT.WMSAP.SAPCtrlWebReference.STATECOLOR Dispstatus {
+		public TELVAVEL.WMSAP.SAPCtrlWebReference.STATECOLOR Dispstatus {
 			get {
 				return this.dispstatus;
 			}

@@ -1,6 +1,6 @@
-namespace RT.WMSAP.SAPCtrl {
+namespace TELVAVEL.WMSAP.SAPCtrl {
     using System;
-    using RT.WMSAP.SAPCtrlWebReference;
+    using TELVAVEL.WMSAP.SAPCtrlWebReference;
     
     
     /// <summary>
@@ -14,7 +14,7 @@ namespace RT.WMSAP.SAPCtrl {
         /// </summary>
         private long _commitSize;
         
-        private RT.WMSAP.SAPCtrlWebReference.STATECOLOR _dispStatus;
+        private TELVAVEL.WMSAP.SAPCtrlWebReference.STATECOLOR _dispStatus;
         
         private long _initialSize;
         
@@ -41,7 +41,7 @@ namespace RT.WMSAP.SAPCtrl {
             }
         }
         
-        public RT.WMSAP.SAPCtrlWebReference.STATECOLOR DispStatus {
+        public TELVAVEL.WMSAP.SAPCtrlWebReference.STATECOLOR DispStatus {
             get {
                 return this._dispStatus;
             }

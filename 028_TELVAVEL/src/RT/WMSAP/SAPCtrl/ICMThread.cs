@@ -1,4 +1,4 @@
-namespace RT.WMSAP.SAPCtrl {
+namespace TELVAVEL.WMSAP.SAPCtrl {
 	
 	
 	/// <summary>

@@ -1,6 +1,6 @@
 using System;
 
-namespace RT.WMSAP.SAPCtrl
+namespace TELVAVEL.WMSAP.SAPCtrl
 {
 	/// <summary>
 	/// One Java bean session row. The counters and response time are int and default to zero; all

@@ -1,4 +1,4 @@
-namespace RT.WMSAP.SAPCtrl {
+namespace TELVAVEL.WMSAP.SAPCtrl {
 	
 	using System;
 	
@@ -37,7 +37,7 @@ namespace RT.WMSAP.SAPCtrl {
 		/// State starts as the unknown value so that a process whose state was never filled is not
 		/// shown as running or stopped.
 		/// </summary>
-		private RT.WMSAP.SAPCtrlWebReference.J2EEPSTATE _state = RT.WMSAP.SAPCtrlWebReference.J2EEPSTATE.SAPControlJ2EEUNKNOWN;
+		private TELVAVEL.WMSAP.SAPCtrlWebReference.J2EEPSTATE _state = TELVAVEL.WMSAP.SAPCtrlWebReference.J2EEPSTATE.SAPControlJ2EEUNKNOWN;
 		
 		/// <summary>
 		/// StateText is kept apart from State and is not derived from it; the two are set
@@ -137,7 +137,7 @@ namespace RT.WMSAP.SAPCtrl {
 			}
 		}
 		
-		public RT.WMSAP.SAPCtrlWebReference.J2EEPSTATE State {
+		public TELVAVEL.WMSAP.SAPCtrlWebReference.J2EEPSTATE State {
 			get {
 				return this._state;
 			}

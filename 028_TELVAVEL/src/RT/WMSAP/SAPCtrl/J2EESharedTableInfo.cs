@@ -1,6 +1,6 @@
-using RT.WMSAP.SAPCtrlWebReference;
+using TELVAVEL.WMSAP.SAPCtrlWebReference;
 
-namespace RT.WMSAP.SAPCtrl
+namespace TELVAVEL.WMSAP.SAPCtrl
 {
 	/// <summary>
 	/// Usage and limits of one shared table on the Java application server. DispStatus has no

@@ -1,6 +1,6 @@
 using System;
 
-namespace RT.WMSAP.SAPCtrl
+namespace TELVAVEL.WMSAP.SAPCtrl
 {
 	/// <summary>
 	/// One log file entry from the control web service. Size is long so large files do not

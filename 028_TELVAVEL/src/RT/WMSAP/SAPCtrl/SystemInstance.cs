@@ -1,5 +1,5 @@
-namespace RT.WMSAP.SAPCtrl {
-    using RT.WMSAP.SAPCtrlWebReference;
+namespace TELVAVEL.WMSAP.SAPCtrl {
+    using TELVAVEL.WMSAP.SAPCtrlWebReference;
     
     
     /// <summary>
@@ -9,7 +9,7 @@ namespace RT.WMSAP.SAPCtrl {
     /// </summary>
     public class SystemInstance {
         
-        private RT.WMSAP.SAPCtrlWebReference.STATECOLOR _dispStatus;
+        private TELVAVEL.WMSAP.SAPCtrlWebReference.STATECOLOR _dispStatus;
         
         /// <summary>
         /// Empty string, not null, is the value before anything is assigned; a setter can still
@@ -27,7 +27,7 @@ namespace RT.WMSAP.SAPCtrl {
         
         private string _startPriority = "";
         
-        public RT.WMSAP.SAPCtrlWebReference.STATECOLOR DispStatus {
+        public TELVAVEL.WMSAP.SAPCtrlWebReference.STATECOLOR DispStatus {
             get {
                 return this._dispStatus;
             }

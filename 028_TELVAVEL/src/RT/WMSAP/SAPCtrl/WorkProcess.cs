@@ -1,6 +1,6 @@
 using System;
 
-namespace RT.WMSAP.SAPCtrl
+namespace TELVAVEL.WMSAP.SAPCtrl
 {
 	/// <summary>
 	/// State of one server work process. All string fields start as empty strings rather than null,

@@ -1,4 +1,4 @@
-namespace RT.WMSAP.SAPCtrlWebReference {
+namespace TELVAVEL.WMSAP.SAPCtrlWebReference {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;

@@ -1,5 +1,5 @@
 namespace TELVAVEL.WMSAP.SAP {
-    using SAP.Connector;
+    using global::SAP.Connector;
     using System;
 
     /// <summary>

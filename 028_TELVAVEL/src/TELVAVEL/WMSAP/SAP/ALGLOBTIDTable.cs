@@ -2,7 +2,7 @@ namespace TELVAVEL.WMSAP.SAP {
     using System;
     using System.Web.Services;
     using System.Xml.Serialization;
-    using SAP.Connector;
+    using global::SAP.Connector;
     
     /// <summary>
     /// Typed table of ALGLOBTID rows; CreateNewRow must return the same type that GetElementType

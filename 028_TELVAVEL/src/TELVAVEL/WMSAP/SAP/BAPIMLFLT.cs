@@ -2,7 +2,7 @@ namespace TELVAVEL.WMSAP.SAP {
     using System;
     using System.Web.Services;
     using System.Xml.Serialization;
-    using SAP.Connector;
+    using global::SAP.Connector;
 
     /// <summary>
     /// Message filter rule layout: 104 bytes with one byte per character, 196 with two; a leading

@@ -2,7 +2,7 @@ namespace TELVAVEL.WMSAP.SAP {
     using System;
     using System.Web.Services;
     using System.Xml.Serialization;
-    using SAP.Connector;
+    using global::SAP.Connector;
 
     /// <summary>
     /// Tool definition layout: 92 bytes with one byte per character, 172 with two; the three CHAR

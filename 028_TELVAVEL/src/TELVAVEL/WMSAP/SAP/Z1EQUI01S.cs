@@ -1,7 +1,7 @@
 namespace TELVAVEL.WMSAP.SAP
 {
 	using System;
-	using SAP.Connector;
+	using global::SAP.Connector;
 	using System.Web.Services;
 	using System.Xml.Serialization;
 	using System;

@@ -1,4 +1,4 @@
-namespace TELVAVEL.JMX2SMCenter.Properties {
+namespace RT.JMX2SMCenter.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
