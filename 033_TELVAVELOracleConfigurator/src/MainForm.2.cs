@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Xml;
-using TELVAVEL.Oracle.Monitor;
 using log4net;
 
 

@@ -117,7 +117,7 @@ namespace TELVAVEL.Oracle.Configurator
                     // replaced by '_'. For example "data.xml" becomes
                     // "data.xml.<date>_<time>.bak". Backups taken within the same second share a
                     // name, and the overwrite flag lets the later one replace the earlier.
-                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + @"." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + @".bak", true);
+                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + @"." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + @".bak", true);
                 }
                 _monitoringList.Sort(CompareMonitoring);
                 if (WriteData2Xml())
@@ -129,7 +129,7 @@ namespace TELVAVEL.Oracle.Configurator
             {
                 if (File.Exists(Configuration.Instance.XmlFile))
                 {
-                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + @"." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + @".bak", true);
+                    File.Copy(Configuration.Instance.XmlFile, Configuration.Instance.XmlFile + @"." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + @".bak", true);
                 }
                 _monitoringList.Sort(CompareMonitoring);
                 if (WriteData2Xml())
@@ -155,7 +155,7 @@ namespace TELVAVEL.Oracle.Configurator
             String fileName = AppDomain.CurrentDomain.BaseDirectory + @"DefaultSelection.xml";
             if (File.Exists(fileName))
             {
-                File.Copy(fileName, fileName + @"." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_") + @".bak", true);
+                File.Copy(fileName, fileName + @"." + DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_") + @".bak", true);
 
             }
             WriteDefaultSelection2Xml();

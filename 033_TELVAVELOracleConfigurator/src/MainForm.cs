@@ -6,9 +6,6 @@ using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using TELVAVEL.Oracle.Configurator.SMMAppLogging;
-using TELVAVEL.Oracle.Configurator.SMMNotification;
-using TELVAVEL.Oracle.Configurator.SMMArm;
 using log4net;
 using log4net.Config;
 

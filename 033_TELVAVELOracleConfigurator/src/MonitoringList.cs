@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
+using Zalvarex.GeneralLedger.Win;
 
 namespace TELVAVEL.Oracle.Configurator
 {

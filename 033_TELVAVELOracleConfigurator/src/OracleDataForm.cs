@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TELVAVEL.Oracle.Monitoring;
 
 #endregion
 
@@ -491,7 +490,8 @@ namespace TELVAVEL.Oracle.Configurator
             //
             // imageList1
             //
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            // The nine tree images (see the key names below) are blank placeholders.
+            for (int i = 0; i < 9; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "folders.gif");
             this.imageList1.Images.SetKeyName(1, "folder.gif");

@@ -14,10 +14,9 @@ namespace TELVAVEL.Oracle.Service
         {
             Logger.Log.Info("Oracle2SMCenter Working Thread start!");
 
-            // Split the settings file path at backslashes so the directory and the file name can
-            // be given to the watcher separately; for example "C:\svc\cfg.xml" gives path "C:\svc"
-            // and filter "cfg.xml".
-            string[] xfHome = Configuration.Instance.XmlFile.Split('\\');
+            // Split the settings file path at either separator to get the file name for the
+            // watcher's filter; for example "C:\svc\cfg.xml" gives filter "cfg.xml".
+            string[] xfHome = Configuration.Instance.XmlFile.Split('\\', '/');
             string path = "";
             for (int i = 0; i < xfHome.GetUpperBound(0); i++)
             {
@@ -27,7 +26,7 @@ namespace TELVAVEL.Oracle.Service
                     path += "\\" + xfHome[i];
             }
             System.IO.FileSystemWatcher xmlFileWatcher = new System.IO.FileSystemWatcher();
-            xmlFileWatcher.Path = path;
+            xmlFileWatcher.Path = Path.GetDirectoryName(Configuration.Instance.XmlFile);
             xmlFileWatcher.Filter = xfHome[xfHome.GetUpperBound(0)];
             xmlFileWatcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName;
             xmlFileWatcher.Changed += new FileSystemEventHandler(OnXmlFileChanged);

@@ -5,9 +5,8 @@ using System.IO;
 using System.Diagnostics;
 using System.Drawing;
 using System.Web;
-using RT.DBConnection;
 
-namespace RT.Oracle.Configurator
+namespace TELVAVEL.Oracle.Configurator
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
