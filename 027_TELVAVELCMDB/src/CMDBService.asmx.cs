@@ -40,10 +40,10 @@ namespace TELVAVEL.CMDB
             _licenseCount = LicenseFactory.GetLicenseCount(WMDL.License.LicenseName.CmdbWebservice);
             _license = LicenseFactory.CheckLicense(WMDL.License.LicenseName.CmdbWebservice);
 
-            // user information
-            String[] LogonUserName = HttpContext.Current.Request.LogonUserIdentity.Name.Split('\\');
-            _logonuser = LogonUserName[1];
-            _domain = LogonUserName[0];
+            // user information ("[domain\]user"; Mono has no LogonUserIdentity: the web host passes the login on as REMOTE_USER)
+            String[] LogonUserName = ("\\" + HttpContext.Current.Request.ServerVariables["REMOTE_USER"]).Split('\\');
+            _logonuser = LogonUserName[LogonUserName.Length - 1];
+            _domain = LogonUserName[LogonUserName.Length - 2];
             Logger.Log.Info("CMDB::CMDB - User: " + _domain + "\\" + _logonuser);
         }
 

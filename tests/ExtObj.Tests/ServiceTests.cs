@@ -26,6 +26,16 @@ namespace ExtObj.Tests
         }
 
         [Fact]
+        public void ReadmeRunOnce_LogsOnToTheWebHostAndEndsAtItsLicenceRefusal()
+        {
+            // The README's run in the service folder with the shipped config.xml (NM login admin),
+            // against scripts/start-webhost.sh.
+            string log;
+            Assert.Equal(255, Fixture.RunService(Fixture.Bin + "../../../../038_TELVAVELExternalObjectService/bin/Debug/", "-o", out log));
+            Assert.EndsWith("You have no valid 'External Object Connection' License on your System!", log.TrimEnd());
+        }
+
+        [Fact]
         public void RunOnce_NMUnreachable_PollsJazzeyStatesThenFailsAtLicenceCall()
         {
             Fixture.StartJazzey();

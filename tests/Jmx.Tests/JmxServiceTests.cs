@@ -162,6 +162,16 @@ namespace Jmx.Tests
         }
 
         [Fact]
+        public void ReadmeRunOnce_LogsOnToTheWebHostAndEndsAtItsLicenceRefusal()
+        {
+            // The README's run in the service folder with the shipped config.xml (NM login admin),
+            // against scripts/start-webhost.sh.
+            string dir = Dir + "../../../../031_RT/bin/Debug/";
+            Assert.Equal(255, Exec(dir, "-o").ExitCode);
+            Assert.EndsWith("You have no valid 'JMX Connection' License on your System!", File.ReadAllText(dir + "JMX2SMC.log").TrimEnd());
+        }
+
+        [Fact]
         public void Console_LoopsAndHelp_PrintsOptions()
         {
             string dir = CopyService("loop");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -66,6 +67,22 @@ namespace Oracle.Tests
             foreach (ManagedObject mo in ((Dictionary<string, Browse>)Field("_nodes"))["localhost"].ManagedObjects)
                 result.Add(mo.Name, mo.Properties[0]);
             return result;
+        }
+
+        /// <summary> the README's run in the service folder with the shipped Config.xml (NM login admin), against scripts/start-webhost.sh </summary>
+        [Fact]
+        public void ReadmeRunOnceLogsOnToTheWebHostAndEndsAtItsLicenceRefusal()
+        {
+            string dir = Dir + "../../../../036_TELVAVELOracleService/bin/Debug/";
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "Oracle2SMCSvc.exe -o");
+            psi.WorkingDirectory = dir;
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            Process p = Process.Start(psi);
+            p.StandardOutput.ReadToEnd();
+            Assert.True(p.WaitForExit(60000));
+            Assert.Equal(255, p.ExitCode);
+            Assert.EndsWith("You have no valid 'Oracle Connection' License on your System!", File.ReadAllText(dir + "Oracle2SMC.log").TrimEnd());
         }
 
         [Fact]

@@ -58,9 +58,10 @@ namespace SolMan.Tests
                 "warningToolStripMenuItem_Click", "generatePropertiesToolStripMenuItem_Click", "enabledToolStripMenuItem_Click", "resetToolStripMenuItem_Click",
                 "saveToolStripMenuItem1_Click", "showLogfileToolStripMenuItem_Click", "configurationToolStripMenuItem_Click", "saveToolStripMenuItem_Click");
             string all = string.Join("\n", shown);
-            // Without the NMWS host the test fails with the connection error; with it, the licence check refuses.
-            Assert.True(all.Contains("Test NetworkManager Webservice|Error: ConnectFailure") || all.Contains("no valid 'SAP Solution Manager Connection' License"), all);
-            Assert.Contains("Send Error Message to NetorkManager|Test Error Message sent to NetworkManager unsuccessfully!", shown);
+            // The NMWS of scripts/start-webhost.sh (NM login admin) refuses the licence, a warning only.
+            Assert.Contains("Test NetworkManager Webservice|Successfully connected to NetworkManager Webservice! \nService Management Center NM NetworkManager WebService NMWS\n", all);
+            Assert.Contains("|You have no valid 'SAP Solution Manager Connection' License on your System!", shown);
+            Assert.Contains("Send Error Message to NetorkManager|Test Error Message sent to NetworkManager successfully!", shown);
             Assert.Contains("NM SolMan2SMC Service State|", all);
             Assert.Contains("<level value=\"WARN\" />", File.ReadAllText(dir + "SolMan2SMC.log4net"));
             Assert.Contains("<nmproperty value=\"Response Time\" />", File.ReadAllText(dir + "PropertyMappingUA.xml"));

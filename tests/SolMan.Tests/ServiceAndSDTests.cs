@@ -20,30 +20,25 @@ namespace SolMan.Tests
             return p.ExitCode + "\n" + File.ReadAllText(dir + "SolMan2SMC.log");
         }
 
-        // -o: Init reads config.xml (as Config.xml) and the object file, then one Check logs on to the
-        // SAP system, reads the selected MTEs and reports to NMWS: without the NMWS host that call
-        // fails; with it the licence check refuses and ends the run with -1.
+        // -o: Init reads config.xml (as Config.xml) and the object file, then asks the NMWS of
+        // scripts/start-webhost.sh, logged on as the shipped NM user admin: its licence refusal
+        // ends the run with -1.
         [Fact]
-        public void RunOnceReadsFilesPollsSapAndStopsAtNMWS()
+        public void RunOnceReadsFilesAndStopsAtTheWebHostsLicenceRefusal()
         {
             string dir = Sandbox.NewDir();
             string log = RunService(dir, "-o");
             Assert.Contains("Program::GetSAPMonitoring", log);
-            if (log.Contains("You have no valid 'SAP Solution Manager Connection' License"))
-                Assert.StartsWith("255\n", log);
-            else
-            {
-                Assert.Contains("XAL::Logoff", log);
-                Assert.DoesNotContain("not found in Configuration", log);
-                Assert.Contains("ConnectFailure", log);
-            }
+            Assert.StartsWith("255\n", log);
+            Assert.EndsWith("You have no valid 'SAP Solution Manager Connection' License on your System!", log.TrimEnd());
         }
 
         [Fact]
         public void FailedSapLogonIsReportedAsNotMonitored()
         {
             string dir = Sandbox.NewDir();
-            File.WriteAllText(dir + "Config.xml", File.ReadAllText(dir + "Config.xml").Replace("<sapuser value=\"SMCUSER\" />", "<sapuser value=\"OTHER\" />"));
+            File.WriteAllText(dir + "Config.xml", File.ReadAllText(dir + "Config.xml").Replace("<sapuser value=\"SMCUSER\" />", "<sapuser value=\"OTHER\" />")
+                .Replace("http://localhost/", "http://127.0.0.1:9/")); // NMWS unreachable: -o goes on past the licence call to the SAP poll
             string log = RunService(dir, "-o");
             Assert.Contains("Program::SendMessage2NM Name or password is incorrect (repeat logon)", log);
             Assert.Contains("Program::Check write xml file with status not monitored", log);

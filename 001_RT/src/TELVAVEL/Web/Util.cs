@@ -2,7 +2,7 @@ using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace TELVAVEL.Web
+namespace RT.Web
 {
     public class Util
     {

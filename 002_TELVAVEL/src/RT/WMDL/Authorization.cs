@@ -1,7 +1,7 @@
 using NMDB;
 using System.Collections.Generic;
 
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
 	/// <summary>
 	/// Tracks which of the group, user and contact group references were assigned, so only those

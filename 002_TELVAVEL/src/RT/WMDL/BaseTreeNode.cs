@@ -1,6 +1,6 @@
 using System;
 
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
     public class BaseTreeNode
     {

@@ -1,9 +1,9 @@
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
     using Interop.tGSLA;
     using NMDB;
-    using RT.WMDL.ERM;
-    using RT.WMDL.SB;
+    using TELVAVEL.WMDL.ERM;
+    using TELVAVEL.WMDL.SB;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

@@ -1,4 +1,4 @@
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
     /// <summary>
     /// Application module ids. The values are not consecutive, and code may store or compare them,
@@ -6,6 +6,9 @@ namespace RT.WMDL
     /// </summary>
     public class Module
     {
+        // Id of the ERM user right that allows editing sitemaps.
+        public const int SitemapModificationRight = 9991;
+
         public enum Modules
         {
             All = 0,
@@ -24,7 +27,9 @@ namespace RT.WMDL
             DocumentManagement = 0x6c,
             ComponentManagement = 0x6d,
             Monitoring = 110,
-            License = 0x6f
+            License = 0x6f,
+            SYSTEM = 0x70,
+            MOJT = 0x71
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
 	/// <summary>
 	/// Summary description for PropertyData.

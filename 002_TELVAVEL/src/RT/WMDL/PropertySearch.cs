@@ -1,4 +1,4 @@
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
 	/// <summary>
 	/// Setters raise a change flag so updates can be limited to assigned fields; Id and the three

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using NMDB;
-using SB = RT.WMDL.SB;
+using SB = TELVAVEL.WMDL.SB;
 using System.Data;
 using System.Globalization;
 
 #pragma warning disable 1591 // call docs
 
-namespace RT.WMDL {
+namespace TELVAVEL.WMDL {
     public class SummaryData {
 
         /// <summary>
@@ -67,6 +67,19 @@ namespace RT.WMDL {
             /// 节点按来源分布
             /// </summary>
             SOURCE,
+
+            // names the summary page uses
+            GroupCC = CC_GROUP,
+            GroupLoc = LOC_GROUP,
+            GroupDpt = DEPT_GROUP,
+            GroupFnc = FUNC_GROUP,
+            MO_Os = OS_MO,
+            MO_Processor = PROCESSOR_MO,
+            MO_Memory = MEMORY_MO,
+            MO_Hw = SOURCE + 1,
+            MO_Model,
+            MO_Vendor,
+            MO_Site,
         }
 
         public const string COUNT_COL = "count";
@@ -95,7 +108,7 @@ namespace RT.WMDL {
         /// </summary>
         public AttrVector GetTotalNumberOfNodes()
         {
-            AttrGetFilter flt = new AttrGetFilter(ObjectType.NMNODE, new ValueType[] { (int)AttrID.NMNODE__ID });
+            AttrGetFilter flt = new AttrGetFilter((int)ObjectType.NMNODE, new ValueType[] { (int)AttrID.NMNODE__ID });
             AttrCndFilter filter = new AttrCndFilter();
             filter[AttrID.NMNODERESERVED].is_not_in((int)ND.FAILOVER, (int)ND.VISUALIZE_ONLY, (int)ND.RESERVED);
             filter[AttrID.NMNODEDELETED].eq((int)ND.NOT_DELETED);
@@ -290,7 +303,7 @@ namespace RT.WMDL {
             // Only nodes in DeviceNodes are aged, that is, nodes with an OBJECT-source subtype
             // that are not deleted.
             filter[AttrID.NMNODE__ID].eq(DeviceNodes);
-            AttrGetFilter flt = new AttrGetFilter(ObjectType.NMNODE, new ValueType[]
+            AttrGetFilter flt = new AttrGetFilter((int)ObjectType.NMNODE, new ValueType[]
                                                                 {
                                                                     (int)AttrID.NMDATE,
                                                                     (int)AttrID.RA_DATES__ADD_TIME,
@@ -387,7 +400,7 @@ namespace RT.WMDL {
 
             AttrCndFilter filter = fltCmn.OR(fltRoot);
 
-            AttrGetFilter flt = new AttrGetFilter(ObjectType.NMGROUPS,
+            AttrGetFilter flt = new AttrGetFilter((int)ObjectType.NMGROUPS,
                                                     new ValueType[] {
                                                             (int)AttrID.NMGROUPS__ID,
                                                             (int)AttrID.NMGROUPS__NAME
@@ -491,7 +504,7 @@ namespace RT.WMDL {
             // Only subtypes from the OBJECT source are counted, and only on nodes that are not
             // deleted and not reserved.
             filter[AttrID.NMSUBTYPES__SOURCE].eq((int)SB.Node.SUBTYPE_SOURCE.OBJECT);
-            AttrGetFilter flt = new AttrGetFilter(ObjectType.NMSUBTYPES,
+            AttrGetFilter flt = new AttrGetFilter((int)ObjectType.NMSUBTYPES,
                                                     new ValueType[] {
                                                             (int)AttrID.NMNODEREF,
                                                             (int)AttrID.NMSUBTYPES__SOURCE
@@ -929,7 +942,7 @@ namespace RT.WMDL {
                 AttrCndFilter filter = new AttrCndFilter();
                 filter[(int)AttrID.NMNODEREF].eq(DeviceNodes);
                 filter[(int)AttrID.NMSUBTYPE].eq(subtypeId);
-                AttrGetFilter flt = new AttrGetFilter(ObjectType.NMSUBTYPEPROP,
+                AttrGetFilter flt = new AttrGetFilter((int)ObjectType.NMSUBTYPEPROP,
                                         new ValueType[] {
                                                             (int)AttrID.NMVALUE,
                                                             (int)AttrID.NMSUBTYPE

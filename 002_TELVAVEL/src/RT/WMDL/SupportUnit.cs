@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using NMDB;
 
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
 	/// <summary>
 	/// Holds three levels of assignment, each made up of a group, a user and a find agent; the

@@ -3,13 +3,18 @@ using NMDB;
 using log4net;
 
 
-namespace RT.WMDL
+namespace TELVAVEL.WMDL
 {
 	/// <summary>
 	/// Summary description for Transaction.
 	/// </summary>
 	public class Transaction
 	{
+		/// <summary>
+		/// Where the changes of a transaction come from.
+		/// </summary>
+		public enum T_Source { PERSON = 6, IMPORT = 4 }
+
 		private NMDB.Server _srv;
 		private NMDB.DBTraceMod _trans;
 		private bool isinitialized = false;

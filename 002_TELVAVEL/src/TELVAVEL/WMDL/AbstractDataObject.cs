@@ -5,6 +5,8 @@ namespace TELVAVEL.WMDL
     /// </summary>
     public abstract class AbstractDataObject
     {
+        protected const int SQL_GET_LIMIT_MAX = 0;
+
         public virtual AbstractDataObject Get(int id, AbstractDataObjectFactory factory)
         {
             return factory.Get(id);

@@ -4,7 +4,7 @@ namespace TELVAVEL.WMDL
 	/// A plain record relating two CIs, each given by a reference and a type. Id 0 and the other
 	/// zero defaults mark a record that has not been filled in.
 	/// </summary>
-	public class CIRelation : AbstractDataObject
+	public partial class CIRelation : AbstractDataObject
 	{
 		protected int _id=0;
 		protected bool _deleted=false;

@@ -27,7 +27,9 @@ namespace TELVAVEL.WMDL
         tree,			// tree for enums
         spread,
         password_set,	// creates inputs for setting new passwords
-        header			// simple text line
+        header,			// simple text line
+        Text, TextMultiline, HorLine, EditNumber, HorLineExtended, Button, HorLineBold, Select, SelectWithStar,
+        MoProperty, PropertyMOLabel	// field kinds of the RT forms
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using TELVAVEL.Fw;
 using TELVAVEL.WMDL.ERM;
 
 namespace TELVAVEL.WMDL

@@ -143,7 +143,7 @@ namespace TELVAVEL.WMDL
 				// Relations are soft deleted through Update with the acting user and source set,
 				// not removed.
 				cirelation.Userref = userdataref;
-				cirelation.Source = Common.Source.CMDBSource_NODELETE;
+				cirelation.Source = (int)Common.Source.CMDBSource_NODELETE;
 				cirelation.Deleted = true;
                 erm_cirelation_fact.Update(cirelation);
 			}
@@ -160,7 +160,7 @@ namespace TELVAVEL.WMDL
 			{
 				nm_subtype_prop.Nmuserdataref = userdataref;
 				nm_subtype_prop.Nmdate = DateTime.Now;
-				nm_subtype_prop.Nmsource = Common.Source.CMDBSource_NODELETE;
+				nm_subtype_prop.Nmsource = (int)Common.Source.CMDBSource_NODELETE;
                 try
                 {
                     nm_subtype_prop_fact.Delete(nm_subtype_prop);
@@ -191,7 +191,7 @@ namespace TELVAVEL.WMDL
             NMSubtype nm_subtype = nm_subtype_fact.GetNMSubtype(id);
 			nm_subtype.Nmmoduser = userdataref;
 			nm_subtype.Nmmoddate = DateTime.Now;
-			nm_subtype.Nmsource = Common.Source.CMDBSource_NODELETE;
+			nm_subtype.Nmsource = (int)Common.Source.CMDBSource_NODELETE;
             try
             {
                 nm_subtype_fact.Delete(nm_subtype);
@@ -228,7 +228,7 @@ namespace TELVAVEL.WMDL
 			NMSubtypeProp nm_subtype_prop = nm_subtype_prop_fact.GetNMSubtypeProp(id);
 			nm_subtype_prop.Nmuserdataref = userdataref;
 			nm_subtype_prop.Nmdate = DateTime.Now;
-			nm_subtype_prop.Nmsource = Common.Source.CMDBSource_NODELETE;
+			nm_subtype_prop.Nmsource = (int)Common.Source.CMDBSource_NODELETE;
             try
             {
                 nm_subtype_prop_fact.Delete(nm_subtype_prop);

@@ -396,7 +396,7 @@ namespace TELVAVEL.WMDL
                 Dictionary<int, AttrVector> mappedProps;
 
                 // Create shared buffer.
-                SharedBuffer tmpSB = CreateDynamicPropSB(out mappedProps);
+                NMDB.SharedBuffer tmpSB = CreateDynamicPropSB(out mappedProps);
                 AttrCndFilter af = new AttrCndFilter();
                 af[1].eq(id);
 
@@ -469,7 +469,7 @@ namespace TELVAVEL.WMDL
         /// changeable user set of properties.
         /// </summary>
         /// <param name="mappedProps"></param>
-        private SharedBuffer CreateDynamicPropSB
+        private NMDB.SharedBuffer CreateDynamicPropSB
             (out Dictionary<int, AttrVector> mappedProps)
         {
             mappedProps = new Dictionary<int, AttrVector>();

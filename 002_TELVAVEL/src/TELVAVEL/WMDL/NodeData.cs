@@ -21,7 +21,10 @@ namespace TELVAVEL.WMDL
 			SWITCH,
 			ROUTER,
 			BUSINESSVIEW,
-			NETWORK
+			NETWORK,
+			// names the node pages use
+			NT_PC = PC, NT_PRINTER = PRINTER, NT_SWITCH = SWITCH, NT_ROUTER = ROUTER,
+			NT_BV = BUSINESSVIEW, BVIEW = BUSINESSVIEW, NT_NETWORK = NETWORK, R_NETWORK = NETWORK
 		}
 
 		private const int BusinessViewClassId = 4;

@@ -53,6 +53,26 @@ namespace TELVAVEL.WMDL
         /// <summary>
         /// Loads the property on every call; nothing is cached.
         /// </summary>
+        /// <summary>
+        /// The units of a unit group, the unit 'first' in front.
+        /// </summary>
+        public static IdNameItem[] GetPropertyUnits(UnitCategory category, int first)
+        {
+            NMDB.AttrCndFilter cnd = new NMDB.AttrCndFilter();
+            cnd[CLProperty.A_UNIT_GROUP].eq((int)category);
+            NMDB.AttrVector av = Common.Connect().get(new NMDB.AttrGetFilter(CLProperty.UNIT_OBJECTTYPE), cnd);
+            av.sort(new NMDB.ObjectPred(CLProperty.A_UNIT_FACTOR));
+            List<IdNameItem> units = new List<IdNameItem>();
+            foreach (NMDB.AttrObject u in av)
+            {
+                IdNameItem item = new IdNameItem();
+                item.id = (int)u[1];
+                item.name = (string)u[16];
+                if (item.id == first) units.Insert(0, item); else units.Add(item);
+            }
+            return units.ToArray();
+        }
+
         public static double GetRawValue(double pvalue, int pid)
         {
             CLProperty clProp = new CLPropertyFactory().GetCLProperty(pid);

@@ -155,7 +155,7 @@ namespace TELVAVEL.WMDL
             ClearAll();
 
             Server serv = Common.Connect();
-            SharedBuffer sb = SBErmTDescription.connect(serv);
+            NMDB.SharedBuffer sb = SBErmTDescription.connect(serv);
 
             AttrGetFilter gf1 =
                 new AttrGetFilter(0,

@@ -1,8 +1,6 @@
 using System;
 
 using TELVAVEL.WMDL.ERM;
-using NMSB.Util;
-using NMDB.Logging;
 
 namespace TELVAVEL.WMDL
 {

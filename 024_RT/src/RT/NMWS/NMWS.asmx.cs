@@ -13,9 +13,11 @@ using System.Xml;
 using System.Diagnostics;
 using log4net;
 using System.Reflection;
-using RT.WMCL;
-using RT.WMDL;
-using Browse = RT.WMDL.Browse;
+using TELVAVEL.WMCL;
+using WMCL = TELVAVEL.WMCL;
+using TELVAVEL.WMDL;
+using WMDL = TELVAVEL.WMDL;
+using Browse = TELVAVEL.WMDL.Browse;
 
 namespace RT.NMWS
 {
@@ -136,9 +138,10 @@ namespace RT.NMWS
         /// </summary>
         public NMWS()
         {
-            String[] sLogonUser = Context.Request.LogonUserIdentity.Name.Split('\\'); 
-            _logonuser = sLogonUser[1];
-            _domain = sLogonUser[0];
+            // Mono has no LogonUserIdentity: the web host passes the login ("[domain\]user") on as REMOTE_USER
+            String[] sLogonUser = ("\\" + Context.Request.ServerVariables["REMOTE_USER"]).Split('\\');
+            _logonuser = sLogonUser[sLogonUser.Length - 1];
+            _domain = sLogonUser[sLogonUser.Length - 2];
             Logger.Log.Info("NMWS::NMWS - User: " + _domain + @"\" + _logonuser);
 
             if (!Configuration.Instance.Loaded)
@@ -694,7 +697,7 @@ namespace RT.NMWS
 		/// <param name="nodeName"></param>
 		/// <returns></returns>
         [WebMethodAttribute(Description = "Set Node Status")]
-		public bool SetStatus(RT.WMDL.Browse.Browse data, string nodeName)
+		public bool SetStatus(Browse.Browse data, string nodeName)
         {
             if (IsNetworkManagerUser() == false)
             {
@@ -983,7 +986,7 @@ namespace RT.NMWS
             {
                 NMDB.Server nm = Common.Connect();
 				NMDB.AttrGetFilter getFilter = new NMDB.AttrGetFilter();
-				getFilter.ObjectType = Attr.OT_EVENT.OT_EVENT;
+				getFilter.ObjectType = (int)Attr.OT_EVENT.OT_EVENT;
 				NMDB.AttrCndFilter condition = new NMDB.AttrCndFilter();
 				condition[Attr.AI_EVENT.Ext_Id].eq(eventId);
 				condition[Attr.AI_EVENT.Ext_Type].eq(NMDB.EVEXTRT.AM);
@@ -1021,7 +1024,7 @@ namespace RT.NMWS
 				RT.NMWS.Logger.Log.Info("GetChangedAMEventStatus");
                 NMDB.Server nm = Common.Connect();
 				NMDB.AttrGetFilter getFilter = new NMDB.AttrGetFilter();
-				getFilter.ObjectType = Attr.OT_EVENT.OT_EVENT;
+				getFilter.ObjectType = (int)Attr.OT_EVENT.OT_EVENT;
 				NMDB.AttrCndFilter condition = new NMDB.AttrCndFilter();
 				condition[Attr.AI_EVENT.Ext_Changed].eq(true);
 				condition[Attr.AI_EVENT.Ext_Type].eq(NMDB.EVEXTRT.AM);
@@ -1335,8 +1338,8 @@ namespace RT.NMWS
         /// <returns></returns>
         private static string GetBrowseFilePath(string nodeName)
         {
-            string baseFolder = Path.GetFullPath(Configuration.Instance.BrowseFileLocation + @"\");
-            string filePath = Path.GetFullPath(Configuration.Instance.BrowseFileLocation + @"\" + nodeName + ".xml");
+            string baseFolder = Path.GetFullPath(Configuration.Instance.BrowseFileLocation + Path.DirectorySeparatorChar);
+            string filePath = Path.GetFullPath(Configuration.Instance.BrowseFileLocation + Path.DirectorySeparatorChar + nodeName + ".xml");
             if (!filePath.StartsWith(baseFolder, StringComparison.OrdinalIgnoreCase))
             {
                 throw new ArgumentException("Node name leads outside of the browse file location: " + nodeName);

@@ -1,6 +1,6 @@
 using log4net;
 
-namespace TELVAVEL.NMWS
+namespace RT.NMWS
 {
     public class Logger
     {

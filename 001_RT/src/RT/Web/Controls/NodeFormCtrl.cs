@@ -1,7 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Web;
-using RT.WMDL;
+using System.Web.UI;
+using TELVAVEL.WMDL;
 
 namespace RT.Web.Controls
 {

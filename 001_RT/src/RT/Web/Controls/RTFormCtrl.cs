@@ -8,7 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.Design;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 namespace RT.Web.Controls
 {
     /// <summary>

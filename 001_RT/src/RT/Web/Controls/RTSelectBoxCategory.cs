@@ -1,5 +1,6 @@
 using System;
 using RT.Web.Controls;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.ComponentModel;
 
@@ -39,10 +40,10 @@ namespace RT.Web.Controls
         /// </summary>
         protected override void OnInit(EventArgs e)
         {
-            RT.WMDL.CategoryFactory categoryFactory = new RT.WMDL.CategoryFactory();
+            TELVAVEL.WMDL.CategoryFactory categoryFactory = new TELVAVEL.WMDL.CategoryFactory();
 
-            System.Collections.Generic.List<RT.WMDL.Category> categories = categoryFactory.GetAllCategoies();
-            foreach (RT.WMDL.Category c in categories)
+            System.Collections.Generic.List<TELVAVEL.WMDL.Category> categories = categoryFactory.GetAllCategoies();
+            foreach (TELVAVEL.WMDL.Category c in categories)
             {
                 ListItem i = new ListItem();
                 // Each item shows the category's full name and posts back its numeric Id as a

@@ -1,8 +1,8 @@
 using System;
 using RT.Web.Controls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
-namespace RT.Web.Pages
+namespace RT.Web.Controls
 {
     /// <summary>
     /// Base page for device detail views. The device id, device type and tree view type are cached

@@ -11,13 +11,13 @@ using System.Xml;
 using System.Xml.Xsl;
 using ComponentArt.Web.UI;
 using NMDB;
-using TELVAVEL.WMBL.List;
+using RT.WMBL.List;
 using TELVAVEL.WMDL;
 using Menu = ComponentArt.Web.UI.Menu;
 using MenuItem = ComponentArt.Web.UI.MenuItem;
 using TextAlign = ComponentArt.Web.UI.TextAlign;
 
-namespace TELVAVEL.Web.Controls {
+namespace RT.Web.Controls {
 	public class ListControl : CompositeControl {
 		#region Constant Strings
 		public readonly string HideItemId = "HideItem";

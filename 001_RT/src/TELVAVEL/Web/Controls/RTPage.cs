@@ -10,12 +10,12 @@ using System.Collections.Generic;
 
 using NMDB;
 using TELVAVEL.WMDL;
-using TELVAVEL.WMBL.List;
+using RT.WMBL.List;
 using Convert = System.Convert;
 
 using ComponentArt.Web.UI;
 
-namespace TELVAVEL.Web.Controls
+namespace RT.Web.Controls
 {
 	/// <summary>
 	/// Basis-Page für alle in der WM-EM eingesetzten Seiten.<br/>
@@ -641,7 +641,7 @@ namespace TELVAVEL.Web.Controls
 		{
 			grid.AllowTextSelection = true;
 			grid.CssClass = "Grid";
-      grid.EmptyGridText = this.GetGridText(TELVAVEL.WMBL.List.ListTexts.EmptyGridKey);
+      grid.EmptyGridText = this.GetGridText(RT.WMBL.List.ListTexts.EmptyGridKey);
 		  grid.FooterCssClass = "GridFooter";
 			grid.HeaderCssClass = "GridHeader";
 			grid.ImagesBaseUrl = "~/WMNT/img/";
@@ -709,7 +709,7 @@ namespace TELVAVEL.Web.Controls
 
 		public void SetCommonGroupedListProperties(Grid grid, GridLevel level)
 		{
-      grid.GroupingNotificationText = this.GetGridText(TELVAVEL.WMBL.List.ListTexts.GroupingNotificationKey);
+      grid.GroupingNotificationText = this.GetGridText(RT.WMBL.List.ListTexts.GroupingNotificationKey);
 			grid.GroupingNotificationTextCssClass = "GridHeaderText";
 			grid.GroupByCssClass = "GroupByCell";
 			grid.GroupBySortAscendingImageUrl = TELVAVEL.WMDL.WMImage.I_ASC;
@@ -753,7 +753,7 @@ namespace TELVAVEL.Web.Controls
 		{
 			ClientTemplate groupingTemplate = new ClientTemplate();
 			groupingTemplate.ID = DefaultGroupingTemplate;
-			string items = GetGridText(TELVAVEL.WMBL.List.ListTexts.ItemsKey);
+			string items = GetGridText(RT.WMBL.List.ListTexts.ItemsKey);
 			if (items == null)
 			    items = "";
 			  groupingTemplate.Text = String.Format("## DataItem.ColumnValue ## (## DataItem.Rows.length ## {0})", items);
@@ -769,7 +769,7 @@ namespace TELVAVEL.Web.Controls
 		{
 			ClientTemplate groupTemplate = new ClientTemplate();
 			groupTemplate.ID = DefaultGroupHeaderTemplate;
-			string groupBy = GetGridText(TELVAVEL.WMBL.List.ListTexts.GroupByKey);
+			string groupBy = GetGridText(RT.WMBL.List.ListTexts.GroupByKey);
 			if (groupBy == null) 
 			  groupBy = "";
       groupTemplate.Text = groupBy + " ## DataItem.HeadingText ##";

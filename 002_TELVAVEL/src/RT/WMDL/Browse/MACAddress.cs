@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 
-namespace RT.WMDL.Browse
+namespace TELVAVEL.WMDL.Browse
 {
 	/// <summary>
 	/// Summary description for MACAddress.

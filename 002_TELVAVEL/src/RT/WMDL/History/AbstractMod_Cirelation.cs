@@ -2,13 +2,13 @@ using System;
 
 using NMDB;
 
-namespace RT.WMDL.History
+namespace TELVAVEL.WMDL.History
 {
 	/// <summary>
 	/// Maps the relation history record of object type 9870 to and from an AttrObject, with each
 	/// property stored under a fixed numeric field key.
 	/// </summary>
-	internal class AbstractMod_Cirelation : RT.WMDL.ERM.AbstractErm
+	internal class AbstractMod_Cirelation : TELVAVEL.WMDL.ERM.AbstractErm
 	{
 		protected int _objectType = 9870;
 

@@ -1,4 +1,4 @@
-namespace RT.WMDL.History
+namespace TELVAVEL.WMDL.History
 {
     /// <summary>
     /// All behaviour comes from AbstractMod_Cirelation; this class only gives it a concrete,

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using NMDB;
 
-namespace RT.WMDL.History
+namespace TELVAVEL.WMDL.History
 {
-	internal class Mod_CirelationFactory : RT.WMDL.ERM.AbstractErmFactory
+	internal class Mod_CirelationFactory : TELVAVEL.WMDL.ERM.AbstractErmFactory
 	{
 		private Server _srv;
 		

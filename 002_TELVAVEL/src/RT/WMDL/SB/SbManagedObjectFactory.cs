@@ -1,4 +1,4 @@
-namespace RT.WMDL.SB
+namespace TELVAVEL.WMDL.SB
 {
     using System;
     using System.Collections.Generic;
@@ -6,8 +6,8 @@ namespace RT.WMDL.SB
     using System.ComponentModel;
     using System.Xml;
     using NMDB;
-    using RT.WMDL;
-    using RT.WMDL.ERM;
+    using TELVAVEL.WMDL.ERM;
+    using License = TELVAVEL.WMDL.License;
 
     internal class SbManagedObjectFactory : AbstractSbFactory
     {
@@ -23,7 +23,7 @@ namespace RT.WMDL.SB
 
         #region Constructor
 
-        public SbManagedObjectFactory(RT.WMDL.User user)
+        public SbManagedObjectFactory(TELVAVEL.WMDL.User user)
             : base(Common.Filter.ManagedObject, user)
         {
         }
@@ -253,7 +253,7 @@ namespace RT.WMDL.SB
                     // UNIT_OFFSET.
                     if (cl.Clunitref > 1)
                         dataView.AddProp(i, name, i + UNIT_OFFSET);
-                    else if (cl.Clsyntaxref == CL.SYNTAX_ENUM)
+                    else if (cl.Clsyntaxref == (int)CL.SYNTAX_ENUM)
                         dataView.AddProp(i, name, i, SCM.NOCASE);
                     else if (cl.isDate())
                         dataView.AddProp(i, name, StringDateToGuiDate, i + 1000);

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using NMDB;
 
-namespace RT.WMDL.SB
+namespace TELVAVEL.WMDL.SB
 {
 	internal class SbTcpDefaultFactory : AbstractSbFactory
 	{

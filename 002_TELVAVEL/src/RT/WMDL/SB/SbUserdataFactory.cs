@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using NMDB;
 
-namespace RT.WMDL.SB
+namespace TELVAVEL.WMDL.SB
 {
 	internal class SbUserdataFactory : AbstractSbFactory
 	{

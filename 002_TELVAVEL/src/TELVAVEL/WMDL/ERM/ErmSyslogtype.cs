@@ -1,4 +1,3 @@
-using TELVAVEL.Fw;
 
 namespace TELVAVEL.WMDL.ERM
 {

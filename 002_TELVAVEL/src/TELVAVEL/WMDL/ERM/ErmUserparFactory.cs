@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using TELVAVEL.WMDL.Common;
+using static TELVAVEL.WMDL.Common;
 using NMDB;
 using log4net;
 

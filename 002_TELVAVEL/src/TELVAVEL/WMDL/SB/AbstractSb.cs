@@ -5,7 +5,7 @@ using NMDB;
 namespace TELVAVEL.WMDL.SB
 {
 
-    public abstract class AbstractSb
+    public abstract partial class AbstractSb
     {
         public abstract void SetNMDBObject(AttrObject obj);
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using log4net;
 using NMDB;
-using NMSB;
 
 namespace TELVAVEL.WMDL.SB
 {

@@ -16,6 +16,10 @@ namespace TELVAVEL.WMDL.SB
         /// </summary>
         public static readonly log4net.ILog Log = log4net.LogManager.GetLogger("WMDL.SB");
 
+        // Ids of the property columns built on the fly, and the offset of their raw-value columns.
+        protected const int MIN_COLUMNID = 100000;
+        protected const int UNIT_OFFSET = 50000;
+
 		private NMDB.SharedObjectFilter	_sof= null;
 
 		/// <summary>

@@ -1511,7 +1511,7 @@ namespace TELVAVEL.WMDL.SB {
                 SBSubtype sbsubtype = SBSubtype.connect(_srv);
                 // The indexes are built one after another on the filtered buffer, and the objects
                 // are then read through the last one.
-                SharedBuffer sf = ((SharedObjectBuffer)sbsubtype).create_filter(cnd);
+                NMDB.SharedBuffer sf = ((SharedObjectBuffer)sbsubtype).create_filter(cnd);
                 sf = sf.create_index(80);
                 sf = sf.create_index(1569);
                 sf = sf.create_index(1536);

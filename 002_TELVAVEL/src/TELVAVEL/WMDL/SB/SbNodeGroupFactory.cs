@@ -1,4 +1,4 @@
-using TELVAVEL.WMDL.Common;
+using static TELVAVEL.WMDL.Common;
 using NMDB;
 using log4net;
 

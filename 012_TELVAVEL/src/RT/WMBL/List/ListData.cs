@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using NMDB;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 using ComponentArt.Web.UI;
 using Logger = RT.WMBL.Logger;
 
@@ -63,7 +63,7 @@ namespace RT.WMBL.List
 	[Serializable]
 	public class UserList : ListData
 	{
-		private RT.WMDL.User _user;
+		private TELVAVEL.WMDL.User _user;
 
 		private int _languageref = 1;
 

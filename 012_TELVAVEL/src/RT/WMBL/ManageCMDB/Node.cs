@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Specialized;
 using NMDB;
-using RT.WMDL;
-using RT.WMDL.ERM;
+using TELVAVEL.WMDL;
+using TELVAVEL.WMDL.ERM;
 using Logger = RT.WMBL.Logger;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 
 namespace RT.WMBL.ManageCMDB
 {
@@ -157,8 +158,8 @@ namespace RT.WMBL.ManageCMDB
 			retgrp = 0;
 			if (name != "")
 			{
-				RT.WMDL.NM.NMGroupFactory grpFactory = new RT.WMDL.NM.NMGroupFactory();
-				RT.WMDL.NM.NMGroup oGrp;
+				TELVAVEL.WMDL.NM.NMGroupFactory grpFactory = new TELVAVEL.WMDL.NM.NMGroupFactory();
+				TELVAVEL.WMDL.NM.NMGroup oGrp;
 
 				oGrp = grpFactory.GetNMGroup(maingroup, name);
 				int id = oGrp.Nmid;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using TELVAVEL.WMDL;
 
-namespace TELVAVEL.WMBL.List
+namespace RT.WMBL.List
 {
 	/// <summary>
 	/// Reads the stored column settings of one list in one language.

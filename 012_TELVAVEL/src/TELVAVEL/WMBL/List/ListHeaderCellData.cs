@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace TELVAVEL.WMBL.List
+namespace RT.WMBL.List
 {
 	/// <summary>
 	/// Column settings for one grid header cell; new cells start from the static defaults below.

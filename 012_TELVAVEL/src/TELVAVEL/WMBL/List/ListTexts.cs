@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace TELVAVEL.WMBL.List
+namespace RT.WMBL.List
 {
 	/// <summary>
 	/// Grid captions in one language, read once when the instance is created.

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using NMDB;
-using TELVAVEL.WMBL;
+using RT.WMBL;
 using TELVAVEL.WMDL;
-using TELVAVEL.WMDL.Common;
+using static TELVAVEL.WMDL.Common;
 
-namespace TELVAVEL.WMBL.List
+namespace RT.WMBL.List
 {
 	/// <summary>
 	/// Property list for the grid; rows, headers and texts are each built on first request and
@@ -165,7 +165,7 @@ namespace TELVAVEL.WMBL.List
 			if (_headers == null)
 			{
 				ListHeaderRowData header = new ListHeaderRowData();
-				TELVAVEL.WMBL.List.List list = new TELVAVEL.WMBL.List.List(_listId, _languageref);
+				RT.WMBL.List.List list = new RT.WMBL.List.List(_listId, _languageref);
 				header.Cells = list.getColumnTexts();
 				// Throws if GetCell returns null, for example when getColumnTexts caught an error
 				// and returned no cells.

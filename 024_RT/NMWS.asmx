@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/RT/NMWS/NMWS.asmx.cs" Class="RT.NMWS.NMWS" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/CMDBService.asmx.cs" Class="TELVAVEL.CMDB.CMDBService" %>

@@ -1,0 +1,329 @@
+// Stand-in for the NM object server's schema: object type numbers, attribute ids and the attributes the server
+// computes on read. Where the code names a number it is kept; the others are this stand-in's.
+using System;
+using System.Collections.Generic;
+
+namespace NMDB
+{
+    /// <summary>
+    /// Object types and attribute ids of the store (the seed file 002_TELVAVEL/data/nmdb-seed.txt uses them).
+    /// A new object gets the column defaults of its type (the seed file's "*" line of that type).
+    /// Node 8192: 1 id, 16 name, 17 description, 1330 title (the name when not set), 1537 class, 1540 icon,
+    ///   1541 status, 4 deleted, 4353 site node, 8772-8775 created/changed/found/active, 8777 inventory type; read-only: 36910 groups, 36869 class name,
+    ///   36870 effective icon, 8470 managed objects, 36968 node name.
+    /// Group 8224: 16 name, 1330 title, 1538 icon, 1589 parent (-1 root), 1418 number; read-only: 9631 root,
+    ///   1537 type (= root: 2 location, 3 department, 4 cost centre, 5 function), 36908 ancestors, 36909 path,
+    ///   37250 member count.
+    /// Node group 8256: 1376 (= 8257) group, 1593 (= 8258) node.
+    /// Managed object 8448: 16 name, 8449 node, 8450 class, 8451 kind (SBT), 1376 status, 8462 uuid, 37121 title,
+    ///   37122 short title, 37123 alias, 37124 mod user, 37125 mod date; read-only: 8483 (= 8460) properties (each
+    ///   a property row with 1 = its property class, 8501 = the row's id, 8502 = the property class name),
+    ///   36866 class name, 36870 icon, 37120 node title, 36968 node name, 36910 node groups, 37130 node's site,
+    ///   37131 site name, 37132 node class.
+    /// Property 8490: 8491 managed object, 8492 (= 261) property class, 8493 value, 8494 raw value, 8495 date,
+    ///   8496 source, 8497 user data, 8498 activation date, 8499 description; read-only: 16 property class name.
+    /// Class 24576: 16 name, 1540 icon, 24578 parent, 24579 kind (1 node, 2 router, 3 managed object).
+    /// Property class 24832: 16 name, 24833 management type, 24834 syntax, 24837 unit.
+    /// User data 9472, login user 9760 (8551 login, 9539 user data, 9540 level, 37217 groups, 10655 privileges,
+    ///   37216 products), profile 9761, parameter 9762 (16 name, 9764 value, 9763 user data), user / system
+    ///   parameter 9605 (9606 user data, 0 = system; 9607 name; 9608 value; 9609 module), user group 9763
+    ///   (10515 privileges, 1551 supervisors), contact group 9764, company 9765, privilege 9781 (16, 10514 activity).
+    /// History 9984 (31101 = 33901 date, 31106 user, 31105 = 33902 source, 31102 text), history element 9985
+    ///   (31403 header, 31407 object type, 31406 = 31601 object id, 31401 status 1/2/3 created/changed/deleted).
+    ///   Traced writes (DBTraceMod) add one header per commit and one element per object; the elements of
+    ///   every object type are in 9985 (the ids of nodes, groups, managed objects and properties do not overlap), so
+    ///   a per-type history read uses 9985.
+    /// Events 13056, event filters 13088, CI relation types 9871, CI relations 9870, licences 17696 (none).
+    /// </summary>
+    public static class Schema
+    {
+        // object types
+        public const int NODE = 8192, GROUP = 8224, NODEGROUP = 8256, SUBTYPE = 8448, SUBTYPEPROP = 8490;
+        public const int CLASS = 24576, CLPROPERTY = 24832, CLRELATION = 9871, CIRELATION = 9870;
+        public const int USERDATA = 9472, USER = 9760, USERPROFILE = 9761, PARAMETER = 9762;
+        public const int ERMGROUP = 9763, ERMCONTACTGROUP = 9764, ERMPRIVILEGE = 9781, ERMCOMPANY = 9765, ERMTDESCRIPTION = 9766;
+        public const int MAPHIERARCHY = 13760, MAPIMAGE = 13761, NETWORK = 12288, ADDRESS = 12320, POLL = 12352, VENDOR = 12384, DBSYSTEM = 12416;
+        public const int EVENTLOG = 13056, EVENTFILTER = 13088, EXTENTITY = 13824, INVENTAR = 17664, LICENCE = 17696;
+        public const int HISTORY = 9984, HISTORYELEMENT = 9985, SYSTEMID = 12448, TRIGGERPRODINFO = 13120;
+
+        // attributes
+        public const int A_UUID = 8462, A_ID = 1, A_NAME = 16, A_CLASS = 1537, A_DESCRIPTION = 1041;
+        public const int A_GROUPS = 36910, A_EFFICON = 36870, A_ICON = 1540, A_TREENAME = 1330;
+        public const int A_GROUP_PARENT = 1589, A_GROUP_ICON = 1538, A_GROUP_ROOT = 9631, A_GROUP_ANCESTORS = 36908, A_GROUP_PATH = 36909, A_GROUP_SIZE = 37250;
+        public const int A_CLASS_PARENT = 24578, A_CLASS_KIND = 24579, A_CLASS_NAME = 36869, A_NODE_NAME = 36968, A_NODE_SUBTYPES = 8470;
+        public const int A_NG_GROUP = 8257, A_NG_NODE = 8258;
+        public const int A_PROP_UNITREF = 24837, A_PROP_CLASSUNITS = 24838;
+        public const int A_MO_NODE = 8449, A_MO_CLASS = 8450, A_MO_KIND = 8451, A_MO_PROPS = 8483, A_MO_EFFPROPS = 8460;
+        public const int A_MO_TYPENAME = 36866, A_MO_NODETITLE = 37120;
+        public const int A_SITE = 4353, A_MO_SITE = 37130, A_MO_SITENAME = 37131, A_MO_NODECLASS = 37132;
+        public const int KIND_ROUTER = 2, KIND_MO = 3;
+        public const int A_SYSTEM_KEY = 12449, A_SYSTEM_GUID = 12450;
+        // property rows (8490): managed object, property class, value, source; pivot descriptor alternatives
+        public const int A_SP_SUBTYPE = 8491, A_SP_CLASS = 8492, A_SP_VALUE = 8493, A_SP_SOURCE = 8496;
+        public const int D_COLUMN = 36314, D_FIELD = 36323, D_SOURCE = 36325;
+        // entries of a managed object's property vector (8483): 1 = property class, 8501 = property row, 8502 = name
+        public const int A_MOP_ROWID = 8501, A_MOP_NAME = 8502;
+
+        /// <summary>Attribute groups that name one stored column of a type (the code reads it under each id).</summary>
+        internal static readonly Dictionary<int, int[][]> Aliases = new Dictionary<int, int[][]>
+        {
+            { NODEGROUP, new int[][] { new int[] { 1376, A_NG_GROUP }, new int[] { 1593, A_NG_NODE } } },
+            { SUBTYPEPROP, new int[][] { new int[] { A_SP_CLASS, 261 } } },
+            { SUBTYPE, new int[][] { new int[] { A_MO_PROPS, A_MO_EFFPROPS } } },
+            { GROUP, new int[][] { new int[] { A_GROUP_ICON, A_EFFICON } } },
+            { HISTORY, new int[][] { new int[] { 31101, 33901 }, new int[] { 31105, 33902 } } },
+            { HISTORYELEMENT, new int[][] { new int[] { 31406, 31601 } } },
+        };
+
+        /// <summary>Copies the value of an alias group's first present id to its absent ids.</summary>
+        internal static void SyncAliases(AttrObject o)
+        {
+            int[][] groups;
+            if (!Aliases.TryGetValue(o.ObjectType, out groups)) return;
+            foreach (int[] g in groups)
+            {
+                object v = null;
+                foreach (int a in g) if (o.attrs.ContainsKey(a)) { v = o.attrs[a]; break; }
+                if (v == null) continue;
+                foreach (int a in g) if (!o.attrs.ContainsKey(a)) o.attrs[a] = v;
+            }
+        }
+
+        /// <summary>Ids of all objects below 'root' along the parent attribute.</summary>
+        internal static AttrVector Descendants(List<AttrObject> rows, int root, int parentAttr)
+        {
+            AttrVector v = new AttrVector();
+            List<int> todo = new List<int> { root };
+            HashSet<int> seen = new HashSet<int> { root };
+            while (todo.Count > 0)
+            {
+                int p = todo[0];
+                todo.RemoveAt(0);
+                foreach (AttrObject o in rows)
+                {
+                    object par = o.get(parentAttr);
+                    if (Conv.IsNull(par) || Conv.Id(par) != p || seen.Contains(o.IdInt)) continue;
+                    seen.Add(o.IdInt);
+                    v.Add(o.IdInt);
+                    todo.Add(o.IdInt);
+                }
+            }
+            return v;
+        }
+
+        internal static AttrCndFilter IsMOClass()
+        {
+            AttrCndFilter c = new AttrCndFilter();
+            c[A_CLASS_KIND].eq(KIND_MO);
+            return c;
+        }
+
+        internal static AttrCndFilter NodesOfKind(int kind)
+        {
+            AttrCndFilter c = new AttrCndFilter();
+            c[A_CLASS_KIND].eq(kind);
+            return c;
+        }
+    }
+
+    /// <summary>Attributes the server computes on read (group vectors, effective icons, class data); they are not stored.</summary>
+    internal static class Computed
+    {
+        private static readonly Dictionary<int, int[]> computedAttrs = new Dictionary<int, int[]>
+        {
+            { Schema.NODE, new int[] { Schema.A_GROUPS, Schema.A_EFFICON, Schema.A_CLASS_KIND, Schema.A_CLASS_NAME, Schema.A_NODE_SUBTYPES, Schema.A_NODE_NAME } },
+            { Schema.GROUP, new int[] { Schema.A_GROUP_ROOT, Schema.A_GROUP_ANCESTORS, Schema.A_GROUP_PATH, Schema.A_GROUP_SIZE, Schema.A_CLASS } },
+            { Schema.SUBTYPE, new int[] { Schema.A_MO_PROPS, Schema.A_MO_EFFPROPS, Schema.A_MO_TYPENAME, Schema.A_EFFICON, Schema.A_MO_NODETITLE, Schema.A_NODE_NAME, Schema.A_GROUPS, Schema.A_MO_SITE, Schema.A_MO_SITENAME, Schema.A_MO_NODECLASS } },
+        };
+
+        private static Dictionary<int, AttrObject> ById(int type)
+        {
+            Dictionary<int, AttrObject> d = new Dictionary<int, AttrObject>();
+            foreach (AttrObject o in Store.Load(type)) d[o.IdInt] = o;
+            return d;
+        }
+
+        private static object Ref(AttrObject o, int attr)
+        {
+            object v = o.get(attr);
+            return Conv.IsNull(v) ? 0 : (object)Conv.Id(v);
+        }
+
+        private static string Text(AttrObject o, int attr)
+        {
+            return o == null || Conv.IsNull(o.get(attr)) ? "" : o.get(attr).ToString();
+        }
+
+        internal static List<AttrObject> Decorate(int type, List<AttrObject> rows, Server srv)
+        {
+            if (Schema.Aliases.ContainsKey(type)) foreach (AttrObject o in rows) Schema.SyncAliases(o);
+            if (rows.Count == 0) return rows;
+            switch (type)
+            {
+                case Schema.NODE: Nodes(rows); break;
+                case Schema.GROUP: Groups(rows); break;
+                case Schema.SUBTYPE: ManagedObjects(rows, null); break;
+                case Schema.SUBTYPEPROP: Properties(rows); break;
+            }
+            if (Schema.Aliases.ContainsKey(type)) foreach (AttrObject o in rows) Schema.SyncAliases(o);
+            return rows;
+        }
+
+        private static Dictionary<int, AttrVector> GroupsOfNodes()
+        {
+            Dictionary<int, AttrVector> groups = new Dictionary<int, AttrVector>();
+            foreach (AttrObject ng in Store.Load(Schema.NODEGROUP))
+            {
+                Schema.SyncAliases(ng);
+                int node = Conv.Id(Ref(ng, Schema.A_NG_NODE));
+                AttrVector v;
+                if (!groups.TryGetValue(node, out v)) groups[node] = v = new AttrVector();
+                v.Add(Conv.Id(Ref(ng, Schema.A_NG_GROUP)));
+            }
+            return groups;
+        }
+
+        private static void Nodes(List<AttrObject> rows)
+        {
+            Dictionary<int, AttrVector> groups = GroupsOfNodes();
+            Dictionary<int, AttrObject> classes = ById(Schema.CLASS);
+            Dictionary<int, List<AttrObject>> mos = new Dictionary<int, List<AttrObject>>();
+            Dictionary<int, AttrObject> nodes = new Dictionary<int, AttrObject>();
+            foreach (AttrObject o in rows) nodes[o.IdInt] = o;
+            List<AttrObject> allMos = Store.Load(Schema.SUBTYPE);
+            ManagedObjects(allMos, nodes);
+            foreach (AttrObject m in allMos)
+            {
+                int n = Conv.Id(Ref(m, Schema.A_MO_NODE));
+                List<AttrObject> l;
+                if (!mos.TryGetValue(n, out l)) mos[n] = l = new List<AttrObject>();
+                l.Add(m);
+            }
+            foreach (AttrObject o in rows)
+            {
+                AttrVector g;
+                o.attrs[Schema.A_GROUPS] = groups.TryGetValue(o.IdInt, out g) ? g : new AttrVector();
+                AttrObject cl;
+                classes.TryGetValue(Conv.Id(Ref(o, Schema.A_CLASS)), out cl);
+                string icon = Text(o, Schema.A_ICON);
+                if (icon.Length == 0) icon = Text(cl, Schema.A_ICON);
+                o.attrs[Schema.A_EFFICON] = icon.Length == 0 ? "Auto.ico" : icon;
+                o.attrs[Schema.A_CLASS_NAME] = Text(cl, Schema.A_NAME);
+                o.attrs[Schema.A_CLASS_KIND] = cl == null ? (object)0 : Ref(cl, Schema.A_CLASS_KIND);
+                o.attrs[Schema.A_NODE_NAME] = Text(o, Schema.A_NAME);
+                if (Conv.IsNull(o.get(Schema.A_TREENAME))) o.attrs[Schema.A_TREENAME] = Text(o, Schema.A_NAME);
+                AttrVector sub = new AttrVector();
+                List<AttrObject> ml;
+                if (mos.TryGetValue(o.IdInt, out ml)) foreach (AttrObject m in ml) sub.items.Add(m);
+                o.attrs[Schema.A_NODE_SUBTYPES] = sub;
+            }
+        }
+
+        private static void Groups(List<AttrObject> rows)
+        {
+            Dictionary<int, AttrObject> byId = new Dictionary<int, AttrObject>();
+            foreach (AttrObject o in rows) byId[o.IdInt] = o;
+            Dictionary<int, AttrVector> members = GroupsOfNodes();
+            Dictionary<int, int> size = new Dictionary<int, int>();
+            foreach (AttrVector v in members.Values)
+                foreach (object g in v) { int n; size.TryGetValue(Conv.Id(g), out n); size[Conv.Id(g)] = n + 1; }
+            foreach (AttrObject o in rows)
+            {
+                AttrVector anc = new AttrVector();
+                string path = Text(o, Schema.A_NAME);
+                int root = o.IdInt;
+                AttrObject cur = o;
+                HashSet<int> seen = new HashSet<int> { o.IdInt };
+                while (true)
+                {
+                    int p = Conv.Id(Ref(cur, Schema.A_GROUP_PARENT));
+                    AttrObject po;
+                    if (p <= 0 || seen.Contains(p) || !byId.TryGetValue(p, out po)) break;
+                    seen.Add(p);
+                    anc.Add(p);
+                    path = Text(po, Schema.A_NAME) + "/" + path;
+                    root = p;
+                    cur = po;
+                }
+                int n;
+                size.TryGetValue(o.IdInt, out n);
+                o.attrs[Schema.A_GROUP_ROOT] = root;
+                if (Conv.IsNull(o.get(Schema.A_TREENAME))) o.attrs[Schema.A_TREENAME] = Text(o, Schema.A_NAME);
+                if (!o.attrs.ContainsKey(Schema.A_CLASS)) o.attrs[Schema.A_CLASS] = root;
+                o.attrs[Schema.A_GROUP_ANCESTORS] = anc;
+                o.attrs[Schema.A_GROUP_PATH] = "/" + path;
+                o.attrs[Schema.A_GROUP_SIZE] = n;
+            }
+        }
+
+        private static void ManagedObjects(List<AttrObject> rows, Dictionary<int, AttrObject> nodes)
+        {
+            Dictionary<int, AttrObject> classes = ById(Schema.CLASS);
+            if (nodes == null)
+            {
+                nodes = new Dictionary<int, AttrObject>();
+                foreach (AttrObject n in Store.Load(Schema.NODE)) nodes[n.IdInt] = n;
+            }
+            Dictionary<int, AttrVector> groups = GroupsOfNodes();
+            Dictionary<int, AttrVector> props = new Dictionary<int, AttrVector>();
+            List<AttrObject> allProps = Store.Load(Schema.SUBTYPEPROP);
+            Properties(allProps);
+            foreach (AttrObject p in allProps)
+            {
+                int mo = Conv.Id(Ref(p, Schema.A_SP_SUBTYPE));
+                AttrVector v;
+                if (!props.TryGetValue(mo, out v)) props[mo] = v = new AttrVector();
+                // an entry of a managed object's property vector is keyed by its property class
+                AttrObject e = p.Clone();
+                e.attrs[Schema.A_MOP_ROWID] = p.IdInt;
+                e.attrs[Schema.A_ID] = Ref(p, Schema.A_SP_CLASS);
+                e.attrs[Schema.A_MOP_NAME] = Text(p, Schema.A_NAME);
+                v.items.Add(e);
+            }
+            foreach (AttrObject o in rows)
+            {
+                AttrObject cl, node;
+                classes.TryGetValue(Conv.Id(Ref(o, Schema.A_MO_CLASS)), out cl);
+                int nodeId = Conv.Id(Ref(o, Schema.A_MO_NODE));
+                nodes.TryGetValue(nodeId, out node);
+                AttrVector pv;
+                o.attrs[Schema.A_MO_PROPS] = props.TryGetValue(o.IdInt, out pv) ? pv : new AttrVector();
+                o.attrs[Schema.A_MO_EFFPROPS] = o.attrs[Schema.A_MO_PROPS];
+                o.attrs[Schema.A_MO_TYPENAME] = Text(cl, Schema.A_NAME);
+                string icon = Text(cl, Schema.A_ICON);
+                o.attrs[Schema.A_EFFICON] = icon.Length == 0 ? "Auto.ico" : icon;
+                o.attrs[Schema.A_MO_NODETITLE] = Text(node, Schema.A_TREENAME);
+                o.attrs[Schema.A_NODE_NAME] = Text(node, Schema.A_NAME);
+                int site = node == null ? 0 : Conv.Id(Ref(node, Schema.A_SITE));
+                AttrObject siteNode;
+                nodes.TryGetValue(site, out siteNode);
+                o.attrs[Schema.A_MO_SITE] = site;
+                o.attrs[Schema.A_MO_SITENAME] = Text(siteNode, Schema.A_NAME);
+                o.attrs[Schema.A_MO_NODECLASS] = node == null ? (object)0 : Ref(node, Schema.A_CLASS);
+                AttrVector g;
+                o.attrs[Schema.A_GROUPS] = groups.TryGetValue(nodeId, out g) ? g : new AttrVector();
+            }
+        }
+
+        private static void Properties(List<AttrObject> rows)
+        {
+            Dictionary<int, AttrObject> classes = ById(Schema.CLPROPERTY);
+            foreach (AttrObject p in rows)
+            {
+                Schema.SyncAliases(p);
+                AttrObject cl;
+                classes.TryGetValue(Conv.Id(Ref(p, Schema.A_SP_CLASS)), out cl);
+                if (!p.attrs.ContainsKey(Schema.A_NAME)) p.attrs[Schema.A_NAME] = Text(cl, Schema.A_NAME);
+            }
+        }
+
+        /// <summary>Drops computed attributes before an object is written.</summary>
+        internal static void Strip(AttrObject o)
+        {
+            int[] a;
+            if (computedAttrs.TryGetValue(o.ObjectType, out a))
+                foreach (int i in a) o.attrs.Remove(i);
+            if (o.ObjectType == Schema.SUBTYPEPROP) o.attrs.Remove(Schema.A_NAME);
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.ComponentModel;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using ComponentArt.Charting;
+using NMDB;
+using RT.Web.Controls;
+using TELVAVEL.WMDL;
+using Xunit;
+
+namespace Web.Tests
+{
+	/// <summary>The RT.Web controls render their HTML; the chart keeps its licence check.</summary>
+	public class ControlTests
+	{
+		private const string ChartKey = "This edition of ComponentArt WebChart is licensed for Service Management Center application only.";
+
+		private class OpenPage : RTPage
+		{
+			public override bool HasLicense(out int licId) { licId = 0; return true; }
+		}
+
+		private static int Create(Server srv, int type, params object[] attrValues)
+		{
+			AttrObject o = new AttrObject(type);
+			for (int i = 0; i < attrValues.Length; i += 2) o[(int)attrValues[i]] = attrValues[i + 1];
+			return srv.create(o);
+		}
+
+		private static void Field(Server srv, int form, int row, int col, FormFieldType type, string varname, string selectGroup)
+		{
+			Create(srv, FormFactory.FORMFIELD, FormFactory.FF_FORMREF, form, FormFactory.FF_FIELDROW, row, FormFactory.FF_FIELDCOL, col,
+				FormFactory.FF_TYPE, (int)type, FormFactory.FF_VARNAME, varname, FormFactory.FF_SELECTGROUP, selectGroup, FormFactory.FF_COLSPAN, 1);
+		}
+
+		private static string RenderOnPage(Control c)
+		{
+			OpenPage page = WebHost.Bind(new OpenPage(), WebHost.Request("admin", ""));
+			page.EnableEventValidation = false;
+			System.Web.UI.HtmlControls.HtmlForm form = new System.Web.UI.HtmlControls.HtmlForm();
+			page.Controls.Add(form);
+			form.Controls.Add(c);
+			WebHost.Step(c, "OnLoad");
+			string html = WebHost.Render(form);
+			return html;
+		}
+
+		[Fact]
+		public void FormControlLaysOutFieldsWithTheirValues()
+		{
+			Server srv = WebHost.Nmdb();
+			int form = Create(srv, FormFactory.FORM, 16, "test_asset_form");
+			Field(srv, form, 1, 2, FormFieldType.EditNumber, "count", "");
+			Field(srv, form, 1, 1, FormFieldType.Text, "title", "");
+			Field(srv, form, 2, 1, FormFieldType.SelectWithStar, "kind", "kinds");
+			Create(srv, SelectValuesFactory.SELECTVALUE, SelectValuesFactory.SV_GROUP, "kinds", SelectValuesFactory.SV_LANGUAGEREF, 1,
+				SelectValuesFactory.SV_POS, 2, SelectValuesFactory.SV_NAME, "Laptop", SelectValuesFactory.SV_VALUE, "L");
+			Create(srv, SelectValuesFactory.SELECTVALUE, SelectValuesFactory.SV_GROUP, "kinds", SelectValuesFactory.SV_LANGUAGEREF, 1,
+				SelectValuesFactory.SV_POS, 1, SelectValuesFactory.SV_NAME, "Desktop", SelectValuesFactory.SV_VALUE, "D");
+
+			RTFormCtrl ctrl = new RTFormCtrl("TEST_Asset_Form", UserFactory.InitByLogin("admin"));
+			ctrl.AddParameter("title", "<b>Rack</b>");
+			ctrl.AddParameter("count", "7");
+			ctrl.AddParameter("kind", "2");
+			string html = RenderOnPage(ctrl);
+
+			// Row 1: the text (encoded, it came from a parameter) before the number box; row 2: the select box.
+			Assert.Matches("&lt;b&gt;Rack&lt;/b&gt;</span></td><td[^>]*><input type=\"text\" value=\"7\" name=\"count\".*</tr><tr.*<select name=\"kind\"",
+				html.Replace("\n", "").Replace("\r", ""));
+			Assert.Matches("<option value=\"0\">\\*</option>\\s*<option value=\"D\">Desktop</option>\\s*<option selected=\"selected\" value=\"L\">Laptop</option>", html);
+
+			Exception ex = Assert.Throws<Exception>(delegate { new RTFormCtrl("no_such_form", null); });
+			Assert.Equal("Form not found: no_such_form", ex.Message);
+		}
+
+		[Fact]
+		public void NodeFormShowsTheNodeInTheFormOfItsType()
+		{
+			Server srv = WebHost.Nmdb();
+			User admin = UserFactory.InitByLogin("admin");
+			NodeData node = new NodeData(1000, admin);
+			string type = Common.GetEnumAsString((int)node.NodeType, typeof(NodeData.Type));
+			int form = Create(srv, FormFactory.FORM, 16, ("SYS_CMDB_NODE_" + type).ToLower());
+			Field(srv, form, 1, 1, FormFieldType.Text, "sys_name", "");
+
+			NodeFormCtrl ctrl = new NodeFormCtrl();
+			ctrl.NodeData = node;
+			ctrl.User = admin;
+			ctrl.TreeView = "overview";
+			Assert.Contains("srv-web01", RenderOnPage(ctrl));
+			Assert.Equal("RTForm_" + ("SYS_CMDB_NODE_" + type), ctrl.ID);
+		}
+
+		[Fact]
+		public void SmallControlsRenderTheirHtml()
+		{
+			RTFrame frame = new RTFrame();
+			frame.ID = "fs";
+			frame.Cols = "30%,*";
+			frame.FrameId1 = "left";
+			frame.FrameSrc1 = "tree.aspx";
+			frame.FrameId2 = "main";
+			frame.FrameSrc2 = "list.aspx";
+			Assert.Equal("<frameset id=\"fs\" cols=\"30%,*\"><frame id=\"left\" name=\"left\" src=\"tree.aspx\"></frame>"
+				+ "<frame id=\"main\" name=\"main\" src=\"list.aspx\"></frame><noframes>Your Brwowser does not support Frames!</noframes></frameset>",
+				WebHost.Render(frame), true);
+
+			IFrame iframe = new IFrame();
+			iframe.ID = "detail";
+			iframe.Src = "node.aspx";
+			iframe.Scrolling = ScrollEnum.No;
+			iframe.Width = Unit.Percentage(100);
+			Assert.Equal("<iframe id=\"detail\" src=\"node.aspx\" align=\"NotSet\" frameborder=\"0\" marginheight=\"0\" marginwidth=\"0\" scrolling=\"No\" height=\"\" width=\"100%\"></iframe>",
+				WebHost.Render(iframe), true);
+
+			MultipleImageNode node = new MultipleImageNode();
+			node.ImageUrls = " ../img/sev1.gif,,../img/pc.gif ";
+			node.Text = "pc-ham07";
+			string html = RenderOnPage(node);
+			Assert.Equal(2, html.Split(new string[] { "<img" }, StringSplitOptions.None).Length - 1);
+			Assert.Contains("src=\"../img/pc.gif\"", html);
+			Assert.Contains("pc-ham07</td>", html);
+
+			Assert.Equal(2, new RTTable().CellPadding);
+		}
+
+		[Fact]
+		public void ChartRendersOnlyWithTheApplicationKey()
+		{
+			HttpContext ctx = WebHost.Request("admin", "");
+			ctx.Application["ComponentArtWebChart_AppKey"] = "another key";
+			Assert.Throws<LicenseException>(delegate { new WebChart(); });
+
+			ctx.Application["ComponentArtWebChart_AppKey"] = ChartKey;
+			WebChart chart = new WebChart();
+			chart.ID = "Period";
+			Series s = new Series("S_0");
+			chart.Series.Add(s);
+			chart.DefineValue("S_0:x", new string[] { "2025", "2026" });
+			chart.DefineValue("S_0:y", new int[] { 5, 10 });
+			chart.DataBind();
+			string html = WebHost.Render(chart);
+			Assert.Contains("<td>2025</td><td><div style=\"background-color:#0060a1;width:100px", html);
+			Assert.Contains("width:200px;height:12px\"></div></td><td>10</td>", html);
+		}
+	}
+}

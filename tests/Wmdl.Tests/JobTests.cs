@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using TELVAVEL.WMDL;
+using Xunit;
+
+namespace Wmdl.Tests
+{
+	public class JobTests
+	{
+		private User admin;
+
+		public JobTests()
+		{
+			TestStore.Init();
+			admin = UserFactory.InitByLogin("admin");
+		}
+
+		[Fact]
+		public void GroupTreeCreateRenameDelete()
+		{
+			int id = ServerMethods.CreateGroup(admin, 2, "Munich");
+			// groups below a system root (locations) are not editable, custom groups are
+			Assert.Contains(SharedBuffer.GetGroups(2, admin, true), g => g.Id == id && g.Name == "Munich" && !g.IsEditable && g.Root == 2);
+			Assert.True(Common.IsEditableGroup(1));
+			ServerMethods.RenameGroup(admin, id, "München");
+			Assert.Equal("München", SharedBuffer.GetGroupName(id, false, admin));
+			ServerMethods.DeleteGroup(id, admin);
+			Assert.DoesNotContain(SharedBuffer.GetGroups(2, admin, true), g => g.Id == id);
+			// "only empty groups": Berlin has a subgroup and nodes, so it stays
+			ServerMethods.DeleteGroup(100, true, admin);
+			Assert.Contains(SharedBuffer.GetGroups(2, admin, true), g => g.Id == 100);
+		}
+
+		[Fact]
+		public void NodeHistoryIsListed()
+		{
+			DataSet ds = ServerMethods.GetNodeHistoryList(1000, null, null, -1, admin);
+			Assert.True(ds.Tables[0].Rows.Count > 0);
+		}
+
+		[Fact]
+		public void ManagedObjectPropertiesOfNode()
+		{
+			int nodeId = 1000;
+			List<NodeDetail> details = new MOPropertyFactory().GetUserMOAndProps4Node(ref nodeId, 0, admin);
+			Assert.Contains(details, d => d.type == NodeDetail.Type.Property && d.propertyvalue == "Debian GNU/Linux 12");
+		}
+
+		[Fact]
+		public void PropertySearchSavedAndRead()
+		{
+			PropertySearchDataFactory f = new PropertySearchDataFactory();
+			PropertySearchData s = new PropertySearchData();
+			s.Name = "Linux hosts";
+			s.Userdataref = admin.Userdataref;
+			PropertySearch c = new PropertySearch();
+			c.PropertyRef = 247;
+			c.Value = "Debian*";
+			s.Condition = new PropertySearch[] { c };
+			f.Insert(s);
+			PropertySearchData read = f.GetSearch(s.Id);
+			Assert.Equal("Linux hosts", read.Name);
+			Assert.Equal("Debian*", read.Condition[0].Value);
+			Assert.Contains(f.GetSearchList(admin.Userdataref), i => i.id == s.Id);
+		}
+
+		[Fact]
+		public void NodesOfClass()
+		{
+			System.Collections.ArrayList nodes = SharedBuffer.GetNodesByClass(10, admin);
+			Assert.Contains(nodes.ToArray(), n => ((BaseTreeNode)n).Name == "srv-web01");
+			Assert.Contains(nodes.ToArray(), n => ((BaseTreeNode)n).Name == "pc-ham07");
+			Assert.DoesNotContain(nodes.ToArray(), n => ((BaseTreeNode)n).Name == "rtr-ber01");
+		}
+
+		[Fact]
+		public void ErmGroupAndParameterCrud()
+		{
+			int id = ServerMethods.CreateErmGroup("Auditors");
+			ServerMethods.RenameErmGroup(id, "Auditors 2");
+			ServerMethods.DeleteErmGroup(id);
+			ParameterFactory.SetUserTextparameter(admin.Userdataref, "xmlTree", "<tree/>");
+			Assert.Equal("<tree/>", ParameterFactory.GetUserTextparameter(admin.Userdataref, "xmlTree"));
+		}
+
+		[Fact]
+		public void CiRelationAddedAndFlaggedDeleted()
+		{
+			CIRelationFactory f = new CIRelationFactory();
+			CIRelation r = new CIRelation();
+			r.CIRef1 = 1002;
+			r.CIType1 = (int)CIRelation.SourceType.NODE;
+			r.CIRef2 = 2000;
+			r.CIType2 = (int)CIRelation.SourceType.MO;
+			r.Insert(f);
+			Assert.Contains(f.GetRelations4CI(2000, (int)CIRelation.SourceType.MO), x => x.Id == r.Id && x.CIRef1 == 1002);
+			r.Delete(f);
+			Assert.DoesNotContain(f.GetRelations4CI(1002, (int)CIRelation.SourceType.NODE), x => x.Id == r.Id);
+		}
+
+		[Fact]
+		public void LicenceIsRefusedWithShippedData()
+		{
+			Assert.False(LicenseFactory.CheckLicense(License.LicenseName.theGuard_ServiceCenter_Asset_Inventory_Node));
+			Assert.Equal(0, LicenseFactory.GetLicenseCount(License.LicenseName.LN_SAP_CONNECTION));
+			Assert.False(LicenseFactory.CheckLicenseDeep(License.LicenseName.theGuard_ServiceCenter_Asset_Inventory_Management));
+		}
+	}
+}

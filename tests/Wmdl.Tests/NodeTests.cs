@@ -1,0 +1,49 @@
+using System.Collections.Specialized;
+using NMDB;
+using TELVAVEL.WMDL;
+using Xunit;
+
+namespace Wmdl.Tests
+{
+	public class NodeTests
+	{
+		private User admin;
+
+		public NodeTests()
+		{
+			TestStore.Init();
+			admin = UserFactory.InitByLogin("admin");
+		}
+
+		private static AttrVector Nodes(string name)
+		{
+			AttrCndFilter cnd = new AttrCndFilter();
+			cnd[16].eq(name);
+			return Common.Connect().get(new AttrGetFilter(8192), cnd);
+		}
+
+		[Fact]
+		public void CmdbCreatesNodeWithObjectAndProperty()
+		{
+			NameValueCollection p = new NameValueCollection();
+			p["gaction"] = "createNodeAll";
+			p["sys_133_1"] = "Linux";
+			p["sys_133_247"] = "Debian 13";
+			string msg, url;
+			int id = RT.WMBL.ManageCMDB.Node.NodeAction(admin, p, "test", "", "srv-new01", "", "", "", "", "", out msg, out url);
+			Assert.True(id > 0, msg);
+			Assert.Equal(1, Nodes("srv-new01").Count);
+		}
+
+		[Fact]
+		public void MergeMovesObjectsAndDeletesSource()
+		{
+			RT.WMBL.ManageCMDB.CI.MergeNode(1000, 1003, admin);
+			AttrCndFilter cnd = new AttrCndFilter();
+			cnd[1].eq(2030);
+			AttrObject mo = (AttrObject)Common.Connect().get(new AttrGetFilter(8448), cnd)[0];
+			Assert.Equal(1000, (int)mo[8449]);
+			Assert.True(System.Convert.ToBoolean(((AttrObject)Nodes("pc-ham07")[0])[4]));
+		}
+	}
+}
