@@ -7,8 +7,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using ComponentArt.Web.UI;
-using RT.WMDL;
-using RT.CWBL;
+using TELVAVEL.WMDL;
+using Logger = TELVAVEL.WMDL.Logger;
 using RT.WMBL;
 using RT.Web.Controls;
 

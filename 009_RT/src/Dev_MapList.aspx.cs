@@ -5,7 +5,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 using RT.Web.Controls;
 using NMDB;
 

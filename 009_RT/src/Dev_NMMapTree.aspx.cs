@@ -9,8 +9,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using RT.Web.Controls;
 using ComponentArt.Web.UI;
-using RT.WMDL;
-using RT.WMDL.SB;
+using TELVAVEL.WMDL;
+using Parameter = TELVAVEL.WMDL.Parameter;
+using TELVAVEL.WMDL.SB;
 using System.Text;
 
 public class _NMMapTree : RTPage

@@ -8,8 +8,8 @@ using ComponentArt.Web.UI;
 using System.Collections;
 using System.Reflection;
 using RT.Web.Controls;
-using RT.WMDL;
-using WMDL = RT.WMDL;
+using TELVAVEL.WMDL;
+using WMDL = TELVAVEL.WMDL;
 using Menu = ComponentArt.Web.UI.Menu;
 using MenuItem = ComponentArt.Web.UI.MenuItem;
 using TreeView = ComponentArt.Web.UI.TreeView;
@@ -149,8 +149,8 @@ public class _GroupTreeX : RTPage
         {
             if (EditModeAllowed())
             {
-                b.ImageUrl = "../img/" + RT.WMDL.WMImage.I_EDIT_16;
-                b.ToolTip = RT.WMDL.TextBuffer.Instance.GetTextByOriginalId(13202, langId);
+                b.ImageUrl = "../img/" + TELVAVEL.WMDL.WMImage.I_EDIT_16;
+                b.ToolTip = TELVAVEL.WMDL.TextBuffer.Instance.GetTextByOriginalId(13202, langId);
                 b.CommandName = "view";
                 HiddenMode.Value = "edit";
                 isEditMode = true;
@@ -164,8 +164,8 @@ public class _GroupTreeX : RTPage
         }
         else
         {
-            b.ImageUrl = "../img/" + RT.WMDL.WMImage.I_VIEW_16;
-            b.ToolTip = RT.WMDL.TextBuffer.Instance.GetTextByOriginalId(12882, langId);
+            b.ImageUrl = "../img/" + TELVAVEL.WMDL.WMImage.I_VIEW_16;
+            b.ToolTip = TELVAVEL.WMDL.TextBuffer.Instance.GetTextByOriginalId(12882, langId);
             if (!EditModeAllowed())
                 b.ToolTip += " (Missing privileges!)";
             b.CommandName = "edit";
@@ -529,14 +529,14 @@ public class _GroupTreeX : RTPage
         // Title
         string imgPath = "../img/";
         TitleText.Text = "&nbsp;" + tBuffer.GetTextByOriginalId(12870, langId);
-        TitleImage.ImageUrl = imgPath + RT.WMDL.WMImage.I_TREE_24;
+        TitleImage.ImageUrl = imgPath + TELVAVEL.WMDL.WMImage.I_TREE_24;
 
         //Mode button
         string mode = (string)GetParameter("mode");
         bool hasEditPriv = (deleteGroup || insertGroup || editAssetInv || deleteAssetInv || insertAssetInv);
         if (mode.CompareTo("edit") != 0)
         {
-            ModeButton.ImageUrl = imgPath + RT.WMDL.WMImage.I_VIEW_16;
+            ModeButton.ImageUrl = imgPath + TELVAVEL.WMDL.WMImage.I_VIEW_16;
             if (hasEditPriv)
             {
                 ModeButton.ToolTip = tBuffer.GetTextByOriginalId(12882, langId);
@@ -551,7 +551,7 @@ public class _GroupTreeX : RTPage
         }
         else
         {
-            ModeButton.ImageUrl = imgPath + RT.WMDL.WMImage.I_EDIT_16;
+            ModeButton.ImageUrl = imgPath + TELVAVEL.WMDL.WMImage.I_EDIT_16;
             if (hasEditPriv)
             {
                 ModeButton.ToolTip = tBuffer.GetTextByOriginalId(13202, langId);

@@ -9,7 +9,8 @@ using System.Web.UI.HtmlControls;
 using System.Data;
 using System.Text;
 using ComponentArt.Web.UI;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using Parameter = TELVAVEL.WMDL.Parameter;
 using RT.Web.Controls;
 
 public partial class _HistoryList : RTPage

@@ -1,4 +1,4 @@
-using RT.WMDL;
+using TELVAVEL.WMDL;
 using RT.Web.Controls;
 using System;
 using System.Web.UI.HtmlControls;

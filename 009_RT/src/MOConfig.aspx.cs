@@ -13,18 +13,19 @@ using System.Collections.Generic;
 
 using RT.Web.Controls;
 
-using RT.WMDL;
-using RT.WMDL.Privilege;
+using TELVAVEL.WMDL;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
+using static TELVAVEL.WMDL.Privilege;
 
 using ComponentArt.Web.UI;
 using NMDB;
 
-using NMWEBMAPLib;
+using nmwebmap;
 
 using TreeView = ComponentArt.Web.UI.TreeView;
 using Menu = ComponentArt.Web.UI.Menu;
 using MenuItem = ComponentArt.Web.UI.MenuItem;
-using Parameter = RT.WMDL.Parameter;
+using Parameter = TELVAVEL.WMDL.Parameter;
 
 
 /// <summary>
@@ -52,7 +53,7 @@ public partial class _MOConfig : RTPage
     public override bool HasLicense(out int id)
     {
         // The page is shown only when the asset inventory license check passes.
-        return RT.WMDL.LicenseFactory.HasAssetInventoryManagementLicense(out id, Session);
+        return TELVAVEL.WMDL.LicenseFactory.HasAssetInventoryManagementLicense(out id, Session);
     }
 
     /// <summary>
@@ -613,7 +614,7 @@ public partial class _MOConfig : RTPage
         List<IdNameItem>[] propertyLists = new List<IdNameItem>[0];
         // propertyLists is indexed in step with moTypeList: entry i holds the properties of class
         // i, so both must have the same length.
-        ServerMethods.GetXMLSequence4System(out moTypeList, out propertyLists, edit, user);
+        ServerMethods.GetXMLSequence4System(ref moTypeList, ref propertyLists, edit, user);
 
         int i = 0;
         foreach (IdNameStrValueItem item1 in moTypeList)

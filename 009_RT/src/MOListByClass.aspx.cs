@@ -11,7 +11,9 @@ using System.Web.UI.HtmlControls;
 using ComponentArt.Web.UI;
 using RT.WMBL;
 using RT.WMBL.List;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using Logger = TELVAVEL.WMDL.Logger;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 using RT.Web.Controls;
 using NMDB;
 

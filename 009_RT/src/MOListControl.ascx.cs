@@ -7,7 +7,8 @@ using System.Web.UI.WebControls;
 using ComponentArt.Web.UI;
 using NMDB;
 using RT.WMBL.List;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using Parameter = TELVAVEL.WMDL.Parameter;
 using RT.Web.Controls;
 
 public partial class _MOListControl : UserControl
@@ -230,7 +231,7 @@ public partial class _MOListControl : UserControl
         }
         catch (Exception ex)
         {
-            Logger.Log.Error(RT.WMDL.TextBuffer.Instance.GetTextByOriginalId(12899, CtrlUser.Languageref), ex);
+            Logger.Log.Error(TELVAVEL.WMDL.TextBuffer.Instance.GetTextByOriginalId(12899, CtrlUser.Languageref), ex);
         }
 	}
 

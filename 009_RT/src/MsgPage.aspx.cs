@@ -4,7 +4,7 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
 public class _MsgPage : System.Web.UI.Page
 {

@@ -3,7 +3,7 @@ using System.Web.UI;
 using RT.Web.Controls;
 using NMDB;
 using System.Collections;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
 public class NavigationFramework : RTPage
 {
@@ -175,7 +175,7 @@ public class NavigationFramework : RTPage
 
     private string GetTreeData()
     {
-        NMDB.Server nmdb = RT.WMDL.Common.Connect();
+        NMDB.Server nmdb = TELVAVEL.WMDL.Common.Connect();
         NMDB.SBSubtype sb_rsubs = NMDB.SBSubtype.connect(nmdb);
 
         AttrCndFilter filter = new AttrCndFilter();
@@ -273,7 +273,7 @@ public class NavigationFramework : RTPage
     }
     private string GetTreeData2()
     {
-        NMDB.Server nmdb = RT.WMDL.Common.Connect();
+        NMDB.Server nmdb = TELVAVEL.WMDL.Common.Connect();
         NMDB.SBSubtype sb_rsubs = NMDB.SBSubtype.connect(nmdb);
 
         AttrCndFilter filter = new AttrCndFilter();

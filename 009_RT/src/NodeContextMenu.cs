@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using System.Text;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
 using ComponentArt.Web.UI;
 using Menu = ComponentArt.Web.UI.Menu;

@@ -7,7 +7,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using NMDB;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 using RT.Web.Controls;
 
 /// <summary>
@@ -102,12 +103,12 @@ public class _NodeDetailsHelper : RTPage
 		ComponentArt.Web.UI.TreeView ret = new ComponentArt.Web.UI.TreeView();
 
 		String ciId = Request.QueryString["sys_ciId"];
-		String ciType = Request.QueryString["sys_ciType"];
+		String ciTypeParam = Request.QueryString["sys_ciType"];
 		String session = Request.QueryString["session"];
 		String relation = Request.QueryString["relation"];
 
 		int CINodeRef = Convert.ToInt32(ciId);
-		int CINodeType = Convert.ToInt32(ciType);
+		int CINodeType = Convert.ToInt32(ciTypeParam);
 		int parentRelRef, parentRelType;
 		// "relation" is the "relId_relTypeId" of the link used to reach this CI, for example
 		// "42_7". A value without "_" throws on the second part.
@@ -292,7 +293,7 @@ public class _NodeDetailsHelper : RTPage
 		ComponentArt.Web.UI.TreeView ret = new ComponentArt.Web.UI.TreeView();
 		int ciRef = Convert.ToInt32(Request.QueryString["sys_ciId"]);
 		AttrVector nodes = new AttrVector(), mobjs = new AttrVector();
-		SharedBuffer.GetBVContent(ciRef, ref nodes, ref mobjs, user);
+		SharedBuffer.GetBVContent(ciRef, out nodes, out mobjs, user);
 
 		if (nodes.Count > 0 || mobjs.Count > 0)
 		{

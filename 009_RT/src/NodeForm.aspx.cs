@@ -7,8 +7,7 @@ using System.Web.UI.WebControls;
 using ComponentArt.Web.UI;
 using ComponentArt.Charting;
 using RT.WMBL;
-using RT.WMDL;
-using RT.WMDL.Capacity;
+using TELVAVEL.WMDL;
 using RT.Web.Controls;
 using System.Web.UI.HtmlControls;
 

@@ -5,7 +5,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using ComponentArt.Web.UI;
 using RT.Web.Controls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 using NMDB;
 using System.Text;
 using System.Data;
@@ -116,8 +117,8 @@ public partial class _NodeGroups : RTPage
             
             Grid1.GroupingNotificationText = textBuffer.GetTextByOriginalId(12939, languageref);
             Grid1.EmptyGridText = textBuffer.GetTextByOriginalId(12924, languageref) + ".";
-            Grid1.Levels[0].Columns["Node"].HeadingText = RT.WMDL.TextBuffer.Instance.GetTextByOriginalId(1342, UserData.Languageref);
-            Grid1.Levels[0].Columns["Groups"].HeadingText = RT.WMDL.TextBuffer.Instance.GetTextByOriginalId(12873, UserData.Languageref);
+            Grid1.Levels[0].Columns["Node"].HeadingText = TELVAVEL.WMDL.TextBuffer.Instance.GetTextByOriginalId(1342, UserData.Languageref);
+            Grid1.Levels[0].Columns["Groups"].HeadingText = TELVAVEL.WMDL.TextBuffer.Instance.GetTextByOriginalId(12873, UserData.Languageref);
 
             SetGridProperties();
             ShowFooter(Grid1);
@@ -261,7 +262,7 @@ public partial class _NodeGroups : RTPage
     void NodeContext_ItemSelected(object sender, MenuItemEventArgs e)
     {
         int sourceNodeId = ((NodeContextMenu)sender).NodeId;
-        ManageCMDB.CI.MergeNode(
+        RT.WMBL.ManageCMDB.CI.MergeNode(
             Convert.ToInt32(GetNodeIdParam()),
             sourceNodeId,
             UserData);

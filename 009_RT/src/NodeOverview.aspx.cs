@@ -5,7 +5,8 @@ using System.Text;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 using RT.Web.Controls;
 using ComponentArt.Web.UI;
 using System.Data;
@@ -45,7 +46,7 @@ public class _NodeOverview : RTPage
     
     #region Properties and Private Methods
 
-    private RT.WMDL.Processing processing;
+    private TELVAVEL.WMDL.Processing processing;
     private int nodeId;
     private int moId;
     private string nodeIconUrl;
@@ -88,7 +89,7 @@ public class _NodeOverview : RTPage
                 SetMOId(tb, user);
             }
 
-            if (!RT.WMDL.SharedBuffer.IsNode4User(nodeId, user))
+            if (!TELVAVEL.WMDL.SharedBuffer.IsNode4User(nodeId, user))
             {
                 Response.Redirect("../common/MsgPage.aspx?sys_err_level=" + 2 +
                                     "&sys_msg=Node not found.");
@@ -216,7 +217,7 @@ public class _NodeOverview : RTPage
         IncludeScript("jsGraphics", "../js/wz_jsGraphics.js");
     }
 
-    private void InitializeContent(RT.WMDL.TextBuffer textBuffer, RT.WMDL.User user)
+    private void InitializeContent(TELVAVEL.WMDL.TextBuffer textBuffer, TELVAVEL.WMDL.User user)
     {
         int langId = user.Languageref;
         string notFoundText = textBuffer.GetTextByOriginalId(12924, langId) + ".";
@@ -556,7 +557,7 @@ public class _NodeOverview : RTPage
         }
         #endregion //Node Summary, Node Interface Summary and Node Port Details
 
-        List<RT.WMDL.NodeDetail> list = new List<RT.WMDL.NodeDetail>();
+        List<TELVAVEL.WMDL.NodeDetail> list = new List<TELVAVEL.WMDL.NodeDetail>();
 
         if (!isNetwork)
         {
@@ -681,7 +682,7 @@ public class _NodeOverview : RTPage
         nodes = new AttrVector();
         mos = new AttrVector();
 
-        SharedBuffer.GetBVContent(nodeId, ref nodes, ref mos, user);
+        SharedBuffer.GetBVContent(nodeId, out nodes, out mos, user);
 
         if (nodes.Count > 0 || mos.Count > 0)
         {
@@ -969,7 +970,7 @@ public class _NodeOverview : RTPage
         return image;
     }
 
-    private void AddMOTables(List<RT.WMDL.NodeDetail> list, PageView pageView, User user,
+    private void AddMOTables(List<TELVAVEL.WMDL.NodeDetail> list, PageView pageView, User user,
         string emptyGridText)
     {
         string moname = "";
@@ -981,7 +982,7 @@ public class _NodeOverview : RTPage
         ArrayList strings4GridRow = new ArrayList();
         Image image;
         Literal editText;
-        RT.WMDL.NodeDetail[] nld = list.ToArray();
+        TELVAVEL.WMDL.NodeDetail[] nld = list.ToArray();
         
         string moclassname = "";
 
@@ -1033,7 +1034,7 @@ public class _NodeOverview : RTPage
 
                 int k = i + 1;
                 while ((k < list.Count)
-                    && nld[k].type == RT.WMDL.NodeDetail.Type.MO_PROP)
+                    && nld[k].type == TELVAVEL.WMDL.NodeDetail.Type.MO_PROP)
                 {
                     if (!colNames.Contains(nld[k].propertyname))
                     {
@@ -1090,7 +1091,7 @@ public class _NodeOverview : RTPage
 
             string s = "XYZZYX";
             if (nld[i].propertyvalue.Length > 0)
-                s = RT.WMDL.Common.GetSourceImageAsString(nld[i].source) + " " + nld[i].propertyvalue;
+                s = TELVAVEL.WMDL.Common.GetSourceImageAsString(nld[i].source) + " " + nld[i].propertyvalue;
 
             i++; // i == first model found below queried model
             while ((i < list.Count)
@@ -1106,14 +1107,14 @@ public class _NodeOverview : RTPage
 
                     // Start new collection
                     if (nld[i].propertyvalue.Length > 0)
-                        s = RT.WMDL.Common.GetSourceImageAsString(nld[i].source) + " " + nld[i].propertyvalue;
+                        s = TELVAVEL.WMDL.Common.GetSourceImageAsString(nld[i].source) + " " + nld[i].propertyvalue;
                     else s = "";
                 } // end propertyname is new
                 else
                 {
                     if (nld[i].propertyvalue.Length > 0)
                         s = s + "<br>" +
-                            RT.WMDL.Common.GetSourceImageAsString(nld[i].source) +
+                            TELVAVEL.WMDL.Common.GetSourceImageAsString(nld[i].source) +
                             " " + nld[i].propertyvalue;
                     else s = "";
                 }
@@ -1149,7 +1150,7 @@ public class _NodeOverview : RTPage
         }
     }
 
-    private void AddMODetails(List<RT.WMDL.NodeDetail> list, PageView pageView, User user)
+    private void AddMODetails(List<TELVAVEL.WMDL.NodeDetail> list, PageView pageView, User user)
     {
         String[] colNames = { "Interface", "Memory", "Operating System", "Partition",
             "Port", "Processor", "Service", "Service SNMP", "Slot",
@@ -1175,7 +1176,7 @@ public class _NodeOverview : RTPage
         darkBlue = System.Drawing.ColorTranslator.FromHtml("#63699C");
         middleBlue = System.Drawing.ColorTranslator.FromHtml("#D1DAED");
 
-        RT.WMDL.NodeDetail[] nld = list.ToArray();
+        TELVAVEL.WMDL.NodeDetail[] nld = list.ToArray();
 
         string moname = "", moclassname = "";
         string anME = "", nME = "", cpME = "", serviceME = "";
@@ -1422,9 +1423,9 @@ public class _NodeOverview : RTPage
         } // while i < list.Count
     }
 
-    private void AddMODetails1(List<RT.WMDL.NodeDetail> list, PageView pageView, User user)
+    private void AddMODetails1(List<TELVAVEL.WMDL.NodeDetail> list, PageView pageView, User user)
     {
-        RT.WMDL.NodeDetail[] nld = list.ToArray();
+        TELVAVEL.WMDL.NodeDetail[] nld = list.ToArray();
 
         Table myTable = new Table();
         myTable.CellSpacing = 0;
@@ -1751,7 +1752,7 @@ public class _NodeOverview : RTPage
         sb.AppendLine("function showCIRel(forNode, id) {");
         sb.AppendLine("var url = \"CIRelationConfig.aspx?sys_ciId=\" + id;");
         sb.AppendLine("if(!forNode)");
-        sb.AppendLine("url += \"&sys_ciType=" + (int)RT.WMDL.CIRelation.SourceType.NODE + "\";");
+        sb.AppendLine("url += \"&sys_ciType=" + (int)TELVAVEL.WMDL.CIRelation.SourceType.NODE + "\";");
         sb.AppendLine("window.open(url);");
         sb.AppendLine("return false;");
         sb.AppendLine("}//showCIRel");

@@ -20,7 +20,9 @@ using System.Web.Services;
 
 using NMDB;
 using RT.Web.Controls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using Parameter = TELVAVEL.WMDL.Parameter;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 using RT.WMBL.List;
 
 public partial class _Overview : RTPage
@@ -2004,10 +2006,10 @@ public partial class _Overview : RTPage
                     cond.Add(ps);
                     ps.PropertySearchFilterRef = searchId;
                     string[] temp = s.Split(splitter, StringSplitOptions.None);
-                    ps.TermOperator = (RT.WMDL.Common.TermOperator)int.Parse(temp[0]);
+                    ps.TermOperator = (TELVAVEL.WMDL.Common.TermOperator)int.Parse(temp[0]);
                     ps.ManagedObjectType = int.Parse(temp[1]);
                     ps.PropertyRef = int.Parse(temp[2]);
-                    ps.PropertyOperator = (RT.WMDL.Common.PropertyOperator)int.Parse(temp[3]);
+                    ps.PropertyOperator = (TELVAVEL.WMDL.Common.PropertyOperator)int.Parse(temp[3]);
                     ps.Value = temp[4];
                     if (temp[5] != string.Empty)
                     {
@@ -2017,7 +2019,7 @@ public partial class _Overview : RTPage
                     {
                         ps.Unit = 0;
                     }
-                    ps.Source = (RT.WMDL.Common.Source)int.Parse(temp[6]);
+                    ps.Source = (TELVAVEL.WMDL.Common.Source)int.Parse(temp[6]);
                     ps.Text = CondFieldLabel.Text;
                 }
             }

@@ -5,7 +5,7 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 using RT.Web.Controls;
 
 /// <summary>

@@ -1,7 +1,8 @@
 using ComponentArt.Web.UI;
 using log4net;
 using NMDB;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
 using RT.Web.Controls;
 using System;
 using System.Collections.Generic;
@@ -606,8 +607,8 @@ public class _Search : RTPage
 
         }
 
-        ps.Source = RT.WMDL.Common.Source.ALL;
-        ps.TermOperator = RT.WMDL.Common.TermOperator.AND;
+        ps.Source = TELVAVEL.WMDL.Common.Source.ALL;
+        ps.TermOperator = TELVAVEL.WMDL.Common.TermOperator.AND;
         props.Add(ps);
     }
 

@@ -7,7 +7,8 @@ using System.Text;
 using System.Data;
 using RT.Web.Controls;
 using ComponentArt.Web.UI;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using Parameter = TELVAVEL.WMDL.Parameter;
 
 /// <summary>
 /// Tree node IDs are one of these three-letter prefixes followed by a value. TreeView1_NodeSelected

@@ -8,8 +8,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using ComponentArt.Web.UI;
-using RT.WMDL;
-using RT.WMDL.Logger;
+using TELVAVEL.WMDL;
+using SharedBuffer = TELVAVEL.WMDL.SharedBuffer;
+using static TELVAVEL.WMDL.Logger;
 using NMDB;
 using RT.Web.Controls;
 using TreeView = ComponentArt.Web.UI.TreeView;
@@ -618,7 +619,7 @@ public class _CIRel : RTPage {
             User user, String nodeGroupText, String MOGroupText, String errorText) {
         nodes = new NMDB.AttrVector();
         mos = new NMDB.AttrVector();
-        SharedBuffer.GetBVContent(nodeId, ref nodes, ref mos, user);
+        SharedBuffer.GetBVContent(nodeId, out nodes, out mos, user);
         if (nodes.Count > 0 || mos.Count > 0){
             String id = nodeId.ToString();
             if (nodes.Count > 0) {

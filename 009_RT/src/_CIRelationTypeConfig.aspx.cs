@@ -8,7 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using ComponentArt.Web.UI;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 using RT.Web.Controls;
 
 public class _CIRelationTypeConfig : RTPage
@@ -40,7 +40,7 @@ public class _CIRelationTypeConfig : RTPage
     public override bool HasLicense( out int id )
     {
         id = 0;
-        return LicenseFactory.HasConfigurationManagementLicense( ref id, Session );
+        return LicenseFactory.HasConfigurationManagementLicense(out id, Session );
     }
     #endregion
 

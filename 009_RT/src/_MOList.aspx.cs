@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
-using TELVAVEL.Web.Controls;
+using RT.Web.Controls;
 using TELVAVEL.WMDL;
 
 public class _MOList : RTNodePage

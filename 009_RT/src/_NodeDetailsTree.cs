@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 using RT.Web.Controls;
 using ComponentArt.Web.UI;
 using System.Text;
@@ -462,7 +462,7 @@ public class _NodeDetailsTree : RTNodePage
     /// <param name="root">AddMO parent node</param>
     private void AddNewMONode(ComponentArt.Web.UI.TreeViewNode root)
     {
-        RT.WMDL.User user = this.UserData;
+        TELVAVEL.WMDL.User user = this.UserData;
 
         TreeViewNode addMONode = new TreeViewNode();
         root.Nodes.Add(addMONode);
@@ -472,11 +472,11 @@ public class _NodeDetailsTree : RTNodePage
 
         // Every class returned becomes a child. Each child ID is the class id, which is also the
         // sys_moclass value opened by collapseParent.
-        List<RT.WMDL.BaseTreeNode> moClasses = SharedBuffer.GetMOClasses();
+        List<TELVAVEL.WMDL.BaseTreeNode> moClasses = SharedBuffer.GetMOClasses();
 
         ComponentArt.Web.UI.TreeViewNode oneMONode;
         Object objIcon;
-        foreach (RT.WMDL.BaseTreeNode moc in moClasses)
+        foreach (TELVAVEL.WMDL.BaseTreeNode moc in moClasses)
         {
             oneMONode = new TreeViewNode();
             oneMONode.ID = moc.Id.ToString();
@@ -485,7 +485,7 @@ public class _NodeDetailsTree : RTNodePage
             // A class without an icon keeps the tree's default image.
             if (objIcon != null)
             {
-                oneMONode.ImageUrl = RT.WMDL.WMImage.GetImageRD((String)objIcon);
+                oneMONode.ImageUrl = TELVAVEL.WMDL.WMImage.GetImageRD((String)objIcon);
             }
 
             // The id passed here must match the "AddMO" ID set above, because the client function

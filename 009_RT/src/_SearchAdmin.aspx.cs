@@ -9,9 +9,9 @@ using System.Web.Script.Services;
 using System.Text;
 using AjaxControlToolkit;
 using RT.Web.Controls;
-using RT.WMDL;
-using RT.WMDL.Logger;
-using RT.WMDL.V2;
+using TELVAVEL.WMDL;
+using Parameter = TELVAVEL.WMDL.Parameter;
+using static TELVAVEL.WMDL.Logger;
 
 
 public partial class _SearchAdmin : RTPage

@@ -16,9 +16,8 @@ using System.Drawing;
 using ComponentArt.Charting;
 using ComponentArt.Web.UI;
 
-using RT.WMDL;
+using TELVAVEL.WMDL;
 using RT.Web.Controls;
-using RT.Common;
 using NMDB;
 
 /// <summary>

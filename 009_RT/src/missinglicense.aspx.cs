@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using WMDL = RT.WMDL;
+using WMDL = TELVAVEL.WMDL;
 using WebCtrl = RT.Web.Controls;
 
 public partial class _MissingLicense : WebCtrl.RTPage

@@ -10,7 +10,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using System.Text;
 
-using WMDL = RT.WMDL;
+using WMDL = TELVAVEL.WMDL;
+using TreeView = ComponentArt.Web.UI.TreeView;
 using WebCtrl = RT.Web.Controls;
 
 using ComponentArt.Web.UI;

@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 using RT.WMNT.ServiceDesk.SD;
 using RT.Web.Controls;
 using System.Globalization;

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Web;
 using System.Web.Security;
 using System.Web.SessionState;
+using TELVAVEL.WMDL;
 
 namespace RT.WMNT
 {
@@ -11,6 +12,8 @@ namespace RT.WMNT
 
 		protected void Application_Start(Object sender, EventArgs e)
 		{
+			// log4net reads its settings from web.config.
+			log4net.Config.XmlConfigurator.Configure();
 
 			// ComponentArt reads these application keys as its licence strings, so they are set
 			// once when the application starts.
@@ -20,6 +23,14 @@ namespace RT.WMNT
 			Application["ComponentArtWebChart_AppKey"] =
 			   "This edition of ComponentArt WebChart is licensed for " +
                "Service Management Center application only.";
+		}
+
+		protected void Application_AuthenticateRequest(Object sender, EventArgs e)
+		{
+			// Mono has no Windows authentication: the web host passes the login on as REMOTE_USER.
+			string login = Request.ServerVariables["REMOTE_USER"];
+			if (!String.IsNullOrEmpty(login))
+				Context.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(login), new string[0]);
 		}
 
 		protected void Application_End(Object sender, EventArgs e)

@@ -7,10 +7,8 @@ using System.Web.UI.HtmlControls;
 
 
 using RT.Web.Controls;
-using RT.WMDL;
-using RT.WMDL.Common;
-using RT.WMDL.Navigator;
-using ExceptionHandler;
+using TELVAVEL.WMDL;
+using static TELVAVEL.WMDL.Common;
 
 namespace RT.Web {
 	public partial class _NodeInfo : RTNodePage {
@@ -30,7 +28,7 @@ namespace RT.Web {
 
 			if(!IsPostBack) {
 				Header.Title=TextBuffer.Instance.GetTextByOriginalId(10002, UserData.Languageref);
-				RT.WMDL.Node node=NodeData;
+				TELVAVEL.WMDL.NodeData node=NodeData;
 
 				// The frameset is built only on first load; on postback the placeholder is rebuilt
 				// from view state or stays empty.

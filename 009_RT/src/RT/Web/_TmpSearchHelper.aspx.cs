@@ -3,8 +3,8 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using RT.Web.Controls;
-using RT.WMDL;
-using RT.WMDL.Common;
+using TELVAVEL.WMDL;
+using static TELVAVEL.WMDL.Common;
 
 namespace RT.Web {
 	public partial class _TmpSearchHelper : RTPage {
@@ -29,7 +29,7 @@ namespace RT.Web {
 			return true;
 		}
 		private void Page_Load(object sender, System.EventArgs e) {
-			RT.WMDL.User user=base .UserData;
+			TELVAVEL.WMDL.User user=base .UserData;
 			// These locals hide the fields of the same name; "this." selects the fields.
 			string minval;
 			string maxval;
@@ -76,7 +76,7 @@ namespace RT.Web {
 				searchId=Update(user);
 			}
 			catch (Exception exc) {
-				RT.WMDL.Logger.Log.Error("Failed to insert temporary search.",exc);
+				TELVAVEL.WMDL.Logger.Log.Error("Failed to insert temporary search.",exc);
 				SendError(TextBuffer .Instance .GetTextByOriginalId(13037,user .Languageref),exc);
 			}
 

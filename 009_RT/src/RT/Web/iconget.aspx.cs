@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using RT.WMDL;
-using RT.WMDL.Logger;
-using RT.WMDL.Common;
+using TELVAVEL.WMDL;
+using static TELVAVEL.WMDL.Logger;
+using static TELVAVEL.WMDL.Common;
 using nmwebmap;
 
 namespace RT.Web {
@@ -25,7 +25,7 @@ namespace RT.Web {
 			Icon icon;
 			MemoryStream iconStream = new MemoryStream();
 
-			string path = Server.MapPath(Request.ApplicationPath) + "\\WMNT\\img\\nm\\bitmaps\\";
+			string path = Server.MapPath(Request.ApplicationPath) + "/WMNT/img/nm/bitmaps/";
 			Bitmap iconBitMap;
 			try {
 				// A missing size converts to 0 and becomes 16; a non-numeric size throws and
@@ -113,7 +113,7 @@ namespace RT.Web {
 			}
 		}
 
-		private byte[] GetMap(RT.WMDL.User user) {
+		private byte[] GetMap(TELVAVEL.WMDL.User user) {
 			Object o=null;
 
 			try {

@@ -12,8 +12,8 @@ using ComponentArt.Web.UI;
 
 
 using log4net;
-using RT.WMDL;
-using RT.WMDB;
+using TELVAVEL.WMDL;
+using WMDL = TELVAVEL.WMDL;
 using NMDB;
 using RT.Web.Controls;
 
@@ -176,11 +176,11 @@ namespace RT.WMNT.NodeWebApp {
 			// Only the incident management result is used for the toolbar; licStatus is reset so
 			// that call starts from 0 rather than the configuration check's output.
 			int licStatus = 0;
-			LicenseFactory.HasConfigurationManagementLicense(ref licStatus, Session);
+			LicenseFactory.HasConfigurationManagementLicense(out licStatus, Session);
 
 			licStatus = 0;
 
-			bool IMLicense = LicenseFactory.HasIncidentManagementLicense(ref licStatus, Session);
+			bool IMLicense = LicenseFactory.HasIncidentManagementLicense(out licStatus, Session);
 
 			AddDocImg.ImageUrl = "~/WMNT/img/" + WMImage.I_ATTACH_16;
 			AddDocImg.OnClientClick = "return addDoc();";
@@ -249,7 +249,7 @@ namespace RT.WMNT.NodeWebApp {
 
 		private void SetPageTitle(NodeData data, TextBuffer textBuffer, User user) {
 			System.Web.UI.WebControls.Image img = new System.Web.UI.WebControls.Image();
-			img.ImageUrl = "../img/" + RT.WMDL.WMImage.I_VIEW_24;
+			img.ImageUrl = "../img/" + TELVAVEL.WMDL.WMImage.I_VIEW_24;
 			PageTitle.Controls.Add(img);
 
 			Literal text = new Literal();
@@ -321,7 +321,7 @@ namespace RT.WMNT.NodeWebApp {
 			tree.DefaultImageHeight = 16;
 			tree.DefaultImageWidth = 16;
 			tree.ExpandNodeOnSelect = false;
-			tree.ExpandedParentNodeImageUrl = "../img/" + RT.WMDL.WMImage.I_FOLDER_OPEN;
+			tree.ExpandedParentNodeImageUrl = "../img/" + TELVAVEL.WMDL.WMImage.I_FOLDER_OPEN;
 			tree.ImagesBaseUrl = "../img/";
 			tree.ItemSpacing = 0;
 			tree.LineImagesFolderUrl = "../img/lines/";
@@ -329,7 +329,7 @@ namespace RT.WMNT.NodeWebApp {
 			tree.LineImageWidth = 19;
 			tree.NodeCssClass = "TreeNode";
 			tree.NodeLabelPadding = 3;
-			tree.ParentNodeImageUrl = "../img/" + RT.WMDL.WMImage.I_FOLDER;
+			tree.ParentNodeImageUrl = "../img/" + TELVAVEL.WMDL.WMImage.I_FOLDER;
 			tree.SelectedNodeCssClass = "SelectedTreeNode";
 			tree.ShowLines = true;
 		}
@@ -396,34 +396,34 @@ namespace RT.WMNT.NodeWebApp {
 			switch(id) {
 				case "computer":
 					node.Text = "Computer";
-					node.ImageUrl = "nm/bitmaps/" + RT.WMDL.WMImage.I_COMPUTER;
+					node.ImageUrl = "nm/bitmaps/" + TELVAVEL.WMDL.WMImage.I_COMPUTER;
 					node.ExpandedImageUrl = node.ImageUrl;
 					break;
 				case "printer":
 					node.Text = "Printer";
-					node.ImageUrl = "nm/bitmaps/" + RT.WMDL.WMImage.I_MOT_PRINTER;
+					node.ImageUrl = "nm/bitmaps/" + TELVAVEL.WMDL.WMImage.I_MOT_PRINTER;
 					node.ExpandedImageUrl = node.ImageUrl;
 					break;
 				case "switch":
 					node.Text = "Switch";
-					node.ImageUrl = "nm/bitmaps/" + RT.WMDL.WMImage.I_SWITCH;
+					node.ImageUrl = "nm/bitmaps/" + TELVAVEL.WMDL.WMImage.I_SWITCH;
 					node.ExpandedImageUrl = node.ImageUrl;
 					break;
 				case "router":
 					node.Text = "Router";
-					node.ImageUrl = "nm/bitmaps/" + RT.WMDL.WMImage.I_ROUTER;
+					node.ImageUrl = "nm/bitmaps/" + TELVAVEL.WMDL.WMImage.I_ROUTER;
 					node.ExpandedImageUrl = node.ImageUrl;
 					break;
 				case "bv":
 					node.Text = "Business View";
 					// Unlike the other roots, this image has no "nm/bitmaps/" prefix and resolves
 					// against ImagesBaseUrl.
-					node.ImageUrl = RT.WMDL.WMImage.I_BUSINESS_VIEW_16;
+					node.ImageUrl = TELVAVEL.WMDL.WMImage.I_BUSINESS_VIEW_16;
 					node.ExpandedImageUrl = node.ImageUrl;
 					break;
 				case "network":
 					node.Text = "Network";
-					node.ImageUrl = "nm/bitmaps/" + RT.WMDL.WMImage.I_NETWORK;
+					node.ImageUrl = "nm/bitmaps/" + TELVAVEL.WMDL.WMImage.I_NETWORK;
 					node.ExpandedImageUrl = node.ImageUrl;
 					break;
 			}  
@@ -444,37 +444,37 @@ namespace RT.WMNT.NodeWebApp {
 
 			switch(id) {				
 				case "overview":
-					node.ImageUrl  = RT.WMDL.WMImage.I_OVERVIEW_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_OVERVIEW_16;
 					break;
 				case "correlation":
-					node.ImageUrl  = RT.WMDL.WMImage.I_CORR_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_CORR_16;
 					break;
 				case "cirel":
-					node.ImageUrl = RT.WMDL.WMImage.I_RELATION_16;
+					node.ImageUrl = TELVAVEL.WMDL.WMImage.I_RELATION_16;
 					break;
 				case "editcirel":
-					node.ImageUrl = RT.WMDL.WMImage.I_RELATION_16;
+					node.ImageUrl = TELVAVEL.WMDL.WMImage.I_RELATION_16;
 					break;
 				case "history":
-					node.ImageUrl  = RT.WMDL.WMImage.I_HISTORY_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_HISTORY_16;
 					break;
 				case "edit":
-					node.ImageUrl  = RT.WMDL.WMImage.I_EDIT_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_EDIT_16;
 					break;
 				case "document":
-					node.ImageUrl  = RT.WMDL.WMImage.I_ATTACH_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_ATTACH_16;
 					break;
 				case "createkb":
-					node.ImageUrl  = RT.WMDL.WMImage.I_KB_ADD_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_KB_ADD_16;
 					break;
 				case "searchkb":
-					node.ImageUrl  = RT.WMDL.WMImage.I_KB_FIND_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_KB_FIND_16;
 					break;
 				case "report":
-					node.ImageUrl  = RT.WMDL.WMImage.I_REPORT_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_REPORT_16;
 					break;
 				case "map":
-					node.ImageUrl  = RT.WMDL.WMImage.I_MAP_16;
+					node.ImageUrl  = TELVAVEL.WMDL.WMImage.I_MAP_16;
 					break;
 			}
 
@@ -495,8 +495,8 @@ namespace RT.WMNT.NodeWebApp {
 			// The value format MOC + class number is parsed back in TreeView1_NodeSelected, so
 			// both must change together.
 			node.Value = MOC + ((int)moClass);
-			node.Text = RT.WMDL.SharedBuffer.GetMOClassName((int)moClass, base.UserData);
-			string img = RT.WMDL.SharedBuffer.GetMOClassIcon((int)moClass, base.UserData);
+			node.Text = TELVAVEL.WMDL.SharedBuffer.GetMOClassName((int)moClass, base.UserData);
+			string img = TELVAVEL.WMDL.SharedBuffer.GetMOClassIcon((int)moClass, base.UserData);
 			// An empty icon name leaves the node with the tree's default image.
 			if(img != string.Empty)
 				node.ImageUrl = "nm/bitmaps/" + img;
@@ -510,7 +510,7 @@ namespace RT.WMNT.NodeWebApp {
 		/// </summary>
 		private void AddCommonNodes(TreeViewNode root) {
 			int licStatus = 0;
-			if(LicenseFactory.HasConfigurationManagementLicense(ref licStatus, Session)) {
+			if(LicenseFactory.HasConfigurationManagementLicense(out licStatus, Session)) {
 				AddNode(root, "map");
 			}
 

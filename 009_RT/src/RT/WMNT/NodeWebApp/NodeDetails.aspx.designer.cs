@@ -217,7 +217,7 @@ namespace RT.WMNT.NodeWebApp {
         /// 自动生成的字段。
         /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
         /// </remarks>
-        protected global::RT.WMNT.NodeWebApp._MOListControl MOList1;
+        protected global::_MOListControl MOList1;
         
         /// <summary>
         /// MOOverview1 control.

@@ -9,7 +9,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Resources;
 
 using RT.Web.Controls;
-using RT.WMDL;
+using TELVAVEL.WMDL;
+using License = TELVAVEL.WMDL.License;
 using System.Runtime;
 
 using System.Xml.XPath;

@@ -1,5 +1,5 @@
 using NMDB;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
 namespace RT.WMNT.WMNT.Asset
 {
@@ -33,8 +33,8 @@ namespace RT.WMNT.WMNT.Asset
                     Request.Params["sys_dep"],
                     Request.Params["sys_fg"],
                     Request.QueryString["sys_groupid"],
-                    ref result,
-                    ref logEntryUrl);
+                    out result,
+                    out logEntryUrl);
 
                 string reloadpath = Request.QueryString["reloadpath"];
 

@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 using ComponentArt.Web.UI;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
 namespace RT.WMNT.WMNT.Configuration
 {

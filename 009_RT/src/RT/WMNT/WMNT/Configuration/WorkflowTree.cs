@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using ComponentArt.Web.UI;
 using System.Collections.Generic;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
 namespace RT.WMNT.WMNT.Configuration
 {

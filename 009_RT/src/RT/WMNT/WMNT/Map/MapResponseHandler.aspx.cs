@@ -4,7 +4,7 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Web.SessionState;
 using System.Web.Script.Serialization;
-using RT.WMDL;
+using TELVAVEL.WMDL;
 
 namespace RT.WMNT.WMNT.Map
 {

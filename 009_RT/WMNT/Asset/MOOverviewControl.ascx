@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="RT.WMNT.NodeWebApp._MOOverviewControl" %>
+

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="RT.WMNT.WMNT.Asset.NodeEdit" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<form id="form1" runat="server">
+<div id="PageTitle" runat="server"></div>
+</form>
+</body>
+</html>

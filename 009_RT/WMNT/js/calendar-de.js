@@ -1,0 +1,1 @@
+/* calendar-de.js: left blank (the original script is not in the repository). */

@@ -1,0 +1,1 @@
+/* calendar.js: left blank (the original script is not in the repository). */

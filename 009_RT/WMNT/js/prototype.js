@@ -1,0 +1,1 @@
+/* prototype.js: left blank (the original script is not in the repository). */

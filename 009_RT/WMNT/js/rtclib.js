@@ -1,0 +1,1 @@
+/* rtclib.js: left blank (the original script is not in the repository). */

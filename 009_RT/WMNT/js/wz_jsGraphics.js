@@ -1,0 +1,1 @@
+/* wz_jsGraphics.js: left blank (the original script is not in the repository). */
