@@ -14,7 +14,9 @@ namespace Wmdl.Tests
 		{
 			if (_done) return;
 			_done = true;
-			NMDB.Store.PathName = Path.Combine(Path.GetTempPath(), "wmdl-tests-" + Guid.NewGuid().ToString("N") + ".sqlite");
+			string path = Path.Combine(Path.GetTempPath(), "wmdl-tests-" + Guid.NewGuid().ToString("N") + ".sqlite");
+			NMDB.Store.PathName = path;
+			AppDomain.CurrentDomain.ProcessExit += delegate { try { File.Delete(path); } catch (IOException) { } };
 		}
 	}
 }

@@ -173,12 +173,10 @@ namespace TELVAVEL.WMDL
 			return Server.connect(true);
 		}
 
-#if true
 		public static PollServer ConnectPollSrv()
 		{
 			return PollServer.connect();
 		}
-#endif
 
 		/// <summary>
 		/// Connects the shared buffer; false when that fails.
