@@ -6,6 +6,7 @@ using Xunit;
 namespace Nmdb.Tests
 {
     /// <summary>Rules of the object store behind the NMDB stand-in: conditions, predicates, sync, traced writes.</summary>
+    [Collection("store")]
     public class StoreRuleTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "nmdb-test-" + Guid.NewGuid().ToString("N"));

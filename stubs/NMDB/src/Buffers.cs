@@ -278,8 +278,8 @@ namespace NMDB
 {
     /// <summary>
     /// Column descriptors of a managed object buffer: each descriptor puts the value of one of the object's
-    /// properties into an extra column. Descriptor attributes: 16 = output column, 261 = property class
-    /// (1 when 261 is absent), 1312 = property field to copy (attribute of the property row), optional source.
+    /// properties into an extra column. Descriptor attributes: 16 (or 8492) = output column, 261 (or 1) = property
+    /// class, 1312 (or 8503) = property field to copy (attribute of the property row), optional 8496 source.
     /// </summary>
     internal class Pivot
     {
@@ -332,7 +332,8 @@ namespace NMDB
                 props.TryGetValue(o.IdInt, out l);
                 foreach (int[] col in _cols)
                 {
-                    object v = DBNull.Value;
+                    // no property of the class: null (the callers test the column for null)
+                    object v = null;
                     if (l != null)
                         foreach (AttrObject p in l)
                         {

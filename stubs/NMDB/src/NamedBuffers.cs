@@ -83,7 +83,7 @@ namespace NMDB
     {
         public enum Attr
         {
-            SubPro_Id = 1, DevType = 8492, Size = 8493, BitRate = 8493, CnnctMedia = 8493, CnnctType = 8493, Duplex = 8493, TimeStamp = 8495
+            SubPro_Id = 8491, DevType = 8492, Size = 8493, BitRate = 8493, CnnctMedia = 8493, CnnctType = 8493, Duplex = 8493, TimeStamp = 8495
         }
         internal SBSubtypeProp(Server s) : base(s, Schema.SUBTYPEPROP) { }
         public static SBSubtypeProp connect(Server s) { return new SBSubtypeProp(s); }

@@ -15,13 +15,14 @@ namespace NMDB
     ///   1537 type (= root: 2 location, 3 department, 4 cost centre, 5 function), 36908 ancestors, 36909 path,
     ///   37250 member count.
     /// Node group 8256: 1376 (= 8257) group, 1593 (= 8258) node.
-    /// Managed object 8448: 16 name, 8449 node, 8450 class, 8451 kind (SBT), 1376 status, 8462 uuid, 37121 title,
-    ///   37122 short title, 37123 alias, 37124 mod user, 37125 mod date; read-only: 8483 (= 8460) properties (each
-    ///   a property row with 1 = its property class, 8501 = the row's id, 8502 = the property class name),
-    ///   36866 class name, 36870 icon, 37120 node title, 36968 node name, 36910 node groups, 37130 node's site,
-    ///   37131 site name, 37132 node class.
-    /// Property 8490: 8491 managed object, 8492 (= 261) property class, 8493 value, 8494 raw value, 8495 date,
-    ///   8496 source, 8497 user data, 8498 activation date, 8499 description; read-only: 16 property class name.
+    /// Managed object 8448: 16 name, 8449 (= 1536) node, 8450 (= 1569) class, 8451 kind (SBT), 1376 status, 8462 uuid,
+    ///   37121 title, 37122 short title, 37123 alias, 37124 mod user, 37125 mod date; read-only: 8483 (= 8460)
+    ///   properties (each a property row with 1 = its property class, 8501 = the row's id, 8502 = the property class
+    ///   name), 36866 class name, 36870 (= 1538) icon, 37272 name, 37120 node title, 36968 node name, 36910 node
+    ///   groups, 37130 node's site, 37131 site name, 37132 node class.
+    /// Property 8490: 8491 (= 1569) managed object, 8492 (= 261) property class, 8493 (= 1312) value, 8494 raw value,
+    ///   8495 date, 8496 (= 1628) source, 8497 user data, 8498 activation date, 8499 description; read-only: 16 and
+    ///   37222 property class name, 37253 value text, 1613 unit of the property class.
     /// Class 24576: 16 name, 1540 icon, 24578 parent, 24579 kind (1 node, 2 router, 3 managed object).
     /// Property class 24832: 16 name, 24833 management type, 24834 syntax, 24837 unit.
     /// User data 9472, login user 9760 (8551 login, 9539 user data, 9540 level, 37217 groups, 10655 privileges,
@@ -29,17 +30,18 @@ namespace NMDB
     ///   parameter 9605 (9606 user data, 0 = system; 9607 name; 9608 value; 9609 module), user group 9763
     ///   (10515 privileges, 1551 supervisors), contact group 9764, company 9765, privilege 9781 (16, 10514 activity).
     /// History 9984 (31101 = 33901 date, 31106 user, 31105 = 33902 source, 31102 text), history element 9985
-    ///   (31403 header, 31407 object type, 31406 = 31601 object id, 31401 status 1/2/3 created/changed/deleted).
-    ///   Traced writes (DBTraceMod) add one header per commit and one element per object; the elements of
-    ///   every object type are in 9985 (the ids of nodes, groups, managed objects and properties do not overlap), so
-    ///   a per-type history read uses 9985.
-    /// Events 13056, event filters 13088, CI relation types 9871, CI relations 9870, licences 17696 (none).
+    ///   (31403 header, 31407 object type, 31406 = 31601 object id, 31401 status 1/2/3 created/changed/deleted,
+    ///   31402 deleted flag). Traced writes (DBTraceMod) add one header per commit and one element per object.
+    ///   Read-only views 9991 / 9992 / 9993 / 9994: the elements of nodes / groups / managed objects / properties,
+    ///   each with the current attributes of its object.
+    /// Events 13056, event filters 13088, CI relation types 9871, CI relations 9869 (their changes 9870), maps 13760 /
+    ///   13761, licences 17696 (none).
     /// </summary>
     public static class Schema
     {
         // object types
         public const int NODE = 8192, GROUP = 8224, NODEGROUP = 8256, SUBTYPE = 8448, SUBTYPEPROP = 8490;
-        public const int CLASS = 24576, CLPROPERTY = 24832, CLRELATION = 9871, CIRELATION = 9870;
+        public const int CLASS = 24576, CLPROPERTY = 24832, CLRELATION = 9871, CIRELATION = 9869, CIRELATIONCHANGE = 9870;
         public const int USERDATA = 9472, USER = 9760, USERPROFILE = 9761, PARAMETER = 9762;
         public const int ERMGROUP = 9763, ERMCONTACTGROUP = 9764, ERMPRIVILEGE = 9781, ERMCOMPANY = 9765, ERMTDESCRIPTION = 9766;
         public const int MAPHIERARCHY = 13760, MAPIMAGE = 13761, NETWORK = 12288, ADDRESS = 12320, POLL = 12352, VENDOR = 12384, DBSYSTEM = 12416;
@@ -60,7 +62,9 @@ namespace NMDB
         public const int A_SYSTEM_KEY = 12449, A_SYSTEM_GUID = 12450;
         // property rows (8490): managed object, property class, value, source; pivot descriptor alternatives
         public const int A_SP_SUBTYPE = 8491, A_SP_CLASS = 8492, A_SP_VALUE = 8493, A_SP_SOURCE = 8496;
-        public const int D_COLUMN = 36314, D_FIELD = 36323, D_SOURCE = 36325;
+        public const int D_COLUMN = 8492, D_FIELD = 8503, D_SOURCE = 8496;
+        // names and computed values the code reads: object name, icon; property name, value text, unit
+        public const int A_NAMESTR = 37272, A_MO_ICON = 1538, A_SP_NAMESTR = 37222, A_SP_EFFVALUE = 37253, A_SP_UNIT = 1613;
         // entries of a managed object's property vector (8483): 1 = property class, 8501 = property row, 8502 = name
         public const int A_MOP_ROWID = 8501, A_MOP_NAME = 8502;
 
@@ -68,8 +72,8 @@ namespace NMDB
         internal static readonly Dictionary<int, int[][]> Aliases = new Dictionary<int, int[][]>
         {
             { NODEGROUP, new int[][] { new int[] { 1376, A_NG_GROUP }, new int[] { 1593, A_NG_NODE } } },
-            { SUBTYPEPROP, new int[][] { new int[] { A_SP_CLASS, 261 } } },
-            { SUBTYPE, new int[][] { new int[] { A_MO_PROPS, A_MO_EFFPROPS } } },
+            { SUBTYPEPROP, new int[][] { new int[] { A_SP_CLASS, 261 }, new int[] { A_SP_SUBTYPE, 1569 }, new int[] { A_SP_VALUE, 1312 }, new int[] { A_SP_SOURCE, 1628 } } },
+            { SUBTYPE, new int[][] { new int[] { A_MO_PROPS, A_MO_EFFPROPS }, new int[] { A_MO_NODE, 1536 }, new int[] { A_MO_CLASS, 1569 } } },
             { GROUP, new int[][] { new int[] { A_GROUP_ICON, A_EFFICON } } },
             { HISTORY, new int[][] { new int[] { 31101, 33901 }, new int[] { 31105, 33902 } } },
             { HISTORYELEMENT, new int[][] { new int[] { 31406, 31601 } } },
@@ -131,9 +135,10 @@ namespace NMDB
     {
         private static readonly Dictionary<int, int[]> computedAttrs = new Dictionary<int, int[]>
         {
-            { Schema.NODE, new int[] { Schema.A_GROUPS, Schema.A_EFFICON, Schema.A_CLASS_KIND, Schema.A_CLASS_NAME, Schema.A_NODE_SUBTYPES, Schema.A_NODE_NAME } },
+            { Schema.NODE, new int[] { Schema.A_GROUPS, Schema.A_EFFICON, Schema.A_CLASS_KIND, Schema.A_CLASS_NAME, Schema.A_NODE_SUBTYPES, Schema.A_NODE_NAME, Schema.A_NAMESTR } },
             { Schema.GROUP, new int[] { Schema.A_GROUP_ROOT, Schema.A_GROUP_ANCESTORS, Schema.A_GROUP_PATH, Schema.A_GROUP_SIZE, Schema.A_CLASS } },
-            { Schema.SUBTYPE, new int[] { Schema.A_MO_PROPS, Schema.A_MO_EFFPROPS, Schema.A_MO_TYPENAME, Schema.A_EFFICON, Schema.A_MO_NODETITLE, Schema.A_NODE_NAME, Schema.A_GROUPS, Schema.A_MO_SITE, Schema.A_MO_SITENAME, Schema.A_MO_NODECLASS } },
+            { Schema.SUBTYPE, new int[] { Schema.A_MO_PROPS, Schema.A_MO_EFFPROPS, Schema.A_MO_TYPENAME, Schema.A_EFFICON, Schema.A_MO_NODETITLE, Schema.A_NODE_NAME, Schema.A_GROUPS, Schema.A_MO_SITE, Schema.A_MO_SITENAME, Schema.A_MO_NODECLASS, Schema.A_NAMESTR, Schema.A_MO_ICON } },
+            { Schema.SUBTYPEPROP, new int[] { Schema.A_NAME, Schema.A_SP_NAMESTR, Schema.A_SP_EFFVALUE, Schema.A_SP_UNIT } },
         };
 
         private static Dictionary<int, AttrObject> ById(int type)
@@ -154,8 +159,36 @@ namespace NMDB
             return o == null || Conv.IsNull(o.get(attr)) ? "" : o.get(attr).ToString();
         }
 
+        /// <summary>History views: the history elements (9985) of nodes, groups, managed objects and properties,
+        /// each with the current attributes of its object.</summary>
+        private static readonly Dictionary<int, int> historyViews = new Dictionary<int, int>
+        {
+            { 9991, Schema.NODE }, { 9992, Schema.GROUP }, { 9993, Schema.SUBTYPE }, { 9994, Schema.SUBTYPEPROP }
+        };
+
+        private static List<AttrObject> HistoryView(int view, int objType, Server srv)
+        {
+            Dictionary<int, AttrObject> objs = new Dictionary<int, AttrObject>();
+            foreach (AttrObject o in Decorate(objType, Store.Load(objType), srv)) objs[o.IdInt] = o;
+            List<AttrObject> rows = new List<AttrObject>();
+            foreach (AttrObject e in Decorate(Schema.HISTORYELEMENT, Store.Load(Schema.HISTORYELEMENT), srv))
+            {
+                if (Conv.IsNull(e.get(History.E_OBJTYPE)) || Conv.Id(e.get(History.E_OBJTYPE)) != objType) continue;
+                AttrObject r = new AttrObject(view);
+                AttrObject o;
+                if (objs.TryGetValue(Conv.Id(e.get(History.E_OBJIDG)), out o))
+                    foreach (KeyValuePair<int, object> kv in o.attrs) r.attrs[kv.Key] = kv.Value;
+                foreach (KeyValuePair<int, object> kv in e.attrs) r.attrs[kv.Key] = kv.Value;
+                if (!r.attrs.ContainsKey(History.E_NAMESTATUS)) r.attrs[History.E_NAMESTATUS] = false;
+                rows.Add(r);
+            }
+            return rows;
+        }
+
         internal static List<AttrObject> Decorate(int type, List<AttrObject> rows, Server srv)
         {
+            int objType;
+            if (historyViews.TryGetValue(type, out objType)) return HistoryView(type, objType, srv);
             if (Schema.Aliases.ContainsKey(type)) foreach (AttrObject o in rows) Schema.SyncAliases(o);
             if (rows.Count == 0) return rows;
             switch (type)
@@ -211,6 +244,7 @@ namespace NMDB
                 o.attrs[Schema.A_CLASS_NAME] = Text(cl, Schema.A_NAME);
                 o.attrs[Schema.A_CLASS_KIND] = cl == null ? (object)0 : Ref(cl, Schema.A_CLASS_KIND);
                 o.attrs[Schema.A_NODE_NAME] = Text(o, Schema.A_NAME);
+                o.attrs[Schema.A_NAMESTR] = Text(o, Schema.A_NAME);
                 if (Conv.IsNull(o.get(Schema.A_TREENAME))) o.attrs[Schema.A_TREENAME] = Text(o, Schema.A_NAME);
                 AttrVector sub = new AttrVector();
                 List<AttrObject> ml;
@@ -291,7 +325,8 @@ namespace NMDB
                 o.attrs[Schema.A_MO_EFFPROPS] = o.attrs[Schema.A_MO_PROPS];
                 o.attrs[Schema.A_MO_TYPENAME] = Text(cl, Schema.A_NAME);
                 string icon = Text(cl, Schema.A_ICON);
-                o.attrs[Schema.A_EFFICON] = icon.Length == 0 ? "Auto.ico" : icon;
+                o.attrs[Schema.A_EFFICON] = o.attrs[Schema.A_MO_ICON] = icon.Length == 0 ? "Auto.ico" : icon;
+                o.attrs[Schema.A_NAMESTR] = Text(o, Schema.A_NAME);
                 o.attrs[Schema.A_MO_NODETITLE] = Text(node, Schema.A_TREENAME);
                 o.attrs[Schema.A_NODE_NAME] = Text(node, Schema.A_NAME);
                 int site = node == null ? 0 : Conv.Id(Ref(node, Schema.A_SITE));
@@ -314,6 +349,9 @@ namespace NMDB
                 AttrObject cl;
                 classes.TryGetValue(Conv.Id(Ref(p, Schema.A_SP_CLASS)), out cl);
                 if (!p.attrs.ContainsKey(Schema.A_NAME)) p.attrs[Schema.A_NAME] = Text(cl, Schema.A_NAME);
+                p.attrs[Schema.A_SP_NAMESTR] = Text(cl, Schema.A_NAME);
+                p.attrs[Schema.A_SP_EFFVALUE] = Text(p, Schema.A_SP_VALUE);
+                p.attrs[Schema.A_SP_UNIT] = cl == null ? (object)0 : Ref(cl, Schema.A_PROP_UNITREF);
             }
         }
 
@@ -323,7 +361,6 @@ namespace NMDB
             int[] a;
             if (computedAttrs.TryGetValue(o.ObjectType, out a))
                 foreach (int i in a) o.attrs.Remove(i);
-            if (o.ObjectType == Schema.SUBTYPEPROP) o.attrs.Remove(Schema.A_NAME);
         }
     }
 }

@@ -118,7 +118,7 @@ namespace NMDB
         // header (object type Schema.HISTORY)
         public const int H_DATE = 31101, H_USER = 31106, H_SOURCE = 31105, H_TEXT = 31102;
         // element (object type Schema.HISTORYELEMENT)
-        public const int E_HISTREF = 31403, E_OBJTYPE = 31407, E_OBJID = 31406, E_OBJIDG = 31601, E_STATUS = 31401;
+        public const int E_HISTREF = 31403, E_OBJTYPE = 31407, E_OBJID = 31406, E_OBJIDG = 31601, E_STATUS = 31401, E_NAMESTATUS = 31402;
 
         internal static AttrObject Element(int type, int id, int status)
         {
@@ -127,6 +127,7 @@ namespace NMDB
             e.attrs[E_OBJID] = id;
             e.attrs[E_OBJIDG] = id;
             e.attrs[E_STATUS] = status;
+            e.attrs[E_NAMESTATUS] = status == DELETED;
             return e;
         }
 
