@@ -155,15 +155,16 @@ namespace TELVAVEL.WMDL.ERM
 			tmpObj.ObjectType = _objectType;
 			tmpObj[1] = _nmid;
 			tmpObj[1569] = _nmsubtyperef;
-			tmpObj[8491] = _nmpropertyref;
-			tmpObj[8492] = _nmvalue;
-			tmpObj[8493] = _nmvalueraw;
-			if (_nmdate != DateTime.MinValue) tmpObj[8494] = _nmdate;
-			tmpObj[8495] = _nmsource;
-			tmpObj[8496] = _nmuserdataref;
-			if (_nmactivationdate != DateTime.MinValue) tmpObj[8497] = _nmactivationdate;
-			tmpObj[8498] = _nmdescription;
-			tmpObj[8499] = _nmsysid;
+			tmpObj[8491] = _nmsubtyperef;
+			tmpObj[8492] = _nmpropertyref;
+			tmpObj[8493] = _nmvalue;
+			tmpObj[8494] = _nmvalueraw;
+			if (_nmdate != DateTime.MinValue) tmpObj[8495] = _nmdate;
+			tmpObj[8496] = _nmsource;
+			tmpObj[8497] = _nmuserdataref;
+			if (_nmactivationdate != DateTime.MinValue) tmpObj[8498] = _nmactivationdate;
+			tmpObj[8499] = _nmdescription;
+			tmpObj[8500] = _nmsysid;
 			return tmpObj;
 		}
 
@@ -171,15 +172,15 @@ namespace TELVAVEL.WMDL.ERM
 		{
 			if (obj[1] != DBNull.Value) _nmid = Convert.ToInt32(obj[1]);
 			if (obj[1569] != DBNull.Value) _nmsubtyperef = Convert.ToInt32(obj[1569]);
-			if (obj[8491] != DBNull.Value) _nmpropertyref = Convert.ToInt32(obj[8491]);
-			if (obj[8492] != DBNull.Value) _nmvalue = Convert.ToString(obj[8492]);
-			if (obj[8493] != DBNull.Value) _nmvalueraw = Convert.ToString(obj[8493]);
-			if (obj[8494] != DBNull.Value) _nmdate = Convert.ToDateTime(obj[8494]);
-			if (obj[8495] != DBNull.Value) _nmsource = Convert.ToInt32(obj[8495]);
-			if (obj[8496] != DBNull.Value) _nmuserdataref = Convert.ToInt32(obj[8496]);
-			if (obj[8497] != DBNull.Value) _nmactivationdate = Convert.ToDateTime(obj[8497]);
-			if (obj[8498] != DBNull.Value) _nmdescription = Convert.ToString(obj[8498]);
-			if (obj[8499] != DBNull.Value) _nmsysid = Convert.ToInt32(obj[8499]);
+			if (obj[8492] != DBNull.Value) _nmpropertyref = Convert.ToInt32(obj[8492]);
+			if (obj[8493] != DBNull.Value) _nmvalue = Convert.ToString(obj[8493]);
+			if (obj[8494] != DBNull.Value) _nmvalueraw = Convert.ToString(obj[8494]);
+			if (obj[8495] != DBNull.Value) _nmdate = Convert.ToDateTime(obj[8495]);
+			if (obj[8496] != DBNull.Value) _nmsource = Convert.ToInt32(obj[8496]);
+			if (obj[8497] != DBNull.Value) _nmuserdataref = Convert.ToInt32(obj[8497]);
+			if (obj[8498] != DBNull.Value) _nmactivationdate = Convert.ToDateTime(obj[8498]);
+			if (obj[8499] != DBNull.Value) _nmdescription = Convert.ToString(obj[8499]);
+			if (obj[8500] != DBNull.Value) _nmsysid = Convert.ToInt32(obj[8500]);
 		}
 
 		public override int GetId()
