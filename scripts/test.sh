@@ -14,6 +14,8 @@ if [ -z "${DISPLAY:-}" ]; then
     XVFB_PID=$!
     export DISPLAY=:99
 fi
+# The web host's file watchers and the services' watchers together pass Linux's default of 128 inotify instances.
+sysctl -qw fs.inotify.max_user_instances=1024 2>/dev/null
 # The stand-in servers and hosts the tests talk to.
 for script in scripts/start-*.sh; do
     bash "$script" || echo "$script failed"

@@ -113,7 +113,7 @@ namespace TELVAVEL.Oracle.Configurator
 
                 if (File.Exists(Configuration.Instance.XmlFile))
                 {
-                    // The backup name is built from the local date and time with ':', '.' and ' '
+                    // The backup name is built from the local date and time with ':', '.', ' ', '/'
                     // replaced by '_'. For example "data.xml" becomes
                     // "data.xml.<date>_<time>.bak". Backups taken within the same second share a
                     // name, and the overwrite flag lets the later one replace the earlier.

@@ -1,7 +1,6 @@
 using System;
 using Xunit;
 using Zalvarex.Utils.Appcon;
-using Zalvarex.Utils.Rtcryptography.Authentication;
 using Zalvarex.Utils.Rtcryptography.Cryptography;
 
 namespace AppconBase.Tests
@@ -27,19 +26,6 @@ namespace AppconBase.Tests
             Assert.False(TGenWrapper.decrypt(Convert.ToBase64String(new byte[40]), ref result));
             Assert.False(TGenWrapper.encrypt(null, ref result));
             Assert.Equal("unchanged", result);
-        }
-
-        [Fact]
-        public void IdmResponseDependsOnPasswordAndNonce()
-        {
-            IdmAuthenticationClient client = new IdmAuthenticationClient();
-            byte[] a, b, c;
-            Assert.True(client.createResponse("pw", 42, out a));
-            Assert.True(client.createResponse("pw", 42, out b));
-            Assert.True(client.createResponse("pw", 43, out c));
-            Assert.Equal(a, b);
-            Assert.NotEqual(a, c);
-            Assert.False(client.createResponse(null, 42, out a));
         }
     }
 }

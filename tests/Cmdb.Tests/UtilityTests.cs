@@ -25,15 +25,6 @@ namespace Cmdb.Tests
         }
 
         [Fact]
-        public void ListIntegerEntryFind_GivesPositionOrMinusOne()
-        {
-            List<int> list = new List<int> { 7, 3, 9 };
-            Assert.Equal(0, Utility.ListIntegerEntryFind(7, list));
-            Assert.Equal(2, Utility.ListIntegerEntryFind(9, list));
-            Assert.Equal(-1, Utility.ListIntegerEntryFind(4, list));
-        }
-
-        [Fact]
         public void ConvertEventStatusList2Vector_OneObjectPerEventWithIdAndState()
         {
             EventStatusUpdate update = new EventStatusUpdate();

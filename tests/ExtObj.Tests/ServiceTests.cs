@@ -16,16 +16,6 @@ namespace ExtObj.Tests
         }
 
         [Fact]
-        public void RunOnce_EndsAtRefusedLicence()
-        {
-            string log;
-            int rc = Fixture.RunService(Fixture.InstallDir("config.xml", Fixture.Config(Fixture.NMUrl())), "-o", out log);
-            Assert.Equal(255, rc);
-            Assert.Contains("You have no valid 'External Object Connection' License on your System!", log);
-            Assert.Contains(Fixture.NMCalls, c => c.StartsWith("CheckLicense:") && c.Contains("External Object Connection"));
-        }
-
-        [Fact]
         public void ReadmeRunOnce_LogsOnToTheWebHostAndEndsAtItsLicenceRefusal()
         {
             // The README's run in the service folder with the shipped config.xml (NM login admin),

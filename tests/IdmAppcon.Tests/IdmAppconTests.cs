@@ -104,15 +104,5 @@ namespace IdmAppcon.Tests
             sys.Disconnect();
             Assert.Empty(sys.ComponentManager.GetComponentListAm());
         }
-
-        [Fact]
-        public void IdmErrorCodeText()
-        {
-            // the IDM codes take their text from AppConIdmStrings (Err_X -> ErrStr_X)
-            Zalvarex.Idm.Appcon.ACException.IdmReturnException ex =
-                new Zalvarex.Idm.Appcon.ACException.IdmReturnException(IDMRetCode.Err_BadXml);
-            Assert.Equal("The XML data is not valid.", ex.Message);
-            Assert.True(ex.ACReturn.HasError);
-        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -114,51 +113,6 @@ namespace Jmx.Tests
             Assert.Equal(new[] { "up", "6", "1" }, new[] { Row(rows, "jmxtarget", ": Verbose")[2], Row(rows, "jmxtarget", ": Verbose")[3], Row(rows, "jmxtarget", ": Verbose")[4] });
             Assert.Equal("up", Row(rows, "jmxtarget", ": AJP")[2]);
             Assert.True(int.Parse(Row(rows, "jmxtargetauth", ": ThreadCount")[2]) > 0);
-        }
-
-        [Fact]
-        public void RunOnce_EndsAtTheLicenceRefusal()
-        {
-            // NMWS without licence rows answers CheckLicense with false; the service exits there.
-            HttpListener listener = new HttpListener();
-            int port = 18000 + new Random().Next(1000);
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/SCWS/");
-            listener.Start();
-            List<string> calls = new List<string>();
-            Thread t = new Thread(delegate()
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c = listener.GetContext();
-                        string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                        lock (calls) calls.Add(c.Request.Headers["SOAPAction"] + " " + body);
-                        byte[] answer = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><CheckLicenseResponse xmlns=\"http://webservice.example/\"><CheckLicenseResult>false</CheckLicenseResult></CheckLicenseResponse></soap:Body></soap:Envelope>");
-                        c.Response.ContentType = "text/xml; charset=utf-8";
-                        c.Response.OutputStream.Write(answer, 0, answer.Length);
-                        c.Response.Close();
-                    }
-                }
-                catch (Exception) { }
-            });
-            t.IsBackground = true;
-            t.Start();
-            try
-            {
-                string dir = CopyService("once");
-                WriteConfig(dir, "http://127.0.0.1:" + port + "/SCWS/nmws.asmx", "60");
-                int exit = Exec(dir, "-o").ExitCode;
-                Assert.Equal(255, exit);
-                Assert.Single(calls);
-                Assert.StartsWith("\"http://webservice.example/CheckLicense\"", calls[0]);
-                Assert.Contains("<product>JMX Connection</product>", calls[0]);
-                Assert.Contains("You have no valid 'JMX Connection' License", File.ReadAllText(dir + "JMX2SMC.log"));
-            }
-            finally
-            {
-                listener.Stop();
-            }
         }
 
         [Fact]

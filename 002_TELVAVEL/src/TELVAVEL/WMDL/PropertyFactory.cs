@@ -51,9 +51,6 @@ namespace TELVAVEL.WMDL
         }
 
         /// <summary>
-        /// Loads the property on every call; nothing is cached.
-        /// </summary>
-        /// <summary>
         /// The units of a unit group, the unit 'first' in front.
         /// </summary>
         public static IdNameItem[] GetPropertyUnits(UnitCategory category, int first)
@@ -73,6 +70,9 @@ namespace TELVAVEL.WMDL
             return units.ToArray();
         }
 
+        /// <summary>
+        /// Loads the property on every call; nothing is cached.
+        /// </summary>
         public static double GetRawValue(double pvalue, int pid)
         {
             CLProperty clProp = new CLPropertyFactory().GetCLProperty(pid);
