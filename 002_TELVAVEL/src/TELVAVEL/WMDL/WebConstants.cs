@@ -25,8 +25,8 @@ namespace TELVAVEL.WMDL
 	{
 		public static readonly AttrDef Id = new AttrDef(1);
 		public static readonly AttrDef Name = new AttrDef(16);
-		public static readonly AttrDef NodeId = new AttrDef(8449);
-		public static readonly AttrDef MOClassRef = new AttrDef(8450);
+		public static readonly AttrDef NodeId = new AttrDef(1);
+		public static readonly AttrDef MOClassRef = new AttrDef(8449);
 		public static readonly AttrDef SubType = new AttrDef(8451);
 		public static readonly AttrDef DefaultIcon = new AttrDef(36870);
 		public static readonly AttrDef IPAddress = new AttrDef(37144);
