@@ -420,16 +420,16 @@ namespace ComponentArt.Web.UI
 				_items.Add(item);
 				if (ItemDataBound != null) ItemDataBound(this, new GridItemDataBoundEventArgs(item, row));
 			}
-			// Without declared levels, one level gets a column per field of the data.
-			if (_levels.Count == 0)
+			// Without declared levels (or columns), the first level gets a column per field of the data.
+			if (_levels.Count == 0) _levels.Add(new GridLevel());
+			GridLevel level = _levels[0];
+			if (level.Columns.Count == 0)
 			{
-				GridLevel level = new GridLevel();
 				PropertyDescriptorCollection fields = rows is ITypedList ? ((ITypedList)rows).GetItemProperties(null) : null;
 				if (fields != null)
 					foreach (PropertyDescriptor pd in fields) AddColumn(level, pd.Name);
 				else if (_items.Count > 0)
 					foreach (string f in _items[0].Fields) AddColumn(level, f);
-				_levels.Add(level);
 			}
 		}
 

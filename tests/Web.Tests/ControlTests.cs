@@ -79,7 +79,8 @@ namespace Web.Tests
 		{
 			Server srv = WebHost.Nmdb();
 			User admin = UserFactory.InitByLogin("admin");
-			NodeData node = new NodeData(1000, admin);
+			int id = Create(srv, 8192, 16, "srv-form01", 1330, "srv-form01", 1537, 10, 4, false, 17, "");
+			NodeData node = new NodeData(id, admin);
 			string type = Common.GetEnumAsString((int)node.NodeType, typeof(NodeData.Type));
 			int form = Create(srv, FormFactory.FORM, 16, ("SYS_CMDB_NODE_" + type).ToLower());
 			Field(srv, form, 1, 1, FormFieldType.Text, "sys_name", "");
@@ -88,7 +89,7 @@ namespace Web.Tests
 			ctrl.NodeData = node;
 			ctrl.User = admin;
 			ctrl.TreeView = "overview";
-			Assert.Contains("srv-web01", RenderOnPage(ctrl));
+			Assert.Contains("srv-form01", RenderOnPage(ctrl));
 			Assert.Equal("RTForm_" + ("SYS_CMDB_NODE_" + type), ctrl.ID);
 		}
 

@@ -76,16 +76,16 @@ namespace Wmnt.Tests
 		}
 
 		[Theory]
-		[InlineData("WMNT/Asset/Overview.aspx", 111)]
-		[InlineData("WMNT/Asset/NodeDetails.aspx?sys_nodeid=1000", 111)]
-		[InlineData("WMNT/Asset/MOConfig.aspx", 103)]
-		[InlineData("WMNT/Asset/CIRelationConfig.aspx?sys_ciId=1000", 116)]
-		public void LicensedPagesEndAtMissingLicense(string page, int licence)
+		[InlineData("WMNT/Asset/Overview.aspx", 111, "There is no licence for this module: Asset Inventory Node")]
+		[InlineData("WMNT/Asset/NodeDetails.aspx?sys_nodeid=1000", 111, "There is no licence for this module: Asset Inventory Node")]
+		[InlineData("WMNT/Asset/MOConfig.aspx", 103, "Missing licence: Asset Inventory Management")]
+		[InlineData("WMNT/Asset/CIRelationConfig.aspx?sys_ciId=1000", 116, "Missing licence: Configuration Management")]
+		public void LicensedPagesEndAtMissingLicense(string page, int licence, string message)
 		{
 			Answer a = Get(page);
 			Assert.Equal(HttpStatusCode.Found, a.Status);
 			Assert.EndsWith("/WMNT/WMNT/common/MissingLicense.aspx?sys_id=" + licence, a.Location);
-			Assert.Contains("error_24.gif", Text("WMNT/common/MissingLicense.aspx?sys_id=" + licence));
+			Assert.Contains("<h4>" + message + "</h4>", Text("WMNT/common/MissingLicense.aspx?sys_id=" + licence));
 		}
 
 		[Theory]
@@ -98,6 +98,7 @@ namespace Wmnt.Tests
 		[InlineData("WMNT/Administration/cmdbinfo.aspx", "CheckLicenseDeep theGuard_ServiceCenter_Asset_Inventory_Node returned: False")]
 		[InlineData("WMNT/RegressionTest/RegressionTest.aspx", "new Software inserted")]
 		[InlineData("WMNT/common/Item2GroupAssign.aspx?sys_type=node2usergroup", "id=\"Grid2\"")]
+		[InlineData("WMNT/Asset/NavigationFramework.aspx", "UPS")]
 		public void PagesWithoutLicenceShowTheirContent(string page, string expected)
 		{
 			Assert.Contains(expected, Text(page));
@@ -147,6 +148,7 @@ namespace Wmnt.Tests
 			int searchId;
 			Assert.True(int.TryParse(Text("WMNT/Asset/TmpSearchHelper.aspx?moc=110&prop=201&val=10.1.0.11"), out searchId));
 			Assert.StartsWith("<SiteMap", Text("WMNT/Asset/NodeDetailsHelper.aspx?sys_type=1&sys_ciId=1000&sys_ciType=1"));
+			Assert.StartsWith("<SiteMap", Text("WMNT/Asset/NodeDetailsHelper.aspx?sys_type=2&sys_ciId=1000"));
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace TELVAVEL.WMDL
 	/// An id, a name and a string value (class id, class name, icon and the like).
 	/// </summary>
 	[Serializable]
-	public class IdNameStrValueItem
+	public struct IdNameStrValueItem
 	{
 		public int id;
 		public string name;
