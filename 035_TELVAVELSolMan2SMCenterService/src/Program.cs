@@ -30,25 +30,25 @@ namespace TELVAVEL.SolMan2SMCenterService
         {
             Logger.Log.Info("SolMan2SMCenter Working Thread start!");
             // This splits the watched file into a directory and a file name. "C:\cfg\mon.xml"
-            // gives Path "C:\cfg" and Filter "mon.xml". The split knows only '\', so the watcher
-            // takes both parts through Path, which also splits '/' paths (Mono).
-            String[] sPathParts = Configuration.Instance.XmlFile.Split('\\');
+            // gives Path "C:\cfg" and Filter "mon.xml". GetUpperBound(0) is the index of the last
+            // part, so the loop joins every part except the file name.
+            String[] sPathParts = Configuration.Instance.XmlFile.Split(Path.DirectorySeparatorChar);
             String sPath = "";
             for (int cnt = 0; cnt < sPathParts.GetUpperBound(0); cnt++)
             {
-                if (sPath.Length == 0)
+                if (cnt == 0)
                 {
                     sPath += sPathParts[cnt];
                 }
                 else
                 {
-                    sPath += "\\" + sPathParts[cnt];
+                    sPath += Path.DirectorySeparatorChar + sPathParts[cnt];
                 }
             }
 
             FileSystemWatcher watcher = new FileSystemWatcher();
-            watcher.Path = Path.GetDirectoryName(Configuration.Instance.XmlFile);
-            watcher.Filter = Path.GetFileName(Configuration.Instance.XmlFile);
+            watcher.Path = sPath;
+            watcher.Filter = sPathParts[sPathParts.GetUpperBound(0)];
             watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
             // Only Changed is handled. Renames and creates of the file set no reload flag.
             watcher.Changed += new FileSystemEventHandler(OnXmlFileChanged);

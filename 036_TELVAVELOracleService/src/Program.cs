@@ -14,19 +14,20 @@ namespace TELVAVEL.Oracle.Service
         {
             Logger.Log.Info("Oracle2SMCenter Working Thread start!");
 
-            // Split the settings file path at either separator to get the file name for the
-            // watcher's filter; for example "C:\svc\cfg.xml" gives filter "cfg.xml".
-            string[] xfHome = Configuration.Instance.XmlFile.Split('\\', '/');
+            // Split the settings file path at the directory separator so the directory and the file name can
+            // be given to the watcher separately; for example "C:\svc\cfg.xml" gives path "C:\svc"
+            // and filter "cfg.xml".
+            string[] xfHome = Configuration.Instance.XmlFile.Split(Path.DirectorySeparatorChar);
             string path = "";
             for (int i = 0; i < xfHome.GetUpperBound(0); i++)
             {
-                if (path.Length == 0)
+                if (i == 0)
                     path += xfHome[i];
                 else
-                    path += "\\" + xfHome[i];
+                    path += Path.DirectorySeparatorChar + xfHome[i];
             }
             System.IO.FileSystemWatcher xmlFileWatcher = new System.IO.FileSystemWatcher();
-            xmlFileWatcher.Path = Path.GetDirectoryName(Configuration.Instance.XmlFile);
+            xmlFileWatcher.Path = path;
             xmlFileWatcher.Filter = xfHome[xfHome.GetUpperBound(0)];
             xmlFileWatcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName;
             xmlFileWatcher.Changed += new FileSystemEventHandler(OnXmlFileChanged);
