@@ -76,7 +76,7 @@ namespace Zalvarex.Am.Appcon
 			// The failed-id list is thrown away; only the return code comes back.
 			int[] notUsed;
             // EndInvoke blocks until the call ends and can be called only once per AsyncResult.
-            return new AMReturn(this.m_method.EndInvoke(out notUsed, AsyncResult), amSession);
+            return new ACReturn(this.m_method.EndInvoke(out notUsed, AsyncResult), amSession);
 		}
 	}
 }

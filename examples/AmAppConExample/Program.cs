@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Zalvarex.Am.Appcon;
+using Zalvarex.Am.Appcon.Reptree;
 using Zalvarex.Utils.Appcon;
 
 namespace AmAppConExample
@@ -48,15 +49,30 @@ namespace AmAppConExample
                     {
                         ManagedObject[] mos;
                         mot.GetAllManagedObjects(out mos);
+                        ManagedObjectTypeInfo info;
+                        mot.GetInformation(out info);
                         foreach (ManagedObject mo in mos)
                         {
                             EMonitoringState state;
                             mo.GetMonitoringState(out state);
                             Console.WriteLine("  " + dc.Name + " / " + mot.Name + " / " + mo.Name + "  " + state);
+                            if (info.LicenseRequired)
+                                StopAndStart(mo);
                         }
                     }
                 }
             }
+
+            ServerStateGroup group;
+            ret = am.ManagedNodes.GetServerState(ServerStateGroup.SSG_SYSGOINFO, out group);
+            Console.WriteLine("Server state: " + (ret.HasError ? ret.Text : group.Display));
+            foreach (ServerStateItem item in ret.HasError ? new ServerStateItem[0] : group.Items)
+                Console.WriteLine("  " + item.Display + " = " + item.Value1);
+
+            AmAppCon.AddAmSystemToTreeManager(am);
+            foreach (StatvalCounterData counter in AmTreeManager.GetStatvalCounterList(new StatvalCounterFilter()))
+                Console.WriteLine("Counter " + counter.ManagedObject.Name + " / " + counter.Category.Name + " / " + counter.Counter.Name);
+            AmAppCon.RemoveAmSystemFromTreeManager(am);
 
             EventQueryResult result = am.ExploreAm.EventQuery.QueryAllEventsByAge(86400);
             Console.WriteLine("Events of the last day: " + result.GetHitCount());
@@ -66,9 +82,29 @@ namespace AmAppConExample
                 Console.WriteLine("  " + ev);
             result.Dispose();
 
+            // Closes the newest event without waiting, then fetches the outcome.
+            AmJobCall call = new AmJobCall(false, null);
+            int[] failed;
+            am.ManagedEvents.CloseEventList(new int[] { page[0].EventId }, out failed, ref call);
+            ret = call.SyncHandle.GetReturnCode(am.AmSession, call.AsyncResult);
+            Console.WriteLine("Close event " + page[0].EventId + " asynchronously: " + (ret.HasError ? ret.Text : "OK"));
+
             am.Disconnect();
             Console.WriteLine("Disconnected: " + am.AmSession.SessionState);
             return 0;
+        }
+
+        // Stops a licensed object, then tries to start it again: without a plug-in licence the
+        // server refuses the start.
+        private static void StopAndStart(ManagedObject mo)
+        {
+            using (AccessControlledTransaction t = new AccessControlledTransaction(mo, EAccessRight.NO_RIGHT, "example", 0))
+            {
+                t.Begin();
+                ACReturn stop = mo.SetMonitoringState(t, EMonitoringCommand.STOP);
+                ACReturn start = mo.SetMonitoringState(t, EMonitoringCommand.START);
+                Console.WriteLine("    stop: " + (stop.HasError ? stop.Text : "OK") + ", start: " + (start.HasError ? start.Text : "OK"));
+            }
         }
     }
 }

@@ -2,8 +2,9 @@
 // the AM AppCon over CORBA). A plain server running in this process: it binds its session manager in
 // the IIOP stand-in's name service under [component key, server name] for a host and port, logs users
 // in from its data file (amserver.xml), serves the managed element tree, the static type information,
-// element states with access transactions, events with search and callbacks, and policies from that
-// file. Plug-in licences are never granted: licensed types stay MT_NO_LICENSE and cannot be started.
+// element states with access transactions, events with search and callbacks, policies, server state
+// groups and message texts from that file. Plug-in licences are never granted: licensed types stay
+// MT_NO_LICENSE and cannot be started.
 // Only the operations the AppCon calls are served; the object adapter answers NO_IMPLEMENT otherwise.
 using System;
 using System.Collections.Generic;
@@ -462,13 +463,34 @@ namespace AmServer
                 return m_Server.Valid(lSessionID) ? OK : E_INVALID_SESSION;
             }
 
+            /// <summary>The text of a message code from the data file, for the session's user.</summary>
             public long getMessage(int lSessionId, int lMessageID, out ServerMessage msg)
             {
+                XmlElement m = (XmlElement)m_Server.m_Data.SelectSingleNode("/amserver/message[@id='" + lMessageID + "']");
+                Session s;
+                lock (m_Server) { m_Server.m_Sessions.TryGetValue(lSessionId, out s); }
                 msg = new ServerMessage();
                 msg.lMessageID = lMessageID;
-                msg.strMessage = "";
-                msg.strUser = "";
-                return m_Server.Valid(lSessionId) ? OK : E_INVALID_SESSION;
+                msg.strMessage = m == null ? "" : m.GetAttribute("text");
+                msg.strUser = s == null ? "" : s.User;
+                msg.timestamp = m_Server.m_StartTime;
+                return s == null ? E_INVALID_SESSION : m == null ? E_UNKNOWN_ID : OK;
+            }
+
+            /// <summary>A state group of the data file with its items.</summary>
+            public long getServerState(int lSessionID, int lGroupID, out SServerStateGroup group)
+            {
+                group = new SServerStateGroup(lGroupID, "", "", new sServerStateItem[0]);
+                XmlElement g = (XmlElement)m_Server.m_Data.SelectSingleNode("/amserver/stategroup[@id='" + lGroupID + "']");
+                if (!m_Server.Valid(lSessionID))
+                    return E_INVALID_SESSION;
+                if (g == null)
+                    return E_UNKNOWN_ID;
+                List<sServerStateItem> items = new List<sServerStateItem>();
+                foreach (XmlElement i in g.SelectNodes("item"))
+                    items.Add(new sServerStateItem(Int(i, "id"), i.GetAttribute("display"), i.GetAttribute("description"), Int(i, "value1"), Int(i, "value2"), Int(i, "value3")));
+                group = new SServerStateGroup(lGroupID, g.GetAttribute("display"), g.GetAttribute("description"), items.ToArray());
+                return OK;
             }
         }
         #endregion
@@ -640,8 +662,8 @@ namespace AmServer
             }
 
             /// <summary>
-            /// Needs the element's access transaction. Starting an object whose type needs a
-            /// plug-in licence is refused: no licence is granted.
+            /// Needs the element's access transaction. Starting an object type, or an object of a
+            /// type, that needs a plug-in licence is refused in every state: no licence is granted.
             /// </summary>
             public long setMonitoringState(int lSessionID, int lTransID, MonitoringCommand eNewState)
             {
@@ -650,7 +672,9 @@ namespace AmServer
                     int held;
                     if (!m_Server.m_Locks.TryGetValue(m_Me.GetAttribute("UUID"), out held) || held != lTransID)
                         return E_NO_ACCESS;
-                    if ((eNewState == MonitoringCommand.START || eNewState == MonitoringCommand.START_WC) && Tag(m_Me, "MON_STATE") == 7)
+                    XmlElement mot = (XmlElement)m_Me.SelectSingleNode("ancestor-or-self::ME[@TYPE='MOT'][1]");
+                    if ((eNewState == MonitoringCommand.START || eNewState == MonitoringCommand.START_WC) && mot != null
+                        && m_Server.FindStatic(mot.GetAttribute("STAT_UUID")).GetAttribute("LICENSE") == "1")
                         return E_NO_LICENSE;
                     short state = eNewState == MonitoringCommand.STOP ? (short)1 : eNewState == MonitoringCommand.DEACTIVATE ? (short)2 : (short)0;
                     m_Me.SelectSingleNode("MON_STATE").InnerText = state.ToString();
@@ -948,7 +972,7 @@ namespace AmServer
             public long getAllEventPolicies(out ShortObjInfo[] eventPolicies)
             {
                 List<ShortObjInfo> list = new List<ShortObjInfo>();
-                foreach (XmlElement p in m_Server.m_Data.SelectNodes("/amserver/policy"))
+                foreach (XmlElement p in m_Server.m_Data.SelectNodes("/amserver/policy[@type='event']"))
                     list.Add(new ShortObjInfo(Int(p, "id"), p.GetAttribute("name"), ""));
                 eventPolicies = list.ToArray();
                 return OK;

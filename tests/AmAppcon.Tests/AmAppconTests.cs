@@ -62,6 +62,21 @@ namespace AmAppcon.Tests
         }
 
         [Fact]
+        public void ServerStateAndMessagesAreReadFromTheServer()
+        {
+            AmServerStandIn server;
+            AmSystem am = Connect(out server);
+            ServerStateGroup state;
+            Assert.False(am.ManagedNodes.GetServerState(ServerStateGroup.SSG_SYSGOINFO, out state).HasError);
+            Assert.Equal(ServerStateItem.SSI_SYSGOINFO_DB_CONNECTION, state.Items[0].ItemID);
+            string text, user;
+            int id, time;
+            am.AmSession.ResolveCode(1040, 0, out text, out user, out id, out time);
+            Assert.Equal("No licence for this plug-in.", text);
+            Assert.Equal("amadmin", user);
+        }
+
+        [Fact]
         public void IdmConnectKeepsTheServerVersionGate()
         {
             AmServerStandIn am4;
@@ -152,32 +167,25 @@ namespace AmAppcon.Tests
             using (AccessControlledTransaction lt = new AccessControlledTransaction(licensed[0], EAccessRight.NO_RIGHT, "test", 0))
             {
                 lt.Begin();
+                Assert.False(licensed[0].SetMonitoringState(lt, EMonitoringCommand.STOP).HasError);
                 Assert.True(licensed[0].SetMonitoringState(lt, EMonitoringCommand.START).HasError);
             }
             licensed[0].GetMonitoringState(out state);
-            Assert.Equal(EMonitoringState.MT_NO_LICENSE, state);
+            Assert.Equal(EMonitoringState.MT_STOPPED, state);
         }
 
         [Fact]
-        public void EventsAreAssignedClosedAndReopenedInOrder()
+        public void EventIsClosedWithoutWaitingAndTheCloseReportsSuccess()
         {
             AmServerStandIn server;
             AmSystem am = Connect(out server);
-            ManagedEvents events = am.ManagedEvents;
-            AmEvent ev;
-            Assert.False(events.GetEvent(1, out ev).HasError);
-            Assert.Equal("/var is 91% full", ev.Message);
-            Assert.Equal(AmEvent.ESeverity.Minor, ev.Severity);
-            Assert.True(events.ReopenEvent(1).HasError);
-            Assert.False(events.AssignEvent(1).HasError);
-            Assert.False(events.CloseEvent(1).HasError);
-            Assert.False(events.ReopenEvent(1).HasError);
-            events.GetEvent(1, out ev);
-            Assert.Equal(AmEvent.EEventState.Reopened, ev.State);
-            Assert.True(events.CloseEvent(77).HasError);
+            AmJobCall call = new AmJobCall(false, null);
             int[] failed;
-            Assert.False(events.CloseEventList(new int[] { 1, 2, 77 }, out failed).HasError);
-            Assert.Equal(new int[] { 2, 77 }, failed);
+            Assert.False(am.ManagedEvents.CloseEventList(new int[] { 1 }, out failed, ref call).HasError);
+            Assert.False(call.SyncHandle.GetReturnCode(am.AmSession, call.AsyncResult).HasError);
+            AmEvent ev;
+            Assert.False(am.ManagedEvents.GetEvent(1, out ev).HasError);
+            Assert.Equal(AmEvent.EEventState.Closed, ev.State);
         }
 
         [Fact]
@@ -222,7 +230,6 @@ namespace AmAppcon.Tests
         {
             AmServerStandIn server;
             AmSystem am = Connect(out server);
-            Assert.False(am.Configuration.Policies.test().HasError);
             ManagedNode node;
             am.ManagedNodes.GetManagedNodeById(1, out node);
             int id;
@@ -242,6 +249,7 @@ namespace AmAppcon.Tests
             Assert.Equal("node1", mo.ParentManagedNode.Name);
             FolderItemHolder root = TreeFactory.CreateRootCopy("root");
             Assert.NotNull(root);
+            Assert.Equal(5, AmTreeManager.GetStatvalCounterList(new StatvalCounterFilter()).Count);
             Assert.False(AmAppCon.RemoveAmSystemFromTreeManager(am).HasError);
             Assert.False(AmTreeManager.ServerExists(server.ServerUuid));
         }

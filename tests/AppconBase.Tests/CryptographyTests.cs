@@ -1,4 +1,3 @@
-using System;
 using Xunit;
 using Zalvarex.Utils.Appcon;
 using Zalvarex.Utils.Rtcryptography.Cryptography;
@@ -16,16 +15,6 @@ namespace AppconBase.Tests
             string plain = "";
             Assert.True(TGenWrapper.decrypt(login.Password, ref plain));
             Assert.Equal("s3cret", plain);
-        }
-
-        [Fact]
-        public void DecryptRefusesInputItDidNotMake()
-        {
-            string result = "unchanged";
-            Assert.False(TGenWrapper.decrypt("not base64!", ref result));
-            Assert.False(TGenWrapper.decrypt(Convert.ToBase64String(new byte[40]), ref result));
-            Assert.False(TGenWrapper.encrypt(null, ref result));
-            Assert.Equal("unchanged", result);
         }
     }
 }

@@ -57,35 +57,47 @@ namespace AppconBase.Tests
             Assert.Equal(6, seen.Count);
         }
 
+        // A fresh domain loads the logger's settings from the program's config file as a program
+        // does at its start: the log rolls by them, and a save keeps them.
         [Fact]
-        public void FullLogFileRollsIntoHistoryFiles()
+        public void ConfiguredLogRollsAndSaveKeepsTheLoadedSettings()
         {
-            string dir = NewLogDir();
-            Logger.SeverityLevel = Severity.All;
-            Logger.PriorityLevel = Priority.Low;
-            Logger.MaxFileSize = 1024;
-            Logger.MaxHistoryFiles = 1;
-            for (int i = 0; i < 40; i++)
-                Logger.Error("entry " + i + " " + new string('x', 60));
-            Assert.True(new FileInfo(Path.Combine(dir, "test.log")).Length <= 1024);
-            Assert.True(File.Exists(Path.Combine(dir, "test.1.log")));
-            Assert.False(File.Exists(Path.Combine(dir, "test.2.log")));
-            Assert.Contains("entry 39", File.ReadAllText(Path.Combine(dir, "test.log")));
-        }
-
-        [Fact]
-        public void SaveConfigurationWritesTheSettingsToTheProgramConfig()
-        {
+            string dir = Path.Combine(Path.GetTempPath(), "appconlog-" + Guid.NewGuid().ToString("N"));
             string file = System.Configuration.ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath).FilePath;
             string original = File.ReadAllText(file);
-            int history = Logger.MaxHistoryFiles == 7 ? 8 : 7;
-            Logger.MaxHistoryFiles = history;
+            string text;
+            try
+            {
+                File.WriteAllText(file, "<configuration><configSections><sectionGroup name=\"TorriVo\"><section name=\"LogFileOptions\" "
+                    + "type=\"Zalvarex.Utils.Logger.Configuration.TorriVoConfigurationHandler, Zalvarex.Utils.Logger\" /></sectionGroup></configSections>"
+                    + "<TorriVo><LogFileOptions LogfileName=\"roll.log\" LogDirectory=\"" + dir + "\" MaxFileSize=\"1024\" MaxHistoryFiles=\"1\">"
+                    + "<LogThreadId Enabled=\"true\" /></LogFileOptions></TorriVo></configuration>");
+                AppDomainSetup setup = new AppDomainSetup();
+                setup.ApplicationBase = Path.GetDirectoryName(typeof(LoggerTests).Assembly.Location);
+                AppDomain domain = AppDomain.CreateDomain("logger", null, setup);
+                domain.DoCallBack(LogAndSave);
+                AppDomain.Unload(domain);
+                text = File.ReadAllText(file);
+            }
+            finally
+            {
+                // the program here is the test runner: give it its file back
+                File.WriteAllText(file, original);
+            }
+            Assert.True(new FileInfo(Path.Combine(dir, "roll.log")).Length <= 1024);
+            Assert.True(File.Exists(Path.Combine(dir, "roll.1.log")));
+            Assert.False(File.Exists(Path.Combine(dir, "roll.2.log")));
+            Assert.Contains("MaxHistoryFiles=\"2\"", text);
+            Assert.Contains("LogfileName=\"roll.log\"", text);
+            Assert.Contains("<LogThreadId Enabled=\"True\" />", text);
+        }
+
+        private static void LogAndSave()
+        {
+            for (int i = 0; i < 40; i++)
+                Logger.Error("entry " + i + " " + new string('x', 60));
+            Logger.MaxHistoryFiles = 2;
             Logger.SaveConfiguration();
-            string text = File.ReadAllText(file);
-            // the program here is the test runner: give it its file back
-            File.WriteAllText(file, original);
-            Assert.Contains("<LogFileOptions", text);
-            Assert.Contains("MaxHistoryFiles=\"" + history + "\"", text);
         }
     }
 }

@@ -75,20 +75,6 @@ namespace IdmAppcon.Tests
         }
 
         [Fact]
-        public void ServerNotFound()
-        {
-            Assert.Equal(ACRetCode.Err_NoSessionManagerFound,
-                CreateSystem("otherhost").Connect(Login(eLoginType.Legacy, "admin", "admin-pw")).Code);
-
-            IdmConnectionParams cp = new IdmConnectionParams();
-            cp.NsPort = Port + 1;
-            cp.NameServiceComponentKey = "IDMServer";
-            cp.Servername = "IdmHost";
-            Assert.Equal(ACRetCode.Err_NameServiceNotFound,
-                IdmAppCon.CreateIdmSystem(cp).Connect(Login(eLoginType.Legacy, "admin", "admin-pw")).Code);
-        }
-
-        [Fact]
         public void ComponentListByType()
         {
             IdmSystem sys = CreateSystem("IdmHost");

@@ -305,6 +305,16 @@ namespace Zalvarex.Utils.Logger.Configuration
             return string.Format("{0:yyyy-MM-dd HH:mm:ss}", UseGMT ? datetime : datetime.ToLocalTime());
         }
 
+        /// <summary>
+        /// The section is written as it stands, not as the difference to a fresh copy: Mono builds that
+        /// copy with the default file name and leaves out the option elements that were loaded but not
+        /// changed, so a save would lose the loaded settings.
+        /// </summary>
+        protected override string SerializeSection(ConfigurationElement parentElement, string name, ConfigurationSaveMode saveMode)
+        {
+            return base.SerializeSection(null, name, saveMode);
+        }
+
         protected override bool IsModified()
         {
             // The framework's own check covers the nested elements, and the modified flag covers
