@@ -109,9 +109,9 @@ namespace ComponentArt.Web.UI
 	/// <summary>
 	/// Date picker / calendar. Without DayRender handlers it is a text box holding SelectedDate in
 	/// PickerCustomFormat (read back on postback); with them it renders the month of VisibleDate as a table whose day
-	/// cells the handlers write.
+	/// cells the handlers write, under links to the month before and after (postback "month:yyyy-MM", kept in view state).
 	/// </summary>
-	public class Calendar : WebControl, IPostBackDataHandler
+	public class Calendar : WebControl, IPostBackDataHandler, IPostBackEventHandler
 	{
 		public delegate void DayRenderEventHandler(object sender, CalendarDayRenderEventArgs e);
 		public event DayRenderEventHandler DayRender;
@@ -119,12 +119,23 @@ namespace ComponentArt.Web.UI
 		private CultureInfo _culture = CultureInfo.CurrentCulture;
 		private string _format;
 		private DateTime _todaysDate = DateTime.Today;
-		private DateTime _visibleDate = DateTime.Today;
 
 		public CultureInfo Culture { get { return _culture; } set { _culture = value ?? CultureInfo.CurrentCulture; } }
 		public string PickerCustomFormat { get { return _format; } set { _format = value; } }
 		public DateTime TodaysDate { get { return _todaysDate; } set { _todaysDate = value; } }
-		public DateTime VisibleDate { get { return _visibleDate; } set { _visibleDate = value; } }
+		public DateTime VisibleDate
+		{
+			get { object d = ViewState["VisibleDate"]; return d == null ? _todaysDate : (DateTime)d; }
+			set { ViewState["VisibleDate"] = value; }
+		}
+
+		public void RaisePostBackEvent(string eventArgument)
+		{
+			DateTime d;
+			if (eventArgument != null && eventArgument.StartsWith("month:")
+				&& DateTime.TryParseExact(eventArgument.Substring(6), "yyyy-MM", CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+				VisibleDate = d;
+		}
 
 		public DateTime SelectedDate
 		{
@@ -169,9 +180,11 @@ namespace ComponentArt.Web.UI
 			}
 			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
 			writer.RenderBeginTag(HtmlTextWriterTag.Table);
-			DateTime first = new DateTime(_visibleDate.Year, _visibleDate.Month, 1);
+			DateTime first = new DateTime(VisibleDate.Year, VisibleDate.Month, 1);
 			int offset = ((int)first.DayOfWeek - (int)_culture.DateTimeFormat.FirstDayOfWeek + 7) % 7;
 			DateTime day = first.AddDays(-offset);
+			writer.Write("<tr><th><a href=\"" + Html.PostBack(this, "month:" + first.AddMonths(-1).ToString("yyyy-MM")) + "\">&lt;</a></th><th colspan=\"5\">"
+				+ Html.Enc(first.ToString("MMMM yyyy", _culture)) + "</th><th><a href=\"" + Html.PostBack(this, "month:" + first.AddMonths(1).ToString("yyyy-MM")) + "\">&gt;</a></th></tr>");
 			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 			for (int i = 0; i < 7; i++)
 			{

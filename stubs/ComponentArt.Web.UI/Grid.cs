@@ -260,10 +260,10 @@ namespace ComponentArt.Web.UI
 		private readonly GridItemCollection _selected = new GridItemCollection();
 		private object _dataSource;
 		private bool _bound;
-		private readonly Dictionary<string, object> _p = new Dictionary<string, object>();
 
-		private T P<T>(string name, T def) { object v; return _p.TryGetValue(name, out v) ? (T)v : def; }
-		private void P(string name, object value) { _p[name] = value; }
+		// Settings (page, sort, filter, sizes...) are kept in view state, so a postback finds them as the page left them.
+		private T P<T>(string name, T def) { object v = ViewState[name]; return v != null ? (T)v : def; }
+		private void Set(string name, object value) { ViewState[name] = value; }
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public GridLevelCollection Levels { get { return _levels; } }
@@ -313,96 +313,96 @@ namespace ComponentArt.Web.UI
 
 		public object DataSource { get { return _dataSource; } set { _dataSource = value; } }
 
-		public string Sort { get { return P("Sort", ""); } set { P("Sort", value ?? ""); } }
-		public string Filter { get { return P("Filter", ""); } set { P("Filter", value ?? ""); } }
-		public string GroupBy { get { return P("GroupBy", ""); } set { P("GroupBy", value ?? ""); } }
-		public int CurrentPageIndex { get { return P("CurrentPageIndex", 0); } set { P("CurrentPageIndex", value); } }
-		public int PageSize { get { return P("PageSize", 20); } set { P("PageSize", value); } }
-		public int RecordOffset { get { return P("RecordOffset", 0); } set { P("RecordOffset", value); } }
+		public string Sort { get { return P("Sort", ""); } set { Set("Sort", value ?? ""); } }
+		public string Filter { get { return P("Filter", ""); } set { Set("Filter", value ?? ""); } }
+		public string GroupBy { get { return P("GroupBy", ""); } set { Set("GroupBy", value ?? ""); } }
+		public int CurrentPageIndex { get { return P("CurrentPageIndex", 0); } set { Set("CurrentPageIndex", value); } }
+		public int PageSize { get { return P("PageSize", 20); } set { Set("PageSize", value); } }
+		public int RecordOffset { get { return P("RecordOffset", 0); } set { Set("RecordOffset", value); } }
 		public int RecordCount { get { return _items.Count; } }
 		public int PageCount
 		{
 			get { return PageSize <= 0 ? 1 : Math.Max(1, (_items.Count + PageSize - 1) / PageSize); }
 		}
-		public GridRunningMode RunningMode { get { return P("RunningMode", GridRunningMode.Server); } set { P("RunningMode", value); } }
-		public GridPagerStyle PagerStyle { get { return P("PagerStyle", GridPagerStyle.Numbered); } set { P("PagerStyle", value); } }
-		public GridScrollBarMode ScrollBar { get { return P("ScrollBar", GridScrollBarMode.Off); } set { P("ScrollBar", value); } }
-		public GridRelativePosition LoadingPanelPosition { get { return P("LoadingPanelPosition", GridRelativePosition.MiddleCenter); } set { P("LoadingPanelPosition", value); } }
+		public GridRunningMode RunningMode { get { return P("RunningMode", GridRunningMode.Server); } set { Set("RunningMode", value); } }
+		public GridPagerStyle PagerStyle { get { return P("PagerStyle", GridPagerStyle.Numbered); } set { Set("PagerStyle", value); } }
+		public GridScrollBarMode ScrollBar { get { return P("ScrollBar", GridScrollBarMode.Off); } set { Set("ScrollBar", value); } }
+		public GridRelativePosition LoadingPanelPosition { get { return P("LoadingPanelPosition", GridRelativePosition.MiddleCenter); } set { Set("LoadingPanelPosition", value); } }
 
 		public bool CausedCallback { get { return Html.IsCallback(this); } }
 		public bool IsCallback { get { return CausedCallback; } }
 
-		public bool AllowEditing { get { return P("AllowEditing", false); } set { P("AllowEditing", value); } }
-		public bool AllowHorizontalScrolling { get { return P("AllowHorizontalScrolling", false); } set { P("AllowHorizontalScrolling", value); } }
-		public bool AllowMultipleSelect { get { return P("AllowMultipleSelect", false); } set { P("AllowMultipleSelect", value); } }
-		public bool AllowPaging { get { return P("AllowPaging", true); } set { P("AllowPaging", value); } }
-		public bool AllowTextSelection { get { return P("AllowTextSelection", false); } set { P("AllowTextSelection", value); } }
-		public bool AutoCallBackOnCheckChanged { get { return P("AutoCallBackOnCheckChanged", false); } set { P("AutoCallBackOnCheckChanged", value); } }
-		public bool AutoCallBackOnDelete { get { return P("AutoCallBackOnDelete", false); } set { P("AutoCallBackOnDelete", value); } }
-		public bool AutoCallBackOnInsert { get { return P("AutoCallBackOnInsert", false); } set { P("AutoCallBackOnInsert", value); } }
-		public bool AutoCallBackOnUpdate { get { return P("AutoCallBackOnUpdate", false); } set { P("AutoCallBackOnUpdate", value); } }
-		public bool AutoPostBackOnDelete { get { return P("AutoPostBackOnDelete", false); } set { P("AutoPostBackOnDelete", value); } }
-		public bool AutoPostBackOnInsert { get { return P("AutoPostBackOnInsert", false); } set { P("AutoPostBackOnInsert", value); } }
-		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { P("AutoPostBackOnSelect", value); } }
-		public bool AutoPostBackOnUpdate { get { return P("AutoPostBackOnUpdate", false); } set { P("AutoPostBackOnUpdate", value); } }
-		public bool Debug { get { return P("Debug", false); } set { P("Debug", value); } }
-		public bool EditOnClickSelectedItem { get { return P("EditOnClickSelectedItem", false); } set { P("EditOnClickSelectedItem", value); } }
-		public bool FillContainer { get { return P("FillContainer", false); } set { P("FillContainer", value); } }
-		public bool ItemDraggingEnabled { get { return P("ItemDraggingEnabled", false); } set { P("ItemDraggingEnabled", value); } }
-		public bool KeyboardEnabled { get { return P("KeyboardEnabled", true); } set { P("KeyboardEnabled", value); } }
-		public bool SearchOnKeyPress { get { return P("SearchOnKeyPress", false); } set { P("SearchOnKeyPress", value); } }
-		public bool ShowFooter { get { return P("ShowFooter", true); } set { P("ShowFooter", value); } }
-		public bool ShowHeader { get { return P("ShowHeader", true); } set { P("ShowHeader", value); } }
-		public bool ShowSearchBox { get { return P("ShowSearchBox", false); } set { P("ShowSearchBox", value); } }
-		public bool ScrollTopBottomImagesEnabled { get { return P("ScrollTopBottomImagesEnabled", false); } set { P("ScrollTopBottomImagesEnabled", value); } }
+		public bool AllowEditing { get { return P("AllowEditing", false); } set { Set("AllowEditing", value); } }
+		public bool AllowHorizontalScrolling { get { return P("AllowHorizontalScrolling", false); } set { Set("AllowHorizontalScrolling", value); } }
+		public bool AllowMultipleSelect { get { return P("AllowMultipleSelect", false); } set { Set("AllowMultipleSelect", value); } }
+		public bool AllowPaging { get { return P("AllowPaging", true); } set { Set("AllowPaging", value); } }
+		public bool AllowTextSelection { get { return P("AllowTextSelection", false); } set { Set("AllowTextSelection", value); } }
+		public bool AutoCallBackOnCheckChanged { get { return P("AutoCallBackOnCheckChanged", false); } set { Set("AutoCallBackOnCheckChanged", value); } }
+		public bool AutoCallBackOnDelete { get { return P("AutoCallBackOnDelete", false); } set { Set("AutoCallBackOnDelete", value); } }
+		public bool AutoCallBackOnInsert { get { return P("AutoCallBackOnInsert", false); } set { Set("AutoCallBackOnInsert", value); } }
+		public bool AutoCallBackOnUpdate { get { return P("AutoCallBackOnUpdate", false); } set { Set("AutoCallBackOnUpdate", value); } }
+		public bool AutoPostBackOnDelete { get { return P("AutoPostBackOnDelete", false); } set { Set("AutoPostBackOnDelete", value); } }
+		public bool AutoPostBackOnInsert { get { return P("AutoPostBackOnInsert", false); } set { Set("AutoPostBackOnInsert", value); } }
+		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { Set("AutoPostBackOnSelect", value); } }
+		public bool AutoPostBackOnUpdate { get { return P("AutoPostBackOnUpdate", false); } set { Set("AutoPostBackOnUpdate", value); } }
+		public bool Debug { get { return P("Debug", false); } set { Set("Debug", value); } }
+		public bool EditOnClickSelectedItem { get { return P("EditOnClickSelectedItem", false); } set { Set("EditOnClickSelectedItem", value); } }
+		public bool FillContainer { get { return P("FillContainer", false); } set { Set("FillContainer", value); } }
+		public bool ItemDraggingEnabled { get { return P("ItemDraggingEnabled", false); } set { Set("ItemDraggingEnabled", value); } }
+		public bool KeyboardEnabled { get { return P("KeyboardEnabled", true); } set { Set("KeyboardEnabled", value); } }
+		public bool SearchOnKeyPress { get { return P("SearchOnKeyPress", false); } set { Set("SearchOnKeyPress", value); } }
+		public bool ShowFooter { get { return P("ShowFooter", true); } set { Set("ShowFooter", value); } }
+		public bool ShowHeader { get { return P("ShowHeader", true); } set { Set("ShowHeader", value); } }
+		public bool ShowSearchBox { get { return P("ShowSearchBox", false); } set { Set("ShowSearchBox", value); } }
+		public bool ScrollTopBottomImagesEnabled { get { return P("ScrollTopBottomImagesEnabled", false); } set { Set("ScrollTopBottomImagesEnabled", value); } }
 
-		public int CellSpacing { get { return P("CellSpacing", 0); } set { P("CellSpacing", value); } }
-		public int GroupBySortImageHeight { get { return P("GroupBySortImageHeight", 0); } set { P("GroupBySortImageHeight", value); } }
-		public int GroupBySortImageWidth { get { return P("GroupBySortImageWidth", 0); } set { P("GroupBySortImageWidth", value); } }
-		public int GroupingPageSize { get { return P("GroupingPageSize", 0); } set { P("GroupingPageSize", value); } }
-		public int IndentCellWidth { get { return P("IndentCellWidth", 0); } set { P("IndentCellWidth", value); } }
-		public int PagerButtonHeight { get { return P("PagerButtonHeight", 0); } set { P("PagerButtonHeight", value); } }
-		public int PagerButtonWidth { get { return P("PagerButtonWidth", 0); } set { P("PagerButtonWidth", value); } }
-		public int ScrollBarWidth { get { return P("ScrollBarWidth", 0); } set { P("ScrollBarWidth", value); } }
-		public int ScrollButtonHeight { get { return P("ScrollButtonHeight", 0); } set { P("ScrollButtonHeight", value); } }
-		public int ScrollButtonWidth { get { return P("ScrollButtonWidth", 0); } set { P("ScrollButtonWidth", value); } }
-		public int ScrollTopBottomImageHeight { get { return P("ScrollTopBottomImageHeight", 0); } set { P("ScrollTopBottomImageHeight", value); } }
-		public int ScrollTopBottomImageWidth { get { return P("ScrollTopBottomImageWidth", 0); } set { P("ScrollTopBottomImageWidth", value); } }
-		public int SliderGripWidth { get { return P("SliderGripWidth", 0); } set { P("SliderGripWidth", value); } }
-		public int SliderHeight { get { return P("SliderHeight", 0); } set { P("SliderHeight", value); } }
-		public int SliderWidth { get { return P("SliderWidth", 0); } set { P("SliderWidth", value); } }
-		public int SliderPopupOffsetX { get { return P("SliderPopupOffsetX", 0); } set { P("SliderPopupOffsetX", value); } }
-		public int TreeLineImageHeight { get { return P("TreeLineImageHeight", 0); } set { P("TreeLineImageHeight", value); } }
-		public int TreeLineImageWidth { get { return P("TreeLineImageWidth", 0); } set { P("TreeLineImageWidth", value); } }
+		public int CellSpacing { get { return P("CellSpacing", 0); } set { Set("CellSpacing", value); } }
+		public int GroupBySortImageHeight { get { return P("GroupBySortImageHeight", 0); } set { Set("GroupBySortImageHeight", value); } }
+		public int GroupBySortImageWidth { get { return P("GroupBySortImageWidth", 0); } set { Set("GroupBySortImageWidth", value); } }
+		public int GroupingPageSize { get { return P("GroupingPageSize", 0); } set { Set("GroupingPageSize", value); } }
+		public int IndentCellWidth { get { return P("IndentCellWidth", 0); } set { Set("IndentCellWidth", value); } }
+		public int PagerButtonHeight { get { return P("PagerButtonHeight", 0); } set { Set("PagerButtonHeight", value); } }
+		public int PagerButtonWidth { get { return P("PagerButtonWidth", 0); } set { Set("PagerButtonWidth", value); } }
+		public int ScrollBarWidth { get { return P("ScrollBarWidth", 0); } set { Set("ScrollBarWidth", value); } }
+		public int ScrollButtonHeight { get { return P("ScrollButtonHeight", 0); } set { Set("ScrollButtonHeight", value); } }
+		public int ScrollButtonWidth { get { return P("ScrollButtonWidth", 0); } set { Set("ScrollButtonWidth", value); } }
+		public int ScrollTopBottomImageHeight { get { return P("ScrollTopBottomImageHeight", 0); } set { Set("ScrollTopBottomImageHeight", value); } }
+		public int ScrollTopBottomImageWidth { get { return P("ScrollTopBottomImageWidth", 0); } set { Set("ScrollTopBottomImageWidth", value); } }
+		public int SliderGripWidth { get { return P("SliderGripWidth", 0); } set { Set("SliderGripWidth", value); } }
+		public int SliderHeight { get { return P("SliderHeight", 0); } set { Set("SliderHeight", value); } }
+		public int SliderWidth { get { return P("SliderWidth", 0); } set { Set("SliderWidth", value); } }
+		public int SliderPopupOffsetX { get { return P("SliderPopupOffsetX", 0); } set { Set("SliderPopupOffsetX", value); } }
+		public int TreeLineImageHeight { get { return P("TreeLineImageHeight", 0); } set { Set("TreeLineImageHeight", value); } }
+		public int TreeLineImageWidth { get { return P("TreeLineImageWidth", 0); } set { Set("TreeLineImageWidth", value); } }
 
-		public string ClientSideOnDelete { get { return P<string>("ClientSideOnDelete", null); } set { P("ClientSideOnDelete", value); } }
-		public string ClientSideOnInsert { get { return P<string>("ClientSideOnInsert", null); } set { P("ClientSideOnInsert", value); } }
-		public string ClientSideOnUpdate { get { return P<string>("ClientSideOnUpdate", null); } set { P("ClientSideOnUpdate", value); } }
-		public string EmptyGridText { get { return P("EmptyGridText", ""); } set { P("EmptyGridText", value); } }
-		public string ExternalDropTargets { get { return P<string>("ExternalDropTargets", null); } set { P("ExternalDropTargets", value); } }
-		public string FooterCssClass { get { return P<string>("FooterCssClass", null); } set { P("FooterCssClass", value); } }
-		public string GroupByClientTemplateId { get { return P<string>("GroupByClientTemplateId", null); } set { P("GroupByClientTemplateId", value); } }
-		public string GroupByCssClass { get { return P<string>("GroupByCssClass", null); } set { P("GroupByCssClass", value); } }
-		public string GroupBySortAscendingImageUrl { get { return P<string>("GroupBySortAscendingImageUrl", null); } set { P("GroupBySortAscendingImageUrl", value); } }
-		public string GroupBySortDescendingImageUrl { get { return P<string>("GroupBySortDescendingImageUrl", null); } set { P("GroupBySortDescendingImageUrl", value); } }
-		public string GroupByTextCssClass { get { return P<string>("GroupByTextCssClass", null); } set { P("GroupByTextCssClass", value); } }
-		public string GroupingNotificationText { get { return P<string>("GroupingNotificationText", null); } set { P("GroupingNotificationText", value); } }
-		public string GroupingNotificationTextCssClass { get { return P<string>("GroupingNotificationTextCssClass", null); } set { P("GroupingNotificationTextCssClass", value); } }
-		public string HeaderCssClass { get { return P<string>("HeaderCssClass", null); } set { P("HeaderCssClass", value); } }
-		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { P("ImagesBaseUrl", value); } }
-		public string IndentCellCssClass { get { return P<string>("IndentCellCssClass", null); } set { P("IndentCellCssClass", value); } }
-		public string ItemDraggingClientTemplateId { get { return P<string>("ItemDraggingClientTemplateId", null); } set { P("ItemDraggingClientTemplateId", value); } }
-		public string LoadingPanelClientTemplateId { get { return P<string>("LoadingPanelClientTemplateId", null); } set { P("LoadingPanelClientTemplateId", value); } }
-		public string PagerImagesFolderUrl { get { return P<string>("PagerImagesFolderUrl", null); } set { P("PagerImagesFolderUrl", value); } }
-		public string PagerInfoClientTemplateId { get { return P<string>("PagerInfoClientTemplateId", null); } set { P("PagerInfoClientTemplateId", value); } }
-		public string PagerTextCssClass { get { return P<string>("PagerTextCssClass", null); } set { P("PagerTextCssClass", value); } }
-		public string ScrollBarCssClass { get { return P<string>("ScrollBarCssClass", null); } set { P("ScrollBarCssClass", value); } }
-		public string ScrollGripCssClass { get { return P<string>("ScrollGripCssClass", null); } set { P("ScrollGripCssClass", value); } }
-		public string ScrollImagesFolderUrl { get { return P<string>("ScrollImagesFolderUrl", null); } set { P("ScrollImagesFolderUrl", value); } }
-		public string SearchBoxCssClass { get { return P<string>("SearchBoxCssClass", null); } set { P("SearchBoxCssClass", value); } }
-		public string SearchText { get { return P<string>("SearchText", null); } set { P("SearchText", value); } }
-		public string SearchTextCssClass { get { return P<string>("SearchTextCssClass", null); } set { P("SearchTextCssClass", value); } }
-		public string TreeLineImagesFolderUrl { get { return P<string>("TreeLineImagesFolderUrl", null); } set { P("TreeLineImagesFolderUrl", value); } }
+		public string ClientSideOnDelete { get { return P<string>("ClientSideOnDelete", null); } set { Set("ClientSideOnDelete", value); } }
+		public string ClientSideOnInsert { get { return P<string>("ClientSideOnInsert", null); } set { Set("ClientSideOnInsert", value); } }
+		public string ClientSideOnUpdate { get { return P<string>("ClientSideOnUpdate", null); } set { Set("ClientSideOnUpdate", value); } }
+		public string EmptyGridText { get { return P("EmptyGridText", ""); } set { Set("EmptyGridText", value); } }
+		public string ExternalDropTargets { get { return P<string>("ExternalDropTargets", null); } set { Set("ExternalDropTargets", value); } }
+		public string FooterCssClass { get { return P<string>("FooterCssClass", null); } set { Set("FooterCssClass", value); } }
+		public string GroupByClientTemplateId { get { return P<string>("GroupByClientTemplateId", null); } set { Set("GroupByClientTemplateId", value); } }
+		public string GroupByCssClass { get { return P<string>("GroupByCssClass", null); } set { Set("GroupByCssClass", value); } }
+		public string GroupBySortAscendingImageUrl { get { return P<string>("GroupBySortAscendingImageUrl", null); } set { Set("GroupBySortAscendingImageUrl", value); } }
+		public string GroupBySortDescendingImageUrl { get { return P<string>("GroupBySortDescendingImageUrl", null); } set { Set("GroupBySortDescendingImageUrl", value); } }
+		public string GroupByTextCssClass { get { return P<string>("GroupByTextCssClass", null); } set { Set("GroupByTextCssClass", value); } }
+		public string GroupingNotificationText { get { return P<string>("GroupingNotificationText", null); } set { Set("GroupingNotificationText", value); } }
+		public string GroupingNotificationTextCssClass { get { return P<string>("GroupingNotificationTextCssClass", null); } set { Set("GroupingNotificationTextCssClass", value); } }
+		public string HeaderCssClass { get { return P<string>("HeaderCssClass", null); } set { Set("HeaderCssClass", value); } }
+		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { Set("ImagesBaseUrl", value); } }
+		public string IndentCellCssClass { get { return P<string>("IndentCellCssClass", null); } set { Set("IndentCellCssClass", value); } }
+		public string ItemDraggingClientTemplateId { get { return P<string>("ItemDraggingClientTemplateId", null); } set { Set("ItemDraggingClientTemplateId", value); } }
+		public string LoadingPanelClientTemplateId { get { return P<string>("LoadingPanelClientTemplateId", null); } set { Set("LoadingPanelClientTemplateId", value); } }
+		public string PagerImagesFolderUrl { get { return P<string>("PagerImagesFolderUrl", null); } set { Set("PagerImagesFolderUrl", value); } }
+		public string PagerInfoClientTemplateId { get { return P<string>("PagerInfoClientTemplateId", null); } set { Set("PagerInfoClientTemplateId", value); } }
+		public string PagerTextCssClass { get { return P<string>("PagerTextCssClass", null); } set { Set("PagerTextCssClass", value); } }
+		public string ScrollBarCssClass { get { return P<string>("ScrollBarCssClass", null); } set { Set("ScrollBarCssClass", value); } }
+		public string ScrollGripCssClass { get { return P<string>("ScrollGripCssClass", null); } set { Set("ScrollGripCssClass", value); } }
+		public string ScrollImagesFolderUrl { get { return P<string>("ScrollImagesFolderUrl", null); } set { Set("ScrollImagesFolderUrl", value); } }
+		public string SearchBoxCssClass { get { return P<string>("SearchBoxCssClass", null); } set { Set("SearchBoxCssClass", value); } }
+		public string SearchText { get { return P<string>("SearchText", null); } set { Set("SearchText", value); } }
+		public string SearchTextCssClass { get { return P<string>("SearchTextCssClass", null); } set { Set("SearchTextCssClass", value); } }
+		public string TreeLineImagesFolderUrl { get { return P<string>("TreeLineImagesFolderUrl", null); } set { Set("TreeLineImagesFolderUrl", value); } }
 
 		protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Table; } }
 
@@ -521,7 +521,12 @@ namespace ComponentArt.Web.UI
 					if (h != null) h(this, new GridItemEventArgs(item));
 					break;
 			}
-			if (NeedRebind != null) NeedRebind(this, EventArgs.Empty);
+			// As the control does: the page gives the data (NeedDataSource), then binds it (NeedRebind).
+			if (NeedRebind != null)
+			{
+				if (NeedDataSource != null) NeedDataSource(this, EventArgs.Empty);
+				NeedRebind(this, EventArgs.Empty);
+			}
 		}
 
 		/// <summary>A grid that was never bound asks its page for data (NeedDataSource) and binds it.</summary>

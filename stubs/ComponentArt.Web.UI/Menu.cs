@@ -73,7 +73,7 @@ namespace ComponentArt.Web.UI
 		private readonly ItemLookCollection _looks = new ItemLookCollection();
 		private readonly Dictionary<string, object> _p = new Dictionary<string, object>();
 		private T P<T>(string name, T def) { object v; return _p.TryGetValue(name, out v) ? (T)v : def; }
-		private void P(string name, object value) { _p[name] = value; }
+		private void Set(string name, object value) { _p[name] = value; }
 
 		public Menu() { _items = new MenuItemCollection(this, null); }
 
@@ -82,21 +82,21 @@ namespace ComponentArt.Web.UI
 		public ItemLookCollection ItemLooks { get { return _looks; } }
 
 		public string ContextData { get { return ViewState["ContextData"] as string; } set { ViewState["ContextData"] = value; } }
-		public ContextMenuType ContextMenu { get { return P("ContextMenu", ContextMenuType.None); } set { P("ContextMenu", value); } }
-		public GroupOrientation Orientation { get { return P("Orientation", GroupOrientation.Horizontal); } set { P("Orientation", value); } }
-		public TransitionType CollapseTransition { get { return P("CollapseTransition", TransitionType.None); } set { P("CollapseTransition", value); } }
-		public TransitionType ExpandTransition { get { return P("ExpandTransition", TransitionType.None); } set { P("ExpandTransition", value); } }
-		public SlideType ExpandSlide { get { return P("ExpandSlide", SlideType.None); } set { P("ExpandSlide", value); } }
-		public int ExpandDelay { get { return P("ExpandDelay", 0); } set { P("ExpandDelay", value); } }
-		public bool ScrollingEnabled { get { return P("ScrollingEnabled", false); } set { P("ScrollingEnabled", value); } }
-		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { P("AutoPostBackOnSelect", value); } }
-		public Unit DefaultGroupItemSpacing { get { return P("DefaultGroupItemSpacing", Unit.Empty); } set { P("DefaultGroupItemSpacing", value); } }
-		public string DefaultDisabledItemLookId { get { return P<string>("DefaultDisabledItemLookId", null); } set { P("DefaultDisabledItemLookId", value); } }
-		public string DefaultGroupCssClass { get { return P<string>("DefaultGroupCssClass", null); } set { P("DefaultGroupCssClass", value); } }
-		public string DefaultItemLookId { get { return P<string>("DefaultItemLookId", null); } set { P("DefaultItemLookId", value); } }
-		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { P("ImagesBaseUrl", value); } }
-		public string ScrollDownLookId { get { return P<string>("ScrollDownLookId", null); } set { P("ScrollDownLookId", value); } }
-		public string ScrollUpLookId { get { return P<string>("ScrollUpLookId", null); } set { P("ScrollUpLookId", value); } }
+		public ContextMenuType ContextMenu { get { return P("ContextMenu", ContextMenuType.None); } set { Set("ContextMenu", value); } }
+		public GroupOrientation Orientation { get { return P("Orientation", GroupOrientation.Horizontal); } set { Set("Orientation", value); } }
+		public TransitionType CollapseTransition { get { return P("CollapseTransition", TransitionType.None); } set { Set("CollapseTransition", value); } }
+		public TransitionType ExpandTransition { get { return P("ExpandTransition", TransitionType.None); } set { Set("ExpandTransition", value); } }
+		public SlideType ExpandSlide { get { return P("ExpandSlide", SlideType.None); } set { Set("ExpandSlide", value); } }
+		public int ExpandDelay { get { return P("ExpandDelay", 0); } set { Set("ExpandDelay", value); } }
+		public bool ScrollingEnabled { get { return P("ScrollingEnabled", false); } set { Set("ScrollingEnabled", value); } }
+		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { Set("AutoPostBackOnSelect", value); } }
+		public Unit DefaultGroupItemSpacing { get { return P("DefaultGroupItemSpacing", Unit.Empty); } set { Set("DefaultGroupItemSpacing", value); } }
+		public string DefaultDisabledItemLookId { get { return P<string>("DefaultDisabledItemLookId", null); } set { Set("DefaultDisabledItemLookId", value); } }
+		public string DefaultGroupCssClass { get { return P<string>("DefaultGroupCssClass", null); } set { Set("DefaultGroupCssClass", value); } }
+		public string DefaultItemLookId { get { return P<string>("DefaultItemLookId", null); } set { Set("DefaultItemLookId", value); } }
+		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { Set("ImagesBaseUrl", value); } }
+		public string ScrollDownLookId { get { return P<string>("ScrollDownLookId", null); } set { Set("ScrollDownLookId", value); } }
+		public string ScrollUpLookId { get { return P<string>("ScrollUpLookId", null); } set { Set("ScrollUpLookId", value); } }
 
 		public MenuItem FindItemById(string id) { return Find(_items, id); }
 
@@ -207,7 +207,7 @@ namespace ComponentArt.Web.UI
 		private readonly ClientEvents _clientEvents = new ClientEvents();
 		private readonly Dictionary<string, object> _p = new Dictionary<string, object>();
 		private T P<T>(string name, T def) { object v; return _p.TryGetValue(name, out v) ? (T)v : def; }
-		private void P(string name, object value) { _p[name] = value; }
+		private void Set(string name, object value) { _p[name] = value; }
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public TabStripTabCollection Tabs { get { return _tabs; } }
@@ -226,12 +226,12 @@ namespace ComponentArt.Web.UI
 			set { ViewState["SelectedIndex"] = _tabs.IndexOf(value); }
 		}
 
-		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { P("AutoPostBackOnSelect", value); } }
-		public int DefaultGroupTabSpacing { get { return P("DefaultGroupTabSpacing", 0); } set { P("DefaultGroupTabSpacing", value); } }
-		public string DefaultItemLookId { get { return P<string>("DefaultItemLookId", null); } set { P("DefaultItemLookId", value); } }
-		public string DefaultSelectedItemLookId { get { return P<string>("DefaultSelectedItemLookId", null); } set { P("DefaultSelectedItemLookId", value); } }
-		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { P("ImagesBaseUrl", value); } }
-		public string MultiPageId { get { return P<string>("MultiPageId", null); } set { P("MultiPageId", value); } }
+		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { Set("AutoPostBackOnSelect", value); } }
+		public int DefaultGroupTabSpacing { get { return P("DefaultGroupTabSpacing", 0); } set { Set("DefaultGroupTabSpacing", value); } }
+		public string DefaultItemLookId { get { return P<string>("DefaultItemLookId", null); } set { Set("DefaultItemLookId", value); } }
+		public string DefaultSelectedItemLookId { get { return P<string>("DefaultSelectedItemLookId", null); } set { Set("DefaultSelectedItemLookId", value); } }
+		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { Set("ImagesBaseUrl", value); } }
+		public string MultiPageId { get { return P<string>("MultiPageId", null); } set { Set("MultiPageId", value); } }
 
 		public void RaisePostBackEvent(string eventArgument)
 		{

@@ -137,7 +137,7 @@ namespace ComponentArt.Web.UI
 	/// <summary>
 	/// The tree. Render writes nested &lt;ul&gt; lists (expanded nodes show their children) with each node as a link:
 	/// its NavigateUrl, else a postback "select:&lt;node id&gt;" when AutoPostBackOnSelect is set, raising NodeSelected.
-	/// The selected node's id is kept in view state.
+	/// The nodes, the selected node's id and the settings are kept in view state.
 	/// </summary>
 	[ParseChildren(true)]
 	[PersistChildren(false)]
@@ -156,9 +156,8 @@ namespace ComponentArt.Web.UI
 		private TreeViewNodeCollection _nodes = new TreeViewNodeCollection();
 		private readonly ClientTemplateCollection _templates = new ClientTemplateCollection();
 		private readonly ClientEvents _clientEvents = new ClientEvents();
-		private readonly Dictionary<string, object> _p = new Dictionary<string, object>();
-		private T P<T>(string name, T def) { object v; return _p.TryGetValue(name, out v) ? (T)v : def; }
-		private void P(string name, object value) { _p[name] = value; }
+		private T P<T>(string name, T def) { object v = ViewState[name]; return v != null ? (T)v : def; }
+		private void Set(string name, object value) { ViewState[name] = value; }
 
 		public TreeView() { _nodes._tree = this; }
 
@@ -177,30 +176,30 @@ namespace ComponentArt.Web.UI
 			set { ViewState["SelectedNodeId"] = value == null ? null : value.ID; }
 		}
 
-		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { P("AutoPostBackOnSelect", value); } }
-		public bool AutoScroll { get { return P("AutoScroll", false); } set { P("AutoScroll", value); } }
-		public bool CollapseNodeOnSelect { get { return P("CollapseNodeOnSelect", false); } set { P("CollapseNodeOnSelect", value); } }
-		public bool DragAndDropEnabled { get { return P("DragAndDropEnabled", false); } set { P("DragAndDropEnabled", value); } }
-		public bool ExpandNodeOnSelect { get { return P("ExpandNodeOnSelect", false); } set { P("ExpandNodeOnSelect", value); } }
-		public bool HoverPopupEnabled { get { return P("HoverPopupEnabled", false); } set { P("HoverPopupEnabled", value); } }
-		public bool MultipleSelectEnabled { get { return P("MultipleSelectEnabled", false); } set { P("MultipleSelectEnabled", value); } }
-		public bool ShowLines { get { return P("ShowLines", false); } set { P("ShowLines", value); } }
-		public int DefaultImageHeight { get { return P("DefaultImageHeight", 16); } set { P("DefaultImageHeight", value); } }
-		public int DefaultImageWidth { get { return P("DefaultImageWidth", 16); } set { P("DefaultImageWidth", value); } }
-		public int ItemSpacing { get { return P("ItemSpacing", 0); } set { P("ItemSpacing", value); } }
-		public int LineImageHeight { get { return P("LineImageHeight", 0); } set { P("LineImageHeight", value); } }
-		public int LineImageWidth { get { return P("LineImageWidth", 0); } set { P("LineImageWidth", value); } }
-		public int NodeLabelPadding { get { return P("NodeLabelPadding", 0); } set { P("NodeLabelPadding", value); } }
-		public string ExpandedParentNodeImageUrl { get { return P<string>("ExpandedParentNodeImageUrl", null); } set { P("ExpandedParentNodeImageUrl", value); } }
-		public string HoverNodeCssClass { get { return P<string>("HoverNodeCssClass", null); } set { P("HoverNodeCssClass", value); } }
-		public string HoverPopupNodeCssClass { get { return P<string>("HoverPopupNodeCssClass", null); } set { P("HoverPopupNodeCssClass", value); } }
-		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { P("ImagesBaseUrl", value); } }
-		public string LineImagesFolderUrl { get { return P<string>("LineImagesFolderUrl", null); } set { P("LineImagesFolderUrl", value); } }
-		public string NodeCssClass { get { return P<string>("NodeCssClass", null); } set { P("NodeCssClass", value); } }
-		public string ParentNodeImageUrl { get { return P<string>("ParentNodeImageUrl", null); } set { P("ParentNodeImageUrl", value); } }
-		public string SelectedExpandedParentNodeImageUrl { get { return P<string>("SelectedExpandedParentNodeImageUrl", null); } set { P("SelectedExpandedParentNodeImageUrl", value); } }
-		public string SelectedNodeCssClass { get { return P<string>("SelectedNodeCssClass", null); } set { P("SelectedNodeCssClass", value); } }
-		public string SelectedParentNodeImageUrl { get { return P<string>("SelectedParentNodeImageUrl", null); } set { P("SelectedParentNodeImageUrl", value); } }
+		public bool AutoPostBackOnSelect { get { return P("AutoPostBackOnSelect", false); } set { Set("AutoPostBackOnSelect", value); } }
+		public bool AutoScroll { get { return P("AutoScroll", false); } set { Set("AutoScroll", value); } }
+		public bool CollapseNodeOnSelect { get { return P("CollapseNodeOnSelect", false); } set { Set("CollapseNodeOnSelect", value); } }
+		public bool DragAndDropEnabled { get { return P("DragAndDropEnabled", false); } set { Set("DragAndDropEnabled", value); } }
+		public bool ExpandNodeOnSelect { get { return P("ExpandNodeOnSelect", false); } set { Set("ExpandNodeOnSelect", value); } }
+		public bool HoverPopupEnabled { get { return P("HoverPopupEnabled", false); } set { Set("HoverPopupEnabled", value); } }
+		public bool MultipleSelectEnabled { get { return P("MultipleSelectEnabled", false); } set { Set("MultipleSelectEnabled", value); } }
+		public bool ShowLines { get { return P("ShowLines", false); } set { Set("ShowLines", value); } }
+		public int DefaultImageHeight { get { return P("DefaultImageHeight", 16); } set { Set("DefaultImageHeight", value); } }
+		public int DefaultImageWidth { get { return P("DefaultImageWidth", 16); } set { Set("DefaultImageWidth", value); } }
+		public int ItemSpacing { get { return P("ItemSpacing", 0); } set { Set("ItemSpacing", value); } }
+		public int LineImageHeight { get { return P("LineImageHeight", 0); } set { Set("LineImageHeight", value); } }
+		public int LineImageWidth { get { return P("LineImageWidth", 0); } set { Set("LineImageWidth", value); } }
+		public int NodeLabelPadding { get { return P("NodeLabelPadding", 0); } set { Set("NodeLabelPadding", value); } }
+		public string ExpandedParentNodeImageUrl { get { return P<string>("ExpandedParentNodeImageUrl", null); } set { Set("ExpandedParentNodeImageUrl", value); } }
+		public string HoverNodeCssClass { get { return P<string>("HoverNodeCssClass", null); } set { Set("HoverNodeCssClass", value); } }
+		public string HoverPopupNodeCssClass { get { return P<string>("HoverPopupNodeCssClass", null); } set { Set("HoverPopupNodeCssClass", value); } }
+		public string ImagesBaseUrl { get { return P<string>("ImagesBaseUrl", null); } set { Set("ImagesBaseUrl", value); } }
+		public string LineImagesFolderUrl { get { return P<string>("LineImagesFolderUrl", null); } set { Set("LineImagesFolderUrl", value); } }
+		public string NodeCssClass { get { return P<string>("NodeCssClass", null); } set { Set("NodeCssClass", value); } }
+		public string ParentNodeImageUrl { get { return P<string>("ParentNodeImageUrl", null); } set { Set("ParentNodeImageUrl", value); } }
+		public string SelectedExpandedParentNodeImageUrl { get { return P<string>("SelectedExpandedParentNodeImageUrl", null); } set { Set("SelectedExpandedParentNodeImageUrl", value); } }
+		public string SelectedNodeCssClass { get { return P<string>("SelectedNodeCssClass", null); } set { Set("SelectedNodeCssClass", value); } }
+		public string SelectedParentNodeImageUrl { get { return P<string>("SelectedParentNodeImageUrl", null); } set { Set("SelectedParentNodeImageUrl", value); } }
 
 		public void ExpandAll() { foreach (TreeViewNode n in _nodes) n.ExpandAll(); }
 
@@ -244,6 +243,20 @@ namespace ComponentArt.Web.UI
 				w.WriteEndElement();
 			}
 			return sb.ToString();
+		}
+
+		/// <summary>The nodes go into view state as their XML and come back from it on postback.</summary>
+		protected override object SaveViewState()
+		{
+			ViewState["Nodes"] = GetXml();
+			return base.SaveViewState();
+		}
+
+		protected override void LoadViewState(object savedState)
+		{
+			base.LoadViewState(savedState);
+			string xml = ViewState["Nodes"] as string;
+			if (xml != null) LoadXml(xml);
 		}
 
 		public void RaisePostBackEvent(string eventArgument)

@@ -32,13 +32,18 @@ namespace Interop.tGSLA
             return true;
         }
 
-        public bool updateCube() { return Set(0, "Finished"); }
-        public bool updateCMDBGroupCube() { return Set(1, "Finished"); }
-        public bool clearCube() { return Set(0, "Cleared"); }
+        // Cube numbers as the callers read them: 1 = ServiceDesk cube (updateCube, clearCube), 2 = CMDB cube.
+        private const short CUBE_SD = 1;
+        private const short CUBE_CMDB = 2;
 
+        public bool updateCube() { return Set(CUBE_SD, "Finished"); }
+        public bool updateCMDBGroupCube() { return Set(CUBE_CMDB, "Finished"); }
+        public bool clearCube() { return Set(CUBE_SD, "Cleared"); }
+
+        /// <summary>The state the last call on the cube left; empty while no call was made on it.</summary>
         public string currentStateName(short cubeType)
         {
-            lock (_state) { string s; return _state.TryGetValue(cubeType, out s) ? s : "Cleared"; }
+            lock (_state) { string s; return _state.TryGetValue(cubeType, out s) ? s : ""; }
         }
 
         public string lastRun(short cubeType)

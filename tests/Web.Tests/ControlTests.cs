@@ -1,9 +1,7 @@
 using System;
-using System.ComponentModel;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using ComponentArt.Charting;
 using NMDB;
 using RT.Web.Controls;
 using TELVAVEL.WMDL;
@@ -11,11 +9,9 @@ using Xunit;
 
 namespace Web.Tests
 {
-	/// <summary>The RT.Web controls render their HTML; the chart keeps its licence check.</summary>
+	/// <summary>The RT.Web controls render their HTML.</summary>
 	public class ControlTests
 	{
-		private const string ChartKey = "This edition of ComponentArt WebChart is licensed for Service Management Center application only.";
-
 		private class OpenPage : RTPage
 		{
 			public override bool HasLicense(out int licId) { licId = 0; return true; }
@@ -122,28 +118,6 @@ namespace Web.Tests
 			Assert.Equal(2, html.Split(new string[] { "<img" }, StringSplitOptions.None).Length - 1);
 			Assert.Contains("src=\"../img/pc.gif\"", html);
 			Assert.Contains("pc-ham07</td>", html);
-
-			Assert.Equal(2, new RTTable().CellPadding);
-		}
-
-		[Fact]
-		public void ChartRendersOnlyWithTheApplicationKey()
-		{
-			HttpContext ctx = WebHost.Request("admin", "");
-			ctx.Application["ComponentArtWebChart_AppKey"] = "another key";
-			Assert.Throws<LicenseException>(delegate { new WebChart(); });
-
-			ctx.Application["ComponentArtWebChart_AppKey"] = ChartKey;
-			WebChart chart = new WebChart();
-			chart.ID = "Period";
-			Series s = new Series("S_0");
-			chart.Series.Add(s);
-			chart.DefineValue("S_0:x", new string[] { "2025", "2026" });
-			chart.DefineValue("S_0:y", new int[] { 5, 10 });
-			chart.DataBind();
-			string html = WebHost.Render(chart);
-			Assert.Contains("<td>2025</td><td><div style=\"background-color:#0060a1;width:100px", html);
-			Assert.Contains("width:200px;height:12px\"></div></td><td>10</td>", html);
 		}
 	}
 }

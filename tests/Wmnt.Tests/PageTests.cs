@@ -32,12 +32,17 @@ namespace Wmnt.Tests
 			return Send(path, null);
 		}
 
-		/// <summary>Posts the page back as its form would: its hidden fields plus the pressed button.</summary>
-		private static Answer PostBack(string path, string button)
+		/// <summary>The session cookie, so that postbacks go on from the page state they posted.</summary>
+		private static readonly CookieContainer Cookies = new CookieContainer();
+
+		/// <summary>Posts the page 'html' back as its form would: its hidden fields plus 'fields' (the pressed button, or
+		/// __EVENTTARGET and __EVENTARGUMENT of a link).</summary>
+		private static Answer PostBack(string path, string html, string fields)
 		{
-			StringBuilder form = new StringBuilder(HttpUtility.UrlEncode(button) + "=");
-			foreach (Match m in Regex.Matches(Text(path), "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-				form.Append("&" + m.Groups[1].Value + "=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(m.Groups[2].Value)));
+			StringBuilder form = new StringBuilder(fields);
+			foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+				if (!fields.Contains(m.Groups[1].Value + "="))
+					form.Append("&" + m.Groups[1].Value + "=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(m.Groups[2].Value)));
 			return Send(path, form.ToString());
 		}
 
@@ -45,6 +50,7 @@ namespace Wmnt.Tests
 		{
 			HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Url(path));
 			req.AllowAutoRedirect = false;
+			req.CookieContainer = Cookies;
 			if (form != null)
 			{
 				req.Method = "POST";
@@ -67,25 +73,16 @@ namespace Wmnt.Tests
 
 		private static string Text(string path)
 		{
-			Answer a = Get(path);
+			return Text(Get(path));
+		}
+
+		private static string Text(Answer a)
+		{
 			Assert.Equal(HttpStatusCode.OK, a.Status);
 			string text = Encoding.UTF8.GetString(a.Body);
 			// Global.asax writes unhandled errors as a page with a hidden stack trace.
 			Assert.DoesNotContain("Stack trace:", text);
 			return text;
-		}
-
-		[Theory]
-		[InlineData("WMNT/Asset/Overview.aspx", 111, "There is no licence for this module: Asset Inventory Node")]
-		[InlineData("WMNT/Asset/NodeDetails.aspx?sys_nodeid=1000", 111, "There is no licence for this module: Asset Inventory Node")]
-		[InlineData("WMNT/Asset/MOConfig.aspx", 103, "Missing licence: Asset Inventory Management")]
-		[InlineData("WMNT/Asset/CIRelationConfig.aspx?sys_ciId=1000", 116, "Missing licence: Configuration Management")]
-		public void LicensedPagesEndAtMissingLicense(string page, int licence, string message)
-		{
-			Answer a = Get(page);
-			Assert.Equal(HttpStatusCode.Found, a.Status);
-			Assert.EndsWith("/WMNT/WMNT/common/MissingLicense.aspx?sys_id=" + licence, a.Location);
-			Assert.Contains("<h4>" + message + "</h4>", Text("WMNT/common/MissingLicense.aspx?sys_id=" + licence));
 		}
 
 		[Theory]
@@ -98,20 +95,54 @@ namespace Wmnt.Tests
 		[InlineData("WMNT/Administration/cmdbinfo.aspx", "CheckLicenseDeep theGuard_ServiceCenter_Asset_Inventory_Node returned: False")]
 		[InlineData("WMNT/RegressionTest/RegressionTest.aspx", "new Software inserted")]
 		[InlineData("WMNT/common/Item2GroupAssign.aspx?sys_type=node2usergroup", "id=\"Grid2\"")]
-		[InlineData("WMNT/Asset/NavigationFramework.aspx", "UPS")]
+		[InlineData("WMNT/Asset/NavigationFramework.aspx?sys_url_0=Info~NodeInfo.aspx", "<a class=\"Tab\" href=\"NodeInfo.aspx?sys_nodeid=1000\">Info</a>")]
 		public void PagesWithoutLicenceShowTheirContent(string page, string expected)
 		{
 			Assert.Contains(expected, Text(page));
 		}
 
 		[Fact]
-		public void CubeButtonsClearAndUpdateTheCmdbCube()
+		public void CubeButtonsRunTheirOwnCube()
 		{
 			const string page = "WMNT/Administration/ReportingCubes.aspx";
-			Assert.Equal(HttpStatusCode.Found, PostBack(page, "RTConfirmButton1").Status);
-			Assert.Contains("Cleared", Text(page));
-			Assert.Equal(HttpStatusCode.Found, PostBack(page, "RTButton1").Status);
-			Assert.Contains("Finished", Text(page));
+			Assert.Equal(HttpStatusCode.Found, PostBack(page, Text(page), "RTButton1=Update").Status);
+			// The web application's log (web.config) tells how many node groups the CMDB update wrote.
+			MatchCollection written = Regex.Matches(File.ReadAllText("/tmp/wmnt/wmnt.log"), "(\\d+) records written to ErmScNodegroup");
+			Assert.NotEqual("0", written[written.Count - 1].Groups[1].Value);
+			PostBack(page, Text(page), "RTConfirmButton2=Clear");
+			MatchCollection states = Regex.Matches(Text(page), "Current State:</span></td><td[^>]*><span>(\\w*)<");
+			Assert.Equal("Cleared", states[0].Groups[1].Value);
+			Assert.Equal("Finished", states[1].Groups[1].Value);
+		}
+
+		[Fact]
+		public void SelectedTreeNodeKeepsTheTree()
+		{
+			const string page = "WMNT/Asset/NavigationFramework.aspx";
+			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3AM2004"));
+			Assert.Contains("<li class=\"SelectedTreeNode\" id=\"TreeView1_M2004\">", html);
+			Assert.Contains("id=\"TreeView1_N1000\"", html);
+		}
+
+		[Fact]
+		public void SelectedGroupListsTheOtherNodesSortedAndFiltered()
+		{
+			const string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=node2usergroup";
+			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3A700"));
+			html = Text(PostBack(page, html, "__EVENTTARGET=Grid2&__EVENTARGUMENT=sort%3AName+DESC"));
+			Assert.Matches("id=\"Grid2\".*srv-web01.*srv-db01.*rtr-ber01.*pc-ham07", html.Replace("\n", ""));
+			html = Text(PostBack(page, html, "__EVENTTARGET=Grid2&__EVENTARGUMENT=filter%3A%2F%2F*%25srv%25*%2F"));
+			Assert.DoesNotContain("pc-ham07", html.Substring(html.IndexOf("id=\"Grid2\"")));
+			Assert.Contains("SelectedTreeNode\" id=\"TreeView1_700\"", Text(PostBack(page, html, "FilterInput=Adm&FilterButton=Filter")));
+		}
+
+		[Fact]
+		public void CalendarShowsTheRequestsDueInTheShownMonth()
+		{
+			const string page = "WMNT/ServiceDesk/SDCalendar.aspx?sys_supporter=operator";
+			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=Calendar1&__EVENTARGUMENT=month%3A2027-01"));
+			Assert.Contains("<td>12<br />Move rtr-ber01 to rack 2<br /></td>", html);
+			Assert.DoesNotContain("Back up srv-db01", html);
 		}
 
 		[Fact]

@@ -53,9 +53,9 @@ namespace NMDB
             foreach (ValueType a in attributes) if (a != null) attrs.Add(Conv.Id(a));
         }
 
-        public void Props(int objectType, ValueType[] attributes)
+        /// <summary>Attributes after a tag (the callers pass 1); the tag leaves the object type as it is.</summary>
+        public void Props(int tag, ValueType[] attributes)
         {
-            _objectType = objectType;
             Props(attributes);
         }
 

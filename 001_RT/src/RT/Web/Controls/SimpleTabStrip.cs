@@ -36,7 +36,7 @@ namespace RT.Web.Controls
 
 	/// <summary>
 	/// A row of links, one per tab of the current level. The tab list and the level are kept in view state;
-	/// Build makes the links from them.
+	/// Build makes the links from them when the child controls are made, and again when the page changes them.
 	/// </summary>
 	[ToolboxData("<{0}:SimpleTabStrip runat=server></{0}:SimpleTabStrip>")]
 	public class SimpleTabStrip : WebControl
@@ -64,6 +64,11 @@ namespace RT.Web.Controls
 				return (o == null) ? 0 : (int)o;
 			}
 			set { ViewState["Level"] = value; }
+		}
+
+		protected override void CreateChildControls()
+		{
+			Build();
 		}
 
 		public void Build()
