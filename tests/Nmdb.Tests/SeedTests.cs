@@ -32,11 +32,23 @@ namespace Nmdb.Tests
             Assert.Equal("eth0 Interface interface.ico", eth0.Name + " " + eth0.ClassName + " " + eth0.Icon);
             Assert.Equal(new string[] { "IP address", "MAC address", "Speed" }, eth0.Properties.ConvertAll(p => p.Name).ToArray());
             PropertyData speed = eth0.RelevantProperties[2];
-            Assert.Equal("Speed 1000 Mbit/s 2", speed.Name + " " + speed.Value + " " + speed.Unit);
+            Assert.Equal("Speed 1000 Mbit/s 3", speed.Name + " " + speed.Value + " " + speed.Unit);
 
             // db01 has no MAC address property: its sequence entry stays without a value
             PropertyData mac = new NodeData(1001, UserFactory.InitByLogin("admin")).GetManagedObjects(110)[0].RelevantProperties[1];
             Assert.Equal("MAC address 0 ", mac.Name + " " + mac.Id + " " + mac.Value);
+        }
+
+        [Fact]
+        public void SeedHoldsWhatThePagesAskFor()
+        {
+            User admin = UserFactory.InitByLogin("admin");
+            // NMGroupNodes: the poll owners of Berlin and below; NMMapTree: the top maps; Item2GroupAssign: the top groups
+            Assert.Equal(3, TELVAVEL.WMDL.SharedBuffer.GetUserNodesByGroupId(100, 0, 0, admin).Count);
+            Assert.Equal("Berlin network", TELVAVEL.WMDL.SharedBuffer.GetMapHierarchies(int.MaxValue, admin)[0].Caption);
+            Assert.Contains(TELVAVEL.WMDL.SharedBuffer.GetGroups(0, "*", admin), g => g.Name == "Locations");
+            // cmdbinfo: 5 MB in the unit (GB) of property class 3
+            Assert.Equal(5.0 / 1024, PropertyFactory.GetRawValue(5, GeneralUnits.MB));
         }
     }
 }

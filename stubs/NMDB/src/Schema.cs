@@ -11,7 +11,7 @@ namespace NMDB
     /// Node 8192: 1 id, 16 name, 17 description, 1330 title (the name when not set), 1537 class, 1540 icon,
     ///   1541 status, 4 deleted, 4353 site node, 8772-8775 created/changed/found/active, 8777 inventory type; read-only: 36910 groups, 36869 class name,
     ///   36870 effective icon, 8470 managed objects, 36968 node name.
-    /// Group 8224: 16 name, 1330 title, 1538 icon, 1589 parent (-1 root), 1418 number; read-only: 9631 root,
+    /// Group 8224: 16 name, 1330 title, 1538 icon, 1589 parent (0 top group), 1418 number; read-only: 9631 root,
     ///   1537 type (= root: 2 location, 3 department, 4 cost centre, 5 function), 36908 ancestors, 36909 path,
     ///   37250 member count.
     /// Node group 8256: 1376 (= 8257) group, 1593 (= 8258) node.
