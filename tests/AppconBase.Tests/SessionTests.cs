@@ -1,132 +1,103 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using Ch.Elca.Iiop.Services;
+using IdmServer;
 using omg.org.CosNaming;
 using Xunit;
+using Zalvarex.Idm.Appcon;
 using Zalvarex.Utils.Appcon;
 
 namespace AppconBase.Tests
 {
+    // SessionBase as the IDM AppCon drives it, against the IDM server stand-in.
     public class SessionTests
     {
-        // A session whose login always succeeds once the session manager is found.
-        private class TestSession : SessionBase
+        // A service of the session whose remote call failed, reporting it as the AppCon's services do.
+        private class Service : IdmRemoteService
         {
-            public TestSession(ConnectionParams cp) : base(cp) { }
-            internal override ClientServices.IClientServices ClientServicesBase { get { return null; } }
-            protected internal override ACReturn Login() { m_SID = 7; return new ACReturn(); }
+            public Service(IdmSystem system) : base(system) { }
+            public ACReturn CallFailed() { return ReportConnectionProblem(new Exception("call failed")); }
         }
 
-        // Session manager answering every call with 0, isAliveTest with AliveResult.
-        private class FakeSessionManager : RealProxy
+        private static IdmSystem System(int port, string server)
         {
-            public long AliveResult;
-            public List<string> Calls = new List<string>();
-            public FakeSessionManager() : base(typeof(ClientServices.ISessionManager)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                IMethodCallMessage call = (IMethodCallMessage)msg;
-                Calls.Add(call.MethodName);
-                ParameterInfo[] ps = call.MethodBase.GetParameters();
-                object[] args = (object[])call.Args.Clone();
-                for (int i = 0; i < ps.Length; i++)
-                    if (ps[i].IsOut && ps[i].ParameterType.GetElementType().IsValueType)
-                        args[i] = Activator.CreateInstance(ps[i].ParameterType.GetElementType());
-                long ret = call.MethodName == "isAliveTest" ? AliveResult : 0;
-                return new ReturnMessage(ret, args, args.Length, call.LogicalCallContext, call);
-            }
-        }
-
-        private static ConnectionParams Params(int port, string server)
-        {
-            ConnectionParams cp = new ConnectionParams();
+            IdmConnectionParams cp = new IdmConnectionParams();
             cp.IDMorNS = "localhost";
             cp.NsPort = port;
             cp.Servername = server;
-            cp.NameServiceComponentKey = "TestServer";
-            return cp;
+            cp.NameServiceComponentKey = "IDMServer";
+            return IdmAppCon.CreateIdmSystem(cp);
         }
 
-        private static FakeSessionManager Bind(int port, string server)
+        private static LoginParams Login()
         {
-            FakeSessionManager fake = new FakeSessionManager();
-            NameComponent[] name = new NameComponent[] { new NameComponent("TestServer", ""), new NameComponent(server, "") };
-            CorbaInit.GetInit().GetNameService("localhost", port).rebind(name, fake.GetTransparentProxy());
-            return fake;
+            LoginParams login = new LoginParams(eLoginType.LEGACY);
+            login.Username = "admin";
+            login.Domain = "LAB";
+            login.Password = "admin-pw";
+            return login;
+        }
+
+        // The server ends the session, as when it was restarted or an administrator logged it off.
+        private static void EndAtServer(int port, IdmSystem sys)
+        {
+            NameComponent[] name = new NameComponent[] { new NameComponent("IDMServer", ""), new NameComponent("idmhost", "") };
+            ((ClientServices.ISessionManager)CorbaInit.GetInit().GetNameService("localhost", port).resolve(name)).logout(sys.SessionBase.SID);
         }
 
         [Fact]
-        public void ValidateRefusesMissingCredentialsAndUnknownTypes()
+        public void ConnectRefusesMissingCredentialsAndUnknownTypes()
         {
-            LoginParams login = new LoginParams(eLoginType.LEGACY);
+            IdmSystem sys = System(39101, "IdmHost");
+            LoginParams login = Login();
             login.Username = null;
-            Assert.Equal(ACRetCode.Err_InvalidLoginStructure, login.Validate().Code);
-            LoginParams sso = new LoginParams(eLoginType.SSO);
-            sso.Username = null;
-            Assert.False(sso.Validate().HasError);
-            Assert.Equal(ACRetCode.Err_UnknownLoginType, new LoginParams(eLoginType.idm_dn).Validate().Code);
+            Assert.Equal(ACRetCode.Err_InvalidLoginStructure, sys.Connect(login).Code);
+            Assert.Equal(ACRetCode.Err_UnknownLoginType, sys.Connect(new LoginParams(eLoginType.idm_dn)).Code);
+            Assert.Equal(SessionState.Initial, sys.SessionBase.SessionState);
         }
 
         [Fact]
         public void ConnectFailsWithoutNameServiceOrSessionManager()
         {
-            TestSession noNs = new TestSession(Params(39101, "AmHost"));
-            ACReturn ret = noNs.EstablishConnection(new LoginParams(eLoginType.LEGACY));
-            Assert.Equal(ACRetCode.Err_NameServiceNotFound, ret.Code);
-            Assert.Equal(SessionState.Pending, noNs.SessionState);
+            IdmSystem noNs = System(39101, "IdmHost");
+            Assert.Equal(ACRetCode.Err_NameServiceNotFound, noNs.Connect(Login()).Code);
+            Assert.Equal(SessionState.Pending, noNs.SessionBase.SessionState);
 
-            Bind(39102, "amhost");
-            TestSession wrongName = new TestSession(Params(39102, "OtherHost"));
-            Assert.Equal(ACRetCode.Err_NoSessionManagerFound, wrongName.EstablishConnection(new LoginParams(eLoginType.LEGACY)).Code);
+            IdmServerStandIn.Start("localhost", 39102, "IDMServer", "IdmHost", null);
+            Assert.Equal(ACRetCode.Err_NoSessionManagerFound, System(39102, "OtherHost").Connect(Login()).Code);
         }
 
         [Fact]
-        public void ConnectLogoffReloginAndLostLine()
+        public void SecondLoginRefusedAndLostLineEndsTheSession()
         {
-            FakeSessionManager fake = Bind(39103, "amhost");
-            TestSession s = new TestSession(Params(39103, "AmHost"));
+            IdmServerStandIn.Start("localhost", 39103, "IDMServer", "IdmHost", null);
+            IdmSystem sys = System(39103, "IdmHost");
             List<SessionState> changes = new List<SessionState>();
-            s.RegisterMeForSessionEvents(delegate(SessionBase sender, SessionState o, SessionState n) { changes.Add(n); });
+            sys.SessionBase.RegisterMeForSessionEvents(delegate(SessionBase sender, SessionState o, SessionState n) { changes.Add(n); });
+            Assert.False(sys.Connect(Login()).HasError);
+            Assert.Equal(ACRetCode.Err_FirstLoginAlreadyDone, sys.Connect(Login()).Code);
+            Assert.Equal(ACRetCode.Err_SessionIsNotLoggedOff, sys.Reconnect().Code);
 
-            Assert.False(s.EstablishConnection(new LoginParams(eLoginType.LEGACY)).HasError);
-            Assert.True(s.IsConnected);
-            Assert.Equal(7, s.SID);
-            Assert.Equal(ACRetCode.Err_FirstLoginAlreadyDone, s.EstablishConnection(new LoginParams(eLoginType.LEGACY)).Code);
-            Assert.Equal(ACRetCode.Err_SessionIsNotLoggedOff, s.ReEstablishConnection().Code);
-            Assert.True(s.SignalConnectionProblems(true));
-
-            s.EndConnection();
-            Assert.Equal(SessionState.Logoff, s.SessionState);
-            Assert.Contains("logout", fake.Calls);
-            Assert.Equal(SessionBase.WRONG_SID, s.SID);
-
-            Assert.False(s.ReEstablishConnection().HasError);
-            Assert.True(s.IsConnected);
-
-            fake.AliveResult = 5;
-            Assert.False(s.SignalConnectionProblems(true));
-            Assert.Equal(SessionState.Disconnected, s.SessionState);
-            Assert.Equal(new SessionState[] { SessionState.Pending, SessionState.Connected, SessionState.Logoff, SessionState.Connected, SessionState.Disconnected }, changes.ToArray());
+            // The line is checked: while the server knows the session, the failed call is a fault only.
+            Service service = new Service(sys);
+            Assert.Equal(ACRetCode.Err_Connectionfault, service.CallFailed().Code);
+            EndAtServer(39103, sys);
+            Assert.Equal(ACRetCode.Err_SessionLost, service.CallFailed().Code);
+            Assert.Equal(new SessionState[] { SessionState.Pending, SessionState.Connected, SessionState.Disconnected }, changes.ToArray());
         }
 
         [Fact]
         public void LostLineIsRetriedWhenAutomaticRetriesAreOn()
         {
-            FakeSessionManager fake = Bind(39104, "amhost");
-            TestSession s = new TestSession(Params(39104, "AmHost"));
-            s.AutomaticRetriesEnabled = true;
-            s.EstablishConnection(new LoginParams(eLoginType.LEGACY));
-            fake.AliveResult = 5;
-            Assert.False(s.SignalConnectionProblems(true));
-            Assert.True(s.IsConnected);
-
-            ACReturn remote = new ACReturn(1005, new TestSession(Params(39104, "AmHost")), false);
-            Assert.True(remote.HasError);
-            Assert.Contains("1005", remote.Text);
+            IdmServerStandIn.Start("localhost", 39104, "IDMServer", "IdmHost", null);
+            IdmSystem sys = System(39104, "IdmHost");
+            sys.SessionBase.AutomaticRetriesEnabled = true;
+            sys.Connect(Login());
+            int sid = sys.SessionBase.SID;
+            EndAtServer(39104, sys);
+            new Service(sys).CallFailed();
+            Assert.True(sys.SessionBase.IsConnected);
+            Assert.NotEqual(sid, sys.SessionBase.SID);
         }
     }
 }

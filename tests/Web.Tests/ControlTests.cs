@@ -12,11 +12,6 @@ namespace Web.Tests
 	/// <summary>The RT.Web controls render their HTML.</summary>
 	public class ControlTests
 	{
-		private class OpenPage : RTPage
-		{
-			public override bool HasLicense(out int licId) { licId = 0; return true; }
-		}
-
 		private static int Create(Server srv, int type, params object[] attrValues)
 		{
 			AttrObject o = new AttrObject(type);
@@ -32,7 +27,7 @@ namespace Web.Tests
 
 		private static string RenderOnPage(Control c)
 		{
-			OpenPage page = WebHost.Bind(new OpenPage(), WebHost.Request("admin", ""));
+			_NMMapTree page = WebHost.Bind(new _NMMapTree(), WebHost.Request("admin", ""));
 			page.EnableEventValidation = false;
 			System.Web.UI.HtmlControls.HtmlForm form = new System.Web.UI.HtmlControls.HtmlForm();
 			page.Controls.Add(form);

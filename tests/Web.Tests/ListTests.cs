@@ -12,11 +12,6 @@ namespace Web.Tests
 	/// <summary>ListControl: the generic grid over a WMBL list and its stored column settings.</summary>
 	public class ListTests
 	{
-		private class OpenPage : RTPage
-		{
-			public override bool HasLicense(out int licId) { licId = 0; return true; }
-		}
-
 		private static int Column(Server srv, int list, int pos, string field, string title)
 		{
 			AttrObject f = new AttrObject(9581);
@@ -41,7 +36,7 @@ namespace Web.Tests
 			data.ListId = 77;
 			data.Filter = false;
 
-			OpenPage page = WebHost.Bind(new OpenPage(), WebHost.Request("admin", ""));
+			_NMMapTree page = WebHost.Bind(new _NMMapTree(), WebHost.Request("admin", ""));
 			HtmlForm form = new HtmlForm();
 			page.Controls.Add(form);
 			ListControl list = new ListControl();

@@ -8,17 +8,12 @@ using Xunit;
 
 namespace Web.Tests
 {
-	/// <summary>RTPage and RTNodePage: licence gate, user from the request, error output, list export.</summary>
+	/// <summary>RTPage and RTNodePage: licence gate, user from the request, error output, list export (on _NMMapTree, a WMNT page that needs no licence).</summary>
 	public class PageTests
 	{
 		private class NodePage : RTNodePage
 		{
 			public void PreInit() { OnPreInit(EventArgs.Empty); }
-		}
-
-		private class OpenPage : RTPage
-		{
-			public override bool HasLicense(out int licId) { licId = 0; return true; }
 		}
 
 		[Fact]
@@ -36,10 +31,10 @@ namespace Web.Tests
 		public void UserComesFromTheRequestLogin()
 		{
 			HttpContext ctx = WebHost.Request("DOMAIN\\admin", "");
-			Assert.Equal(500, WebHost.Bind(new OpenPage(), ctx).UserData.Userdataref);
+			Assert.Equal(500, WebHost.Bind(new _NMMapTree(), ctx).UserData.Userdataref);
 
 			ctx = WebHost.Request("nobody", "");
-			Assert.Null(WebHost.Bind(new OpenPage(), ctx).UserData);
+			Assert.Null(WebHost.Bind(new _NMMapTree(), ctx).UserData);
 			Assert.Equal("text/html", ctx.Response.ContentType);
 			Assert.Contains("<h4>No valid login found: nobody</h4>", WebHost.Output(ctx));
 		}
@@ -47,7 +42,7 @@ namespace Web.Tests
 		[Fact]
 		public void GroupFilterIsStoredAsUserParameterUnderTheRootGroupsNumber()
 		{
-			OpenPage page = WebHost.Bind(new OpenPage(), WebHost.Request("operator", ""));
+			_NMMapTree page = WebHost.Bind(new _NMMapTree(), WebHost.Request("operator", ""));
 			page.SaveFilter("-3", new System.Collections.ArrayList { 4, 7, 9 });
 			Assert.Equal("4,7,9", page.UserData.GetParameter("theG3ID"));
 			Assert.Equal("4,7,9", UserFactory.InitByLogin("operator").GetParameter("theG3ID"));
@@ -66,7 +61,7 @@ namespace Web.Tests
 			ds.Tables.Add("Nodes").Columns.Add("Name");
 			ds.Tables[0].Rows.Add("srv-a");
 			ds.Tables[0].Rows.Add("srv-b");
-			WebHost.Bind(new OpenPage(), ctx).ExcelExport(ds);
+			WebHost.Bind(new _NMMapTree(), ctx).ExcelExport(ds);
 			Assert.Equal("application/vnd.ms-excel", ctx.Response.ContentType);
 			Assert.Equal("attachment; filename=resultList.xls", ctx.Response.Headers["content-disposition"]);
 			Assert.Equal("srv-a;srv-b;", WebHost.Output(ctx));
@@ -81,7 +76,7 @@ namespace Web.Tests
 			view.AddProp(17, "description");
 			view.CommitProps();
 			view.SortTo(16, System.ComponentModel.ListSortDirection.Ascending);
-			WebHost.Bind(new OpenPage(), ctx).XMLExport(view, new List<string> { "Name", "Desc" }, new List<int> { 16, 9999 });
+			WebHost.Bind(new _NMMapTree(), ctx).XMLExport(view, new List<string> { "Name", "Desc" }, new List<int> { 16, 9999 });
 			Assert.Equal("application/xml", ctx.Response.ContentType);
 			Assert.Equal("attachment; filename=resultList.xml", ctx.Response.Headers["content-disposition"]);
 			string xml = WebHost.Output(ctx);

@@ -6,4 +6,3 @@ using System.Runtime.CompilerServices;
 // The AM and IDM AppCon derive their sessions from SessionBase and override its internal members.
 [assembly: InternalsVisibleTo("Zalvarex.Am.Appcon")]
 [assembly: InternalsVisibleTo("Zalvarex.Idm.Appcon")]
-[assembly: InternalsVisibleTo("AppconBase.Tests")]
