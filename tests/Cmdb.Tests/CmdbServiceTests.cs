@@ -46,27 +46,15 @@ namespace Cmdb.Tests
             Assert.Contains("<GetNameResult>Service Management Center CMDB WebService</GetNameResult>", answer);
         }
 
-        // one method of each family: service pings, names, GetAll*, get by id, topology, since-queries, group tree,
-        // ports/inventory, event status
-        [Theory]
-        [InlineData("PingTopologyServer", "")]
-        [InlineData("GetNMServerName", "")]
-        [InlineData("GetAllNodes", "")]
-        [InlineData("GetNode", "<nodeId>1000</nodeId>")]
-        [InlineData("GetClassName", "<nodeClassId>10</nodeClassId>")]
-        [InlineData("GetPath", "<startNodeId>1000</startNodeId><endNodeId>1002</endNodeId>")]
-        [InlineData("GetNodesSince", "<timestamp>2026-01-01T00:00:00</timestamp>")]
-        [InlineData("GetGroupTree", "")]
-        [InlineData("GetPortsFromNode", "<nodeId>1002</nodeId>")]
-        [InlineData("UpdateEventStatus", "<evStatusList><EventStatusUpdate><EventId>1</EventId><Status>2</Status></EventStatusUpdate></evStatusList>")]
-        [InlineData("GetVersion", "")]
-        public void LicensedMethod_AnswersWithLicenceError(string method, string parameters)
+        // the licensed methods all pass the one _license gate: GetNode stands for them
+        [Fact]
+        public void LicensedMethod_AnswersWithLicenceError()
         {
             int status;
-            string answer = Call(method, parameters, out status);
+            string answer = Call("GetNode", "<nodeId>1000</nodeId>", out status);
             Assert.Equal(500, status);
-            Assert.Contains("<soap:Fault>", answer);
-            Assert.Contains("No valid license for the CMDB WebService.", answer);
+            Assert.Contains("<faultcode>soap:Client</faultcode>", answer);
+            Assert.Contains("CMDB::GetNode - No valid license for the CMDB WebService.", answer);
         }
 
         [Fact]

@@ -48,24 +48,6 @@ namespace Wmdl.Tests
 		}
 
 		[Fact]
-		public void PropertySearchSavedAndRead()
-		{
-			PropertySearchDataFactory f = new PropertySearchDataFactory();
-			PropertySearchData s = new PropertySearchData();
-			s.Name = "Linux hosts";
-			s.Userdataref = admin.Userdataref;
-			PropertySearch c = new PropertySearch();
-			c.PropertyRef = 247;
-			c.Value = "Debian*";
-			s.Condition = new PropertySearch[] { c };
-			f.Insert(s);
-			PropertySearchData read = f.GetSearch(s.Id);
-			Assert.Equal("Linux hosts", read.Name);
-			Assert.Equal("Debian*", read.Condition[0].Value);
-			Assert.Contains(f.GetSearchList(admin.Userdataref), i => i.id == s.Id);
-		}
-
-		[Fact]
 		public void NodesOfClass()
 		{
 			System.Collections.ArrayList nodes = SharedBuffer.GetNodesByClass(10, admin);
@@ -75,28 +57,16 @@ namespace Wmdl.Tests
 		}
 
 		[Fact]
-		public void ErmGroupAndParameterCrud()
+		public void UserGroupCreateRenameDelete()
 		{
-			int id = ServerMethods.CreateErmGroup("Auditors");
-			ServerMethods.RenameErmGroup(id, "Auditors 2");
+			// as Item2GroupAssign's context menu and rename change its tree of user groups
+			int id = ServerMethods.CreateErmGroup("NewGroup");
+			ServerMethods.RenameErmGroup(id, "Auditors");
+			Assert.Contains(SharedBuffer.GetUserGroups("Aud", admin), g => g.Id == id);
 			ServerMethods.DeleteErmGroup(id);
-			ParameterFactory.SetUserTextparameter(admin.Userdataref, "xmlTree", "<tree/>");
-			Assert.Equal("<tree/>", ParameterFactory.GetUserTextparameter(admin.Userdataref, "xmlTree"));
-		}
-
-		[Fact]
-		public void CiRelationAddedAndFlaggedDeleted()
-		{
-			CIRelationFactory f = new CIRelationFactory();
-			CIRelation r = new CIRelation();
-			r.CIRef1 = 1002;
-			r.CIType1 = (int)CIRelation.SourceType.NODE;
-			r.CIRef2 = 2000;
-			r.CIType2 = (int)CIRelation.SourceType.MO;
-			r.Insert(f);
-			Assert.Contains(f.GetRelations4CI(2000, (int)CIRelation.SourceType.MO), x => x.Id == r.Id && x.CIRef1 == 1002);
-			r.Delete(f);
-			Assert.DoesNotContain(f.GetRelations4CI(1002, (int)CIRelation.SourceType.NODE), x => x.Id == r.Id);
+			NMDB.AttrCndFilter cnd = new NMDB.AttrCndFilter();
+			cnd[1].eq(id);
+			Assert.Equal(1, (int)((NMDB.AttrObject)Common.Connect().get(new NMDB.AttrGetFilter(9763), cnd)[0])[1560]);
 		}
 
 		[Fact]

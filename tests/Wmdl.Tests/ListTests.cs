@@ -21,7 +21,7 @@ namespace Wmdl.Tests
 			SbErmGroupFactory f = new SbErmGroupFactory(admin);
 			DataSet page = f.GetSbErmGroupListAsDataSet(Common.Filter.ErmGroup, null, 0, 1);
 			Assert.Equal(1, page.Tables[0].Rows.Count);
-			Assert.Equal(2, f.GetAllSbErmGroupAsDataSet().Tables[0].Rows.Count);
+			Assert.Single(f.GetAllSbErmGroupAsDataSet().Tables[0].Select("name = 'Operators'"));
 		}
 
 		[Fact]

@@ -36,9 +36,11 @@ namespace Wmdl.Tests
 		}
 
 		[Fact]
-		public void MergeMovesObjectsAndDeletesSource()
+		public void ObjectMovedToNodeAndNodeDeleted()
 		{
-			RT.WMBL.ManageCMDB.CI.MergeNode(1000, 1003, admin);
+			// GroupTreeX's drop of an object on another node and its delete menu
+			ServerMethods.MoveManagedObjectToNode(2030, 1000, admin);
+			ServerMethods.DeleteNode(1003, admin);
 			AttrCndFilter cnd = new AttrCndFilter();
 			cnd[1].eq(2030);
 			AttrObject mo = (AttrObject)Common.Connect().get(new AttrGetFilter(8448), cnd)[0];

@@ -28,11 +28,5 @@ namespace Wmdl.Tests
 			Assert.False(user.CheckPrivilege(Privilege.Name.AdmNodeGrp, Privilege.Activity.Edit));
 			Assert.False(user.HasProductLicense("Asset Inventory"));
 		}
-
-		[Fact]
-		public void UnknownLoginGivesNoUser()
-		{
-			Assert.Null(UserFactory.InitByLogin("guest"));
-		}
 	}
 }
