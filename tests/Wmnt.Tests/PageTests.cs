@@ -137,6 +137,26 @@ namespace Wmnt.Tests
 		}
 
 		[Fact]
+		public void NodeAddedToUserGroupIsListedAsMember()
+		{
+			const string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=node2usergroup";
+			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3A701"));
+			html = Text(PostBack(page, html, "Grid2%24sel=0&AddButton.x=1&AddButton.y=1"));
+			Assert.Matches("id=\"Grid1\".*pc-ham07.*id=\"Grid2\"", html.Replace("\n", ""));
+			html = Text(PostBack(page, html, "Grid1%24sel=0&DeleteButton.x=1&DeleteButton.y=1"));
+			Assert.DoesNotMatch("id=\"Grid1\".*pc-ham07.*id=\"Grid2\"", html.Replace("\n", ""));
+		}
+
+		[Theory]
+		[InlineData("privilege2usergroup", "id=\"Grid1\".*AdmUserGrp/Change \\(Edit user groups\\).*id=\"Grid2\"")]
+		[InlineData("user2usergroup", "id=\"Grid2\".*Jane, Doe")]
+		public void SelectedUserGroupListsItsPrivilegesAndUsers(string type, string expected)
+		{
+			string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=" + type;
+			Assert.Matches(expected, Text(PostBack(page, Text(page), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3A700")).Replace("\n", ""));
+		}
+
+		[Fact]
 		public void CalendarShowsTheRequestsDueInTheShownMonth()
 		{
 			const string page = "WMNT/ServiceDesk/SDCalendar.aspx?sys_supporter=operator";

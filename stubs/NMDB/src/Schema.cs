@@ -10,11 +10,11 @@ namespace NMDB
     /// A new object gets the column defaults of its type (the seed file's "*" line of that type).
     /// Node 8192: 1 id, 16 name, 17 description, 1330 title (the name when not set), 1537 class, 1540 icon,
     ///   1541 status, 4 deleted, 4353 site node, 8772-8775 created/changed/found/active, 8777 inventory type; read-only: 36910 groups, 36869 class name,
-    ///   36870 effective icon, 8470 managed objects, 36968 node name.
+    ///   36870 effective icon, 8470 managed objects, 36968 node name, 37308 user groups (of the node's links 8556).
     /// Group 8224: 16 name, 1330 title, 1538 icon, 1589 parent (0 top group), 1418 number; read-only: 9631 root,
     ///   1537 type (= root: 2 location, 3 department, 4 cost centre, 5 function), 36908 ancestors, 36909 path,
     ///   37250 member count.
-    /// Node group 8256: 1376 (= 8257) group, 1593 (= 8258) node.
+    /// Node group 8256: 1376 (= 8257) group, 1593 (= 8258) node. Node to user group 8556: 1536 node, 1376 user group.
     /// Managed object 8448: 16 name, 8449 (= 1536) node, 8450 (= 1569) class, 8451 kind (SBT), 1376 status, 8462 uuid,
     ///   37121 title, 37122 short title, 37123 alias, 37124 mod user, 37125 mod date; read-only: 8483 (= 8460)
     ///   properties (each a property row with 1 = its property class, 8501 = the row's id, 8502 = the property class
@@ -25,10 +25,11 @@ namespace NMDB
     ///   37222 property class name, 37253 value text, 1613 unit of the property class.
     /// Class 24576: 16 name, 1540 icon, 24578 parent, 24579 kind (1 node, 2 router, 3 managed object).
     /// Property class 24832: 16 name, 24833 management type, 24834 syntax, 24837 unit.
-    /// User data 9472, login user 9760 (8551 login, 9539 user data, 9540 level, 37217 groups, 10655 privileges,
-    ///   37216 products), profile 9761, parameter 9762 (16 name, 9764 value, 9763 user data), user / system
-    ///   parameter 9605 (9606 user data, 0 = system; 9607 name; 9608 value; 9609 module), user group 9763
-    ///   (10515 privileges, 1551 supervisors), contact group 9764, company 9765, privilege 9781 (16, 10514 activity).
+    /// User data 9472 (9512 (= 35308) first name, 9521 (= 35311) surname), login user 9760 (8551 login,
+    ///   9539 user data, 9540 level, 37217 groups, 10655 privileges, 37216 products), profile 9761, parameter
+    ///   9762 (16 name, 9764 value, 9763 user data), user / system parameter 9605 (9606 user data, 0 = system;
+    ///   9607 name; 9608 value; 9609 module), user group 9763 (10515 privileges, 1551 supervisors), contact group
+    ///   9764, company 9765, privilege 9781 (16, 10514 (= 35304) activity, 17 (= 35305) description).
     /// History 9984 (31101 = 33901 date, 31106 user, 31105 = 33902 source, 31102 text), history element 9985
     ///   (31403 header, 31407 object type, 31406 = 31601 object id, 31401 status 1/2/3 created/changed/deleted,
     ///   31402 deleted flag). Traced writes (DBTraceMod) add one header per commit and one element per object.
@@ -40,7 +41,7 @@ namespace NMDB
     public static class Schema
     {
         // object types
-        public const int NODE = 8192, GROUP = 8224, NODEGROUP = 8256, SUBTYPE = 8448, SUBTYPEPROP = 8490;
+        public const int NODE = 8192, GROUP = 8224, NODEGROUP = 8256, NODEERMGROUP = 8556, SUBTYPE = 8448, SUBTYPEPROP = 8490;
         public const int CLASS = 24576, CLPROPERTY = 24832, CLRELATION = 9871, CIRELATION = 9869, CIRELATIONCHANGE = 9870;
         public const int USERDATA = 9472, USER = 9760, USERPROFILE = 9761, PARAMETER = 9762;
         public const int ERMGROUP = 9763, ERMCONTACTGROUP = 9764, ERMPRIVILEGE = 9781, ERMCOMPANY = 9765, ERMTDESCRIPTION = 9766;
@@ -54,6 +55,7 @@ namespace NMDB
         public const int A_GROUP_PARENT = 1589, A_GROUP_ICON = 1538, A_GROUP_ROOT = 9631, A_GROUP_ANCESTORS = 36908, A_GROUP_PATH = 36909, A_GROUP_SIZE = 37250;
         public const int A_CLASS_PARENT = 24578, A_CLASS_KIND = 24579, A_CLASS_NAME = 36869, A_NODE_NAME = 36968, A_NODE_SUBTYPES = 8470;
         public const int A_NG_GROUP = 8257, A_NG_NODE = 8258;
+        public const int A_NEG_NODE = 1536, A_NEG_GROUP = 1376, A_NODE_ERMGROUPS = 37308;
         public const int A_PROP_UNITREF = 24837, A_PROP_CLASSUNITS = 24838;
         public const int A_MO_NODE = 8449, A_MO_CLASS = 8450, A_MO_KIND = 8451, A_MO_PROPS = 8483, A_MO_EFFPROPS = 8460;
         public const int A_MO_TYPENAME = 36866, A_MO_NODETITLE = 37120;
@@ -77,6 +79,8 @@ namespace NMDB
             { GROUP, new int[][] { new int[] { A_GROUP_ICON, A_EFFICON } } },
             { HISTORY, new int[][] { new int[] { 31101, 33901 }, new int[] { 31105, 33902 } } },
             { HISTORYELEMENT, new int[][] { new int[] { 31406, 31601 } } },
+            { ERMPRIVILEGE, new int[][] { new int[] { 10514, 35304 }, new int[] { 17, 35305 } } },
+            { USERDATA, new int[][] { new int[] { 9512, 35308 }, new int[] { 9521, 35311 } } },
         };
 
         /// <summary>Copies the value of an alias group's first present id to its absent ids.</summary>
@@ -135,7 +139,7 @@ namespace NMDB
     {
         private static readonly Dictionary<int, int[]> computedAttrs = new Dictionary<int, int[]>
         {
-            { Schema.NODE, new int[] { Schema.A_GROUPS, Schema.A_EFFICON, Schema.A_CLASS_KIND, Schema.A_CLASS_NAME, Schema.A_NODE_SUBTYPES, Schema.A_NODE_NAME, Schema.A_NAMESTR } },
+            { Schema.NODE, new int[] { Schema.A_GROUPS, Schema.A_EFFICON, Schema.A_CLASS_KIND, Schema.A_CLASS_NAME, Schema.A_NODE_SUBTYPES, Schema.A_NODE_NAME, Schema.A_NAMESTR, Schema.A_NODE_ERMGROUPS } },
             { Schema.GROUP, new int[] { Schema.A_GROUP_ROOT, Schema.A_GROUP_ANCESTORS, Schema.A_GROUP_PATH, Schema.A_GROUP_SIZE, Schema.A_CLASS } },
             { Schema.SUBTYPE, new int[] { Schema.A_MO_PROPS, Schema.A_MO_EFFPROPS, Schema.A_MO_TYPENAME, Schema.A_EFFICON, Schema.A_MO_NODETITLE, Schema.A_NODE_NAME, Schema.A_GROUPS, Schema.A_MO_SITE, Schema.A_MO_SITENAME, Schema.A_MO_NODECLASS, Schema.A_NAMESTR, Schema.A_MO_ICON } },
             { Schema.SUBTYPEPROP, new int[] { Schema.A_NAME, Schema.A_SP_NAMESTR, Schema.A_SP_EFFVALUE, Schema.A_SP_UNIT } },
@@ -204,14 +208,20 @@ namespace NMDB
 
         private static Dictionary<int, AttrVector> GroupsOfNodes()
         {
+            return GroupsOfNodes(Schema.NODEGROUP, Schema.A_NG_NODE, Schema.A_NG_GROUP);
+        }
+
+        /// <summary>The group ids of each node along the link objects of 'linkType'.</summary>
+        private static Dictionary<int, AttrVector> GroupsOfNodes(int linkType, int nodeAttr, int groupAttr)
+        {
             Dictionary<int, AttrVector> groups = new Dictionary<int, AttrVector>();
-            foreach (AttrObject ng in Store.Load(Schema.NODEGROUP))
+            foreach (AttrObject ng in Store.Load(linkType))
             {
                 Schema.SyncAliases(ng);
-                int node = Conv.Id(Ref(ng, Schema.A_NG_NODE));
+                int node = Conv.Id(Ref(ng, nodeAttr));
                 AttrVector v;
                 if (!groups.TryGetValue(node, out v)) groups[node] = v = new AttrVector();
-                v.Add(Conv.Id(Ref(ng, Schema.A_NG_GROUP)));
+                v.Add(Conv.Id(Ref(ng, groupAttr)));
             }
             return groups;
         }
@@ -219,6 +229,7 @@ namespace NMDB
         private static void Nodes(List<AttrObject> rows)
         {
             Dictionary<int, AttrVector> groups = GroupsOfNodes();
+            Dictionary<int, AttrVector> ermGroups = GroupsOfNodes(Schema.NODEERMGROUP, Schema.A_NEG_NODE, Schema.A_NEG_GROUP);
             Dictionary<int, AttrObject> classes = ById(Schema.CLASS);
             Dictionary<int, List<AttrObject>> mos = new Dictionary<int, List<AttrObject>>();
             Dictionary<int, AttrObject> nodes = new Dictionary<int, AttrObject>();
@@ -236,6 +247,7 @@ namespace NMDB
             {
                 AttrVector g;
                 o.attrs[Schema.A_GROUPS] = groups.TryGetValue(o.IdInt, out g) ? g : new AttrVector();
+                o.attrs[Schema.A_NODE_ERMGROUPS] = ermGroups.TryGetValue(o.IdInt, out g) ? g : new AttrVector();
                 AttrObject cl;
                 classes.TryGetValue(Conv.Id(Ref(o, Schema.A_CLASS)), out cl);
                 string icon = Text(o, Schema.A_ICON);
