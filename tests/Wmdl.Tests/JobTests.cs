@@ -64,9 +64,7 @@ namespace Wmdl.Tests
 			ServerMethods.RenameErmGroup(id, "Auditors");
 			Assert.Contains(SharedBuffer.GetUserGroups("Aud", admin), g => g.Id == id);
 			ServerMethods.DeleteErmGroup(id);
-			NMDB.AttrCndFilter cnd = new NMDB.AttrCndFilter();
-			cnd[1].eq(id);
-			Assert.Equal(1, (int)((NMDB.AttrObject)Common.Connect().get(new NMDB.AttrGetFilter(9763), cnd)[0])[1560]);
+			Assert.DoesNotContain(SharedBuffer.GetUserGroups("Aud", admin), g => g.Id == id);
 		}
 
 		[Fact]

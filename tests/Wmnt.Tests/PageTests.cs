@@ -136,20 +136,23 @@ namespace Wmnt.Tests
 			Assert.Contains("SelectedTreeNode\" id=\"TreeView1_700\"", Text(PostBack(page, html, "FilterInput=Adm&FilterButton=Filter")));
 		}
 
-		[Fact]
-		public void NodeAddedToUserGroupIsListedAsMember()
+		[Theory]
+		[InlineData("node2usergroup", "pc-ham07")]
+		[InlineData("privilege2usergroup", "Open the administration")]
+		[InlineData("user2usergroup", "Anna, Admin")]
+		public void ItemAddedToUserGroupIsListedAsMember(string type, string item)
 		{
-			const string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=node2usergroup";
+			string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=" + type;
 			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3A701"));
 			html = Text(PostBack(page, html, "Grid2%24sel=0&AddButton.x=1&AddButton.y=1"));
-			Assert.Matches("id=\"Grid1\".*pc-ham07.*id=\"Grid2\"", html.Replace("\n", ""));
+			Assert.Matches("id=\"Grid1\".*" + item + ".*id=\"Grid2\"", html.Replace("\n", ""));
 			html = Text(PostBack(page, html, "Grid1%24sel=0&DeleteButton.x=1&DeleteButton.y=1"));
-			Assert.DoesNotMatch("id=\"Grid1\".*pc-ham07.*id=\"Grid2\"", html.Replace("\n", ""));
+			Assert.DoesNotMatch("id=\"Grid1\".*" + item + ".*id=\"Grid2\"", html.Replace("\n", ""));
 		}
 
 		[Theory]
 		[InlineData("privilege2usergroup", "id=\"Grid1\".*AdmUserGrp/Change \\(Edit user groups\\).*id=\"Grid2\"")]
-		[InlineData("user2usergroup", "id=\"Grid2\".*Jane, Doe")]
+		[InlineData("user2usergroup", "id=\"Grid1\".*Anna, Admin.*id=\"Grid2\".*Jane, Doe")]
 		public void SelectedUserGroupListsItsPrivilegesAndUsers(string type, string expected)
 		{
 			string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=" + type;

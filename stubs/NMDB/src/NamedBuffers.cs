@@ -177,11 +177,11 @@ namespace NMDB
         public static SBParameter connect(Server s) { return new SBParameter(s); }
     }
 
-    /// <summary>ERM user groups.</summary>
+    /// <summary>ERM user groups (those not flagged deleted).</summary>
     public class SBErmGroup : SharedObjectBuffer
     {
         public enum Attr { Id = 1, Name = 16, AllAttrForGroup = Schema.ERMGROUP }
-        internal SBErmGroup(Server s) : base(s, Schema.ERMGROUP) { }
+        internal SBErmGroup(Server s) : base(s, Schema.ERMGROUP) { cnd = new AttrCndFilter(); cnd[Schema.A_EG_DELETED].neq(1); }
         public static SBErmGroup connect(Server s) { return new SBErmGroup(s); }
     }
 

@@ -28,8 +28,10 @@ namespace NMDB
     /// User data 9472 (9512 (= 35308) first name, 9521 (= 35311) surname), login user 9760 (8551 login,
     ///   9539 user data, 9540 level, 37217 groups, 10655 privileges, 37216 products), profile 9761, parameter
     ///   9762 (16 name, 9764 value, 9763 user data), user / system parameter 9605 (9606 user data, 0 = system;
-    ///   9607 name; 9608 value; 9609 module), user group 9763 (10515 privileges, 1551 supervisors), contact group
-    ///   9764, company 9765, privilege 9781 (16, 10514 (= 35304) activity, 17 (= 35305) description).
+    ///   9607 name; 9608 value; 9609 module), user group 9763 (1560 deleted flag: the group buffer leaves flagged
+    ///   groups out; read-only: 10515 privileges, each {10515 privilege}, of the links 9782 (9783 group, 9784
+    ///   privilege), 1551 supervisors, each {9484 user data}, of the links 9783 (9784 group, 9785 user data)),
+    ///   contact group 9764, company 9765, privilege 9781 (16, 10514 (= 35304) activity, 17 (= 35305) description).
     /// History 9984 (31101 = 33901 date, 31106 user, 31105 = 33902 source, 31102 text), history element 9985
     ///   (31403 header, 31407 object type, 31406 = 31601 object id, 31401 status 1/2/3 created/changed/deleted,
     ///   31402 deleted flag). Traced writes (DBTraceMod) add one header per commit and one element per object.
@@ -44,7 +46,7 @@ namespace NMDB
         public const int NODE = 8192, GROUP = 8224, NODEGROUP = 8256, NODEERMGROUP = 8556, SUBTYPE = 8448, SUBTYPEPROP = 8490;
         public const int CLASS = 24576, CLPROPERTY = 24832, CLRELATION = 9871, CIRELATION = 9869, CIRELATIONCHANGE = 9870;
         public const int USERDATA = 9472, USER = 9760, USERPROFILE = 9761, PARAMETER = 9762;
-        public const int ERMGROUP = 9763, ERMCONTACTGROUP = 9764, ERMPRIVILEGE = 9781, ERMCOMPANY = 9765, ERMTDESCRIPTION = 9766;
+        public const int ERMGROUP = 9763, ERMGROUPPRIVILEGE = 9782, ERMGROUPUSER = 9783, ERMCONTACTGROUP = 9764, ERMPRIVILEGE = 9781, ERMCOMPANY = 9765, ERMTDESCRIPTION = 9766;
         public const int MAPHIERARCHY = 13760, MAPIMAGE = 13761, NETWORK = 12288, ADDRESS = 12320, POLL = 12352, VENDOR = 12384, DBSYSTEM = 12416;
         public const int EVENTLOG = 13056, EVENTFILTER = 13088, EXTENTITY = 13824, INVENTAR = 17664, LICENCE = 17696;
         public const int HISTORY = 9984, HISTORYELEMENT = 9985, SYSTEMID = 12448, TRIGGERPRODINFO = 13120;
@@ -56,6 +58,8 @@ namespace NMDB
         public const int A_CLASS_PARENT = 24578, A_CLASS_KIND = 24579, A_CLASS_NAME = 36869, A_NODE_NAME = 36968, A_NODE_SUBTYPES = 8470;
         public const int A_NG_GROUP = 8257, A_NG_NODE = 8258;
         public const int A_NEG_NODE = 1536, A_NEG_GROUP = 1376, A_NODE_ERMGROUPS = 37308;
+        public const int A_EG_PRIVILEGES = 10515, A_EG_SUPERVISORS = 1551, A_EG_DELETED = 1560, A_GP_GROUP = 9783, A_GP_PRIVILEGE = 9784;
+        public const int A_GU_GROUP = 9784, A_GU_USER = 9785, A_USERDATA_REF = 9484;
         public const int A_PROP_UNITREF = 24837, A_PROP_CLASSUNITS = 24838;
         public const int A_MO_NODE = 8449, A_MO_CLASS = 8450, A_MO_KIND = 8451, A_MO_PROPS = 8483, A_MO_EFFPROPS = 8460;
         public const int A_MO_TYPENAME = 36866, A_MO_NODETITLE = 37120;
@@ -143,6 +147,7 @@ namespace NMDB
             { Schema.GROUP, new int[] { Schema.A_GROUP_ROOT, Schema.A_GROUP_ANCESTORS, Schema.A_GROUP_PATH, Schema.A_GROUP_SIZE, Schema.A_CLASS } },
             { Schema.SUBTYPE, new int[] { Schema.A_MO_PROPS, Schema.A_MO_EFFPROPS, Schema.A_MO_TYPENAME, Schema.A_EFFICON, Schema.A_MO_NODETITLE, Schema.A_NODE_NAME, Schema.A_GROUPS, Schema.A_MO_SITE, Schema.A_MO_SITENAME, Schema.A_MO_NODECLASS, Schema.A_NAMESTR, Schema.A_MO_ICON } },
             { Schema.SUBTYPEPROP, new int[] { Schema.A_NAME, Schema.A_SP_NAMESTR, Schema.A_SP_EFFVALUE, Schema.A_SP_UNIT } },
+            { Schema.ERMGROUP, new int[] { Schema.A_EG_PRIVILEGES, Schema.A_EG_SUPERVISORS } },
         };
 
         private static Dictionary<int, AttrObject> ById(int type)
@@ -201,6 +206,7 @@ namespace NMDB
                 case Schema.GROUP: Groups(rows); break;
                 case Schema.SUBTYPE: ManagedObjects(rows, null); break;
                 case Schema.SUBTYPEPROP: Properties(rows); break;
+                case Schema.ERMGROUP: ErmGroups(rows); break;
             }
             if (Schema.Aliases.ContainsKey(type)) foreach (AttrObject o in rows) Schema.SyncAliases(o);
             return rows;
@@ -300,6 +306,34 @@ namespace NMDB
                 o.attrs[Schema.A_GROUP_PATH] = "/" + path;
                 o.attrs[Schema.A_GROUP_SIZE] = n;
             }
+        }
+
+        /// <summary>User groups: their privilege and supervisor vectors from the link objects that name them.</summary>
+        private static void ErmGroups(List<AttrObject> rows)
+        {
+            // keyed by the group: the privileges / user data of its links
+            Dictionary<int, AttrVector> privs = GroupsOfNodes(Schema.ERMGROUPPRIVILEGE, Schema.A_GP_GROUP, Schema.A_GP_PRIVILEGE);
+            Dictionary<int, AttrVector> users = GroupsOfNodes(Schema.ERMGROUPUSER, Schema.A_GU_GROUP, Schema.A_GU_USER);
+            foreach (AttrObject o in rows)
+            {
+                o.attrs[Schema.A_EG_PRIVILEGES] = Entries(privs, o.IdInt, Schema.A_EG_PRIVILEGES);
+                o.attrs[Schema.A_EG_SUPERVISORS] = Entries(users, o.IdInt, Schema.A_USERDATA_REF);
+            }
+        }
+
+        /// <summary>One entry object per linked id of the group, holding the id under 'attr'.</summary>
+        private static AttrVector Entries(Dictionary<int, AttrVector> links, int group, int attr)
+        {
+            AttrVector v = new AttrVector();
+            AttrVector ids;
+            if (links.TryGetValue(group, out ids))
+                foreach (object id in ids)
+                {
+                    AttrObject e = new AttrObject(0);
+                    e.attrs[attr] = id;
+                    v.items.Add(e);
+                }
+            return v;
         }
 
         private static void ManagedObjects(List<AttrObject> rows, Dictionary<int, AttrObject> nodes)
