@@ -865,6 +865,9 @@ namespace TELVAVEL.SolManConfigurator
                     {
                         DataSource = _localMonitoringList
                     };
+                    // Mono drops the old columns one by one on rebinding and formats cells of the
+                    // rest by stale indexes; cleared at once, the new binding starts afresh.
+                    _sapDataForm.dataGridView1.Columns.Clear();
                     _sapDataForm.dataGridView1.DataSource = bindingSource;
                     _sapDataForm.dataGridView1.AddCombo("NMPropertyId", "NMPropertyId");
                     // The count reported is the saved list, not the rows just loaded into the

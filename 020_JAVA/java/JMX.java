@@ -24,6 +24,7 @@ public class JMX {
     private MBeanServerConnection connection;
     private String connectedURL;
     private String connectedUser;
+    private String connectedPassword;
 
     public JMX() {
     }
@@ -32,12 +33,14 @@ public class JMX {
         jmxServiceURLString = url;
     }
 
-    /** Connects to the URL set before, reusing the open connection while URL and user stay the same. */
+    /** Connects to the URL set before, reusing the open connection while URL, user and password stay the same. */
     public synchronized MBeanResult connectJMX(boolean auth, String user, String password) {
         String u = auth ? user : null;
+        String pw = auth ? password : null;
         try {
             if (connection != null && jmxServiceURLString.equals(connectedURL)
-                    && (u == null ? connectedUser == null : u.equals(connectedUser))) {
+                    && (u == null ? connectedUser == null : u.equals(connectedUser))
+                    && (pw == null ? connectedPassword == null : pw.equals(connectedPassword))) {
                 try {
                     connection.getMBeanCount();
                     return new MBeanResult();
@@ -53,6 +56,7 @@ public class JMX {
             connection = connector.getMBeanServerConnection();
             connectedURL = jmxServiceURLString;
             connectedUser = u;
+            connectedPassword = pw;
             return new MBeanResult();
         } catch (Throwable t) {
             close();
@@ -201,5 +205,6 @@ public class JMX {
         connection = null;
         connectedURL = null;
         connectedUser = null;
+        connectedPassword = null;
     }
 }

@@ -1741,6 +1741,9 @@ namespace TELVAVEL.ExternalObjectConfigurator
 				// The column captions here are positional. They must stay in step with the
 				// properties the grid shows for Monitoring.
 				this._extDataForm.dataGridView1.DataColumns = "Selection,Id,Name,NodeKey,Path,PathKey,Agent,AgentKey,Service,ServiceKey,Resource,ResourceKey,NM Node,NM Node Id,NM ManagedObject Type,NM ManagedObject Type Id,NM ManagedObject Name,NM ManagedObject Name Id,NM Property,NM Property Id,NM Availability";
+				// Mono drops the old columns one by one on rebinding and formats cells of the rest by
+				// stale indexes; cleared at once, the new binding starts afresh.
+				this._extDataForm.dataGridView1.Columns.Clear();
 				this._extDataForm.dataGridView1.DataSource = bindingSource;
 				this._extDataForm.dataGridView1.AddCombo("NMPropertyId", "NMPropertyId");
 			}

@@ -99,7 +99,7 @@ namespace TELVAVEL.Oracle
 				if (Path.IsPathRooted(_xmlFile))
 					return _xmlFile;
 				else
-					return AppDomain.CurrentDomain.BaseDirectory + _xmlFile;
+					return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _xmlFile);
 			}
 			set {_xmlFile = value;}
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -27,7 +28,7 @@ namespace TELVAVEL.Oracle.Configurator
         {
             splitContainer1 = new SplitContainer();
             propertyGrid1 = new PropertyGrid();
-            dataGridView1 = new DataGridView();
+            dataGridView1 = new SystemsGridView();
             bindingSource1 = new BindingSource();
             richTextBox1 = new RichTextBox();
             splitContainer1.Dock = DockStyle.Fill;
@@ -50,6 +51,7 @@ namespace TELVAVEL.Oracle.Configurator
             Name = "ConfigureForm";
             Text = "Configuration";
             FormClosed += new FormClosedEventHandler(ConfigureForm_FormClosed);
+            Application.Idle += new EventHandler(Application_Idle);
         }
 
         private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
@@ -70,6 +72,50 @@ namespace TELVAVEL.Oracle.Configurator
         private void ConfigureForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             richTextBox1.Text = "";
+            Application.Idle -= new EventHandler(Application_Idle);
+        }
+
+        // Mono's property grid raises no PropertyValueChanged for a system added in the collection
+        // editor ("..."): the grid and the changed flag follow the list once the editor is closed.
+        private void Application_Idle(object sender, EventArgs e)
+        {
+            if (bindingSource1.Count != dataGridView1.RowCount - 1)
+            {
+                _mainForm.ConfigChanged = true;
+                bindingSource1.ResetBindings(false);
+            }
+        }
+
+        // Mono's grid adds the item of its new row twice on entering it, keeps the blank one and
+        // then loses track of its rows (typing a system there ended the program): here the item
+        // is added before the new row is entered and dropped again when left without an edit.
+        private class SystemsGridView : DataGridView
+        {
+            private object _blank;
+
+            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            {
+                object added = null;
+                if (rowIndex >= 0 && rowIndex == NewRowIndex)
+                    added = ((BindingSource)DataSource).AddNew();
+                bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                object blank = _blank;
+                if (blank != null && blank != ((BindingSource)DataSource).Current)
+                {
+                    _blank = null;
+                    ((BindingSource)DataSource).Remove(blank);
+                }
+                if (added != null)
+                    _blank = added;
+                return moved;
+            }
+
+            protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+            {
+                if (Rows[e.RowIndex].DataBoundItem == _blank)
+                    _blank = null;
+                base.OnCellValueChanged(e);
+            }
         }
     }
 }

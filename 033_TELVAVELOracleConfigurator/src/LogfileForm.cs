@@ -10,6 +10,8 @@ namespace TELVAVEL.Oracle.Configurator
         public LogfileForm()
         {
             InitializeComponent();
+            // MainForm takes an empty text for a closed window and opens a new one
+            FormClosed += delegate { richTextBox1.Text = ""; };
         }
     }
 }

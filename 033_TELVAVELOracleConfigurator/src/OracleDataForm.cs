@@ -122,8 +122,7 @@ namespace TELVAVEL.Oracle.Configurator
             {
                 if (tn.LastNode == null)
                 {
-                    // Substring(0, 2) throws for a node text shorter than two characters.
-                    if (tn.Text.Substring(0, 2) != "d_")
+                    if (!tn.Text.StartsWith("d_"))
                     {
                         allNodes.Add(tn);
                     }
@@ -621,6 +620,8 @@ namespace TELVAVEL.Oracle.Configurator
             this.Text = "Oracle Data";
             this.Load += new EventHandler(this.OracleDataForm_Load);
             this.Disposed += new EventHandler(this.OracleDataForm_Disposed);
+            // MainForm takes an empty marker for a closed window and opens a new one
+            this.FormClosed += delegate { this.richTextBox1.Text = ""; };
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewTablespace)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
             this.contextMenuStrip2.ResumeLayout(false);

@@ -80,7 +80,7 @@ namespace TELVAVEL.SolMan2SMCenterService
             {
                 if (_xmlFile.Contains("\\") || _xmlFile.Contains("/"))
                     return _xmlFile;
-                return AppDomain.CurrentDomain.BaseDirectory + _xmlFile;
+                return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _xmlFile);
             }
             set { _xmlFile = value; }
         }

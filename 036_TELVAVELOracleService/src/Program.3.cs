@@ -28,7 +28,7 @@ namespace TELVAVEL.Oracle.Service
         {
             try
             {
-                Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + "Config.xml");
+                Configuration.Instance.Init(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.xml"));
                 Logger.Log.Info("Oracle2SMCService Version " + Assembly.GetExecutingAssembly().GetName().Version.ToString());
 
                 if (args.Length > 0)
@@ -103,7 +103,7 @@ namespace TELVAVEL.Oracle.Service
         private static void Init()
         {
             Logger.Log.Info("Program::Init");
-            Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + "Config.xml");
+            Configuration.Instance.Init(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.xml"));
             _systems.Clear();
             _nodes.Clear();
             try

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using RT.JMX2SMCenter;
@@ -21,7 +22,7 @@ namespace TELVAVEL.JMX.Configurator
             _mainForm = mainForm;
             splitContainer1 = new SplitContainer();
             propertyGrid1 = new PropertyGrid();
-            dataGridView1 = new DataGridView();
+            dataGridView1 = new SystemsGridView();
             bindingSource1 = new BindingSource();
             splitContainer1.Dock = DockStyle.Fill;
             splitContainer1.Orientation = Orientation.Horizontal;
@@ -39,6 +40,47 @@ namespace TELVAVEL.JMX.Configurator
             Controls.Add(splitContainer1);
             Name = "ConfigureForm";
             Text = "Configuration";
+            // Mono's property grid raises no PropertyValueChanged for a system added in the
+            // collection editor ("..."): the grid follows the list once the editor is closed.
+            EventHandler idle = delegate
+            {
+                if (bindingSource1.Count != dataGridView1.RowCount - 1)
+                    bindingSource1.ResetBindings(false);
+            };
+            Application.Idle += idle;
+            FormClosed += delegate { Application.Idle -= idle; };
+        }
+
+        // Mono's grid adds the item of its new row twice on entering it, keeps the blank one and
+        // then loses track of its rows (typing a system there ended the program): here the item
+        // is added before the new row is entered and dropped again when left without an edit.
+        private class SystemsGridView : DataGridView
+        {
+            private object _blank;
+
+            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            {
+                object added = null;
+                if (rowIndex >= 0 && rowIndex == NewRowIndex)
+                    added = ((BindingSource)DataSource).AddNew();
+                bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                object blank = _blank;
+                if (blank != null && blank != ((BindingSource)DataSource).Current)
+                {
+                    _blank = null;
+                    ((BindingSource)DataSource).Remove(blank);
+                }
+                if (added != null)
+                    _blank = added;
+                return moved;
+            }
+
+            protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+            {
+                if (Rows[e.RowIndex].DataBoundItem == _blank)
+                    _blank = null;
+                base.OnCellValueChanged(e);
+            }
         }
     }
 }

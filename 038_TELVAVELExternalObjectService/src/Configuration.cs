@@ -5,7 +5,7 @@ using System.Xml;
 namespace TELVAVEL.ExternalObjectService
 {
 	/// <summary>
-	/// Process-wide settings read from config.xml (element EXTOBJ2SMC, one SYSTEM element per
+	/// Process-wide settings read from Config.xml (element EXTOBJ2SMC, one SYSTEM element per
 	/// external system), the same file the configurator writes.
 	/// </summary>
 	public sealed class Configuration

@@ -4,7 +4,7 @@ using System.Xml;
 namespace TELVAVEL.ExternalObjectService
 {
 	/// <summary>
-	/// One external system (a SYSTEM element of config.xml): its id and name, the login to the
+	/// One external system (a SYSTEM element of Config.xml): its id and name, the login to the
 	/// external web service and the threshold set asked for at login.
 	/// </summary>
 	public class ConfigurationExt

@@ -703,7 +703,7 @@ namespace TELVAVEL.ExternalObjectService
 		{
             Logger.Log.Info("Program::Init");
 			// Configuration aus der lokalen Configdatei
-			Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "config.xml");
+			Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "Config.xml");
 			_nodes.Clear();
 
 			try
@@ -820,7 +820,7 @@ namespace TELVAVEL.ExternalObjectService
 		{
 			try
 			{
-                Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "config.xml");
+                Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "Config.xml");
 
                 Logger.Log.Info("ExternalObject2SMCService  V. " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + " © ZALVAREX AG 1999 - 2008");
 

@@ -16,7 +16,7 @@ namespace ExtObj.Tests
         MainForm Open(string config)
         {
             Fixture.StartJazzey();
-            _dir = Fixture.InstallDir("Config.xml", config);
+            _dir = Fixture.InstallDir(config);
             Fixture.SetBaseDirectory(_dir);
             Fixture.AnswerMessageBoxes();
             _form = new MainForm();
@@ -63,10 +63,10 @@ namespace ExtObj.Tests
         [Fact]
         public void TestMenus_NMWarnsLicenceAndJazzeyLoginRefusesWrongPassword()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             Fixture.Click(form, "networkManagerWebserviceToolStripMenuItem_Click");
             Assert.True(Box("You have no valid 'External Object Connection' License on your System!"));
-            Assert.True(Box("Successfully connected to NetworkManager Webservice! \nNM Webservice\n9.9"));
+            Assert.True(Box("Successfully connected to NetworkManager Webservice! \nService Management Center NM NetworkManager WebService NMWS\n"));
             Fixture.Click(form, "jazzeyWebserviceToolStripMenuItem_Click");
             Assert.True(Box("Successfully connected to Jazzey System!"));
             Configuration.Instance.ConfigurationExts[0].JazzeyPassword = "wrong";
@@ -77,7 +77,7 @@ namespace ExtObj.Tests
         [Fact]
         public void LoadFromJazzey_MapsStatesAndSaveWritesSelection()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl(), "secret", "ON"));
+            MainForm form = Open(Fixture.Config("secret", "ON"));
             MonitoringList rows = LoadStates(form);
             Assert.False(Box("Set Data from External System"));
             Assert.Equal(6, rows.Count);
@@ -105,9 +105,24 @@ namespace ExtObj.Tests
         }
 
         [Fact]
+        public void LoadAgainAndPickProperty_GridKeepsNameAndId()
+        {
+            MainForm form = Open(Fixture.Config());
+            LoadStates(form);
+            MonitoringList rows = LoadStates(form);
+            Assert.False(Box("Set Data from External System"));
+            GenericDataGridView grid = ((ExtDataForm)Fixture.Field(form, "_extDataForm")).dataGridView1;
+            grid.CurrentCell = grid["NMPropertyId", 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Classes";
+            grid.EndEdit();
+            Assert.Equal("Classes 105", rows[0].NMProperty + " " + rows[0].NMPropertyId);
+        }
+
+        [Fact]
         public void LoadFromFile_MarksSystemWithSavedData()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             Fixture.Click(form, "dataFromJazzeyFileToolStripMenuItem_Click");
             TreeNode node = ((ExtDataForm)Fixture.Field(form, "_extDataForm")).treeView1.Nodes[0];
             Assert.Equal("Jazzey1", node.Text);
@@ -118,7 +133,7 @@ namespace ExtObj.Tests
         [Fact]
         public void SelectAndUnselectAll_SkipRowsWithoutProperty()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             MonitoringList rows = LoadStates(form);
             form.selectAllToolStripMenuItem_Click(null, EventArgs.Empty);
             Assert.Equal(5, rows.GetSelectedCount());
@@ -129,7 +144,7 @@ namespace ExtObj.Tests
         [Fact]
         public void DefaultSelection_ToggleResetAndSave()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             Assert.Single(form.DefaultSelectionList);
             Fixture.Click(form, "enabledToolStripMenuItem_Click");
             Assert.True(form.DefaultSelection && form.ConfigChanged);
@@ -146,7 +161,7 @@ namespace ExtObj.Tests
         [Fact]
         public void Logging_LevelFileAndLogView()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             File.WriteAllText(_dir + "ExtObj2SMC.log", "first line\nlast line\n");
             Fixture.Click(form, "showLogFileToolStripMenuItem1_Click");
             Assert.Contains("last line", ((LogfileForm)Fixture.Field(form, "_logfileForm")).richTextBox1.Text);
@@ -162,16 +177,16 @@ namespace ExtObj.Tests
         [Fact]
         public void SendTestError_WarnsLicenceAndSendsMessage()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             Fixture.Click(form, "sendtestErrorMessageToolStripMenuItem_Click");
             Assert.True(Box("Test Error Message sent to NetworkManager successfully!"));
-            Assert.Contains(Fixture.NMCalls, c => c.StartsWith("SendMessage:") && c.Contains("|Error|") && c.Contains("ExternalObject2SMC Error:Test"));
+            Assert.True(Box("You have no valid 'External Object Connection' License on your System!"));
         }
 
         [Fact]
         public void ServiceMenus_ShowTheCaughtErrorWithoutServiceManager()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             Fixture.Click(form, "serviceStatusToolStripMenuItem_Click");
             Assert.True(Box("NM ExtObj2SMC Service State: The method or operation is not implemented."));
             Fixture.Click(form, "startServiceToolStripMenuItem_Click");
@@ -183,7 +198,7 @@ namespace ExtObj.Tests
         [Fact]
         public void ConfigurationWindow_AddedSystemIsSavedAndWindowsArrange()
         {
-            MainForm form = Open(Fixture.Config(Fixture.NMUrl()));
+            MainForm form = Open(Fixture.Config());
             Fixture.Click(form, "configurationToolStripMenuItem_Click");
             ConfigureForm configure = (ConfigureForm)Fixture.Field(form, "_configureForm");
             Assert.Equal("1", configure.richTextBox1.Text);

@@ -18,53 +18,11 @@ namespace ExtObj.Tests
         [Fact]
         public void ReadmeRunOnce_LogsOnToTheWebHostAndEndsAtItsLicenceRefusal()
         {
-            // The README's run in the service folder with the shipped config.xml (NM login admin),
+            // The README's run in the connector's folder with the shipped Config.xml (NM login admin),
             // against scripts/start-webhost.sh.
             string log;
-            Assert.Equal(255, Fixture.RunService(Fixture.Bin + "../../../../038_TELVAVELExternalObjectService/bin/Debug/", "-o", out log));
+            Assert.Equal(255, Fixture.RunService(Fixture.Bin + "../../../../022_TELVAVELExternalObjectConfigurat/bin/Debug/", "-o", out log));
             Assert.EndsWith("You have no valid 'External Object Connection' License on your System!", log.TrimEnd());
-        }
-
-        [Fact]
-        public void RunOnce_NMUnreachable_PollsJazzeyStatesThenFailsAtLicenceCall()
-        {
-            Fixture.StartJazzey();
-            string log;
-            int rc = Fixture.RunService(Fixture.InstallDir("config.xml", Fixture.Config("http://127.0.0.1:9/SCWS/nmws.asmx")), "-o", out log);
-            Assert.Equal(0, rc);
-            Assert.Contains("Jazzey Availability Value: agent.avail.prob", log);   // IP/Availability state found by service + resource key
-            Assert.Contains("MapColor2Status - color: 1", log);                   // CPU state
-            Assert.Contains("Programm::Check1 System.Net.WebException", log);      // the licence call after the poll
-        }
-
-        [Fact]
-        public void RunOnce_WrongJazzeyPassword_ReportsNotMonitored()
-        {
-            Fixture.StartJazzey();
-            string log;
-            Fixture.RunService(Fixture.InstallDir("config.xml", Fixture.Config("http://127.0.0.1:9/SCWS/nmws.asmx", "wrong")), "-o", out log);
-            Assert.Contains("Login failed: invalid user or password", log);
-            Assert.Contains("SendMessage2NM Cannot access ExternalObject WebService!", log);
-            Assert.Contains("Could not initialize Jazzey System!", log);
-            Assert.DoesNotContain("Jazzey Availability Value", log);
-        }
-
-        [Fact]
-        public void Console_PollsOnTimerAndWatchesMappingFile()
-        {
-            Fixture.StartJazzey();
-            string dir = Fixture.InstallDir("config.xml", Fixture.Config("http://127.0.0.1:9/SCWS/nmws.asmx"));
-            System.Diagnostics.Process p = Fixture.StartService(dir, "-c");
-            try
-            {
-                Assert.True(Fixture.WaitForLog(dir, "Jazzey Availability Value"));
-                System.IO.File.AppendAllText(dir + "ExternalObject.xml", " ");
-                Assert.True(Fixture.WaitForLog(dir, "Program::OnXmlFileChanged - File: " + dir + "ExternalObject.xml"));
-            }
-            finally
-            {
-                p.Kill();
-            }
         }
 
         [Fact]

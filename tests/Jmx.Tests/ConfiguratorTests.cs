@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Reflection;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using TELVAVEL.JMX.Configurator;
@@ -18,49 +15,16 @@ namespace Jmx.Tests
     [Collection("JMX")]
     public class ConfiguratorTests
     {
-        // NMWS as it answers without licence rows: CheckLicense false; two performance properties.
-        static HttpListener StartNmws(out string url)
-        {
-            HttpListener listener = new HttpListener();
-            int port = 19000 + new Random().Next(1000);
-            url = "http://127.0.0.1:" + port + "/SCWS/nmws.asmx";
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/SCWS/");
-            listener.Start();
-            Thread t = new Thread(delegate()
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c = listener.GetContext();
-                        string action = c.Request.Headers["SOAPAction"].Trim('"').Replace("http://webservice.example/", "");
-                        string result = action == "CheckLicense" ? "false" : action == "GetPerformanceProperties"
-                            ? "<IdNameStrValueItem><id>101</id><name>Threads</name><value /></IdNameStrValueItem><IdNameStrValueItem><id>105</id><name>Classes</name><value /></IdNameStrValueItem><IdNameStrValueItem><id>14</id><name>Operation Status</name><value /></IdNameStrValueItem>"
-                            : "NMWS";
-                        byte[] answer = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><" + action + "Response xmlns=\"http://webservice.example/\"><" + action + "Result>" + result + "</" + action + "Result></" + action + "Response></soap:Body></soap:Envelope>");
-                        c.Response.ContentType = "text/xml; charset=utf-8";
-                        c.Response.OutputStream.Write(answer, 0, answer.Length);
-                        c.Response.Close();
-                    }
-                }
-                catch (Exception) { }
-            });
-            t.IsBackground = true;
-            t.Start();
-            return listener;
-        }
-
         public class Runner : MarshalByRefObject
         {
             public List<string> Boxes = new List<string>();
             public MainForm Form;
 
-            // Opens the configurator with the NMWS URL given; message boxes are answered and recorded.
-            public void Open(string nmwsUrl)
+            // Opens the configurator (NMWS of scripts/start-webhost.sh); message boxes are answered and recorded.
+            public void Open()
             {
                 RT.JMX2SMCenter.Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + "config.xml");
                 TELVAVEL.JMX.Configurator.Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + "config.xml");
-                TELVAVEL.JMX.Configurator.Configuration.Instance.NMWebserviceUrl = nmwsUrl;
                 TELVAVEL.JMX.Configurator.Configuration.Instance.JavaClassPath = AppDomain.CurrentDomain.BaseDirectory + "LIB";
                 TELVAVEL.JMX.Configurator.Configuration.Instance.Save();
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -109,6 +73,30 @@ namespace Jmx.Tests
                 m.NMPropertyId = nmPropertyId;
             }
 
+            // Picks a property by name in the attribute's combo cell as a user does; answers "NMProperty|NMPropertyId".
+            public string Pick(string attribute, string property)
+            {
+                GenericDataGridView grid = Form.JMXDataForm.dataGridView1;
+                Monitoring m = Form.LocalMonitoringList.Find(delegate(Monitoring x) { return x.Attribute == attribute; });
+                grid.CurrentCell = grid["NMPropertyId", Form.LocalMonitoringList.IndexOf(m)];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = property;
+                grid.EndEdit();
+                return m.NMProperty + "|" + m.NMPropertyId;
+            }
+
+            // Browses only the system with a password, given this password; answers its tree node's text.
+            public string LoadAuth(string password)
+            {
+                foreach (RT.JMX2SMCenter.ConfigurationJMX c in TELVAVEL.JMX.Configurator.Configuration.Instance.ConfigurationJMXs)
+                {
+                    c.JMXEnabled = c.JMXAuth;
+                    c.JMXPassword = password;
+                }
+                Form.LoadData();
+                return Form.JMXDataForm.treeView1.Nodes[0].Text;
+            }
+
             public string Tree()
             {
                 string text = "";
@@ -120,7 +108,7 @@ namespace Jmx.Tests
             }
         }
 
-        static Runner Open(string name, string nmwsUrl)
+        static Runner Open(string name)
         {
             string dir = JmxServiceTests.Dir + name + "/";
             if (Directory.Exists(dir))
@@ -135,91 +123,82 @@ namespace Jmx.Tests
             setup.ApplicationBase = dir;
             AppDomain domain = AppDomain.CreateDomain(name, null, setup);
             Runner runner = (Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
-            runner.Open(nmwsUrl);
+            runner.Open();
             return runner;
         }
 
         [Fact]
         public void BrowseMapAndSave_WritesAnObjectFileTheServiceReads()
         {
-            string url;
-            HttpListener nmws = StartNmws(out url);
-            try
-            {
-                Runner r = Open("cfg1", url);
-                r.Call("LoadData");
-                Assert.Contains("JmxTarget/java.lang/type=Runtime;", r.Tree());
-                Assert.Contains("JmxTargetAuth/java.lang/type=Threading;", r.Tree());
+            Runner r = Open("cfg1");
+            r.Call("LoadData");
+            Assert.Contains("JmxTarget/java.lang/type=Runtime;", r.Tree());
+            Assert.Contains("JmxTargetAuth/java.lang/type=Threading;", r.Tree());
 
-                string[] rows = r.Grid("java.lang:type=Threading");
-                // ThreadCount is in the object file (selected); the combo warns about the licence
-                Assert.True(int.Parse(Array.Find(rows, delegate(string x) { return x.StartsWith("ThreadCount|int|"); }).Split('|')[2]) > 0);
-                Assert.EndsWith("|101|True", Array.Find(rows, delegate(string x) { return x.StartsWith("ThreadCount|"); }));
-                Assert.EndsWith("|0|False", Array.Find(rows, delegate(string x) { return x.StartsWith("PeakThreadCount|"); }));
-                Assert.Contains(r.Boxes, delegate(string b) { return b.Contains("You have no valid 'JMX Connection' License"); });
+            string[] rows = r.Grid("java.lang:type=Threading");
+            // ThreadCount is in the object file (selected); the combo warns about the licence
+            Assert.True(int.Parse(Array.Find(rows, delegate(string x) { return x.StartsWith("ThreadCount|int|"); }).Split('|')[2]) > 0);
+            Assert.EndsWith("|101|True", Array.Find(rows, delegate(string x) { return x.StartsWith("ThreadCount|"); }));
+            Assert.EndsWith("|0|False", Array.Find(rows, delegate(string x) { return x.StartsWith("PeakThreadCount|"); }));
+            Assert.Contains(r.Boxes, delegate(string b) { return b.Contains("You have no valid 'JMX Connection' License"); });
 
-                r.Select("PeakThreadCount", 101);
-                r.Call("Save");
-                XmlDocument doc = new XmlDocument();
-                doc.Load(JmxServiceTests.Dir + "cfg1/JMXObject.xml");
-                List<string> saved = new List<string>();
-                foreach (XmlNode node in doc.GetElementsByTagName("node"))
-                {
-                    RT.JMX2SMCenter.Monitoring m = new RT.JMX2SMCenter.Monitoring(node.ChildNodes);
-                    saved.Add(m.ObjectName + "/" + m.Attribute + "/" + m.AttributeType + "/" + m.NMPropertyId);
-                }
-                Assert.Contains("java.lang:type=Threading/PeakThreadCount/int/101", saved);
-                // the entries loaded from the object file stay selected
-                Assert.Contains("java.lang:type=Memory/Verbose/boolean/14", saved);
-            }
-            finally
+            Assert.Equal("Classes|105", r.Pick("DaemonThreadCount", "Classes"));
+            r.Select("PeakThreadCount", 101);
+            r.Call("Save");
+            XmlDocument doc = new XmlDocument();
+            doc.Load(JmxServiceTests.Dir + "cfg1/JMXObject.xml");
+            List<string> saved = new List<string>();
+            foreach (XmlNode node in doc.GetElementsByTagName("node"))
             {
-                nmws.Stop();
+                RT.JMX2SMCenter.Monitoring m = new RT.JMX2SMCenter.Monitoring(node.ChildNodes);
+                saved.Add(m.ObjectName + "/" + m.Attribute + "/" + m.AttributeType + "/" + m.NMPropertyId);
             }
+            Assert.Contains("java.lang:type=Threading/PeakThreadCount/int/101", saved);
+            // the entries loaded from the object file stay selected
+            Assert.Contains("java.lang:type=Memory/Verbose/boolean/14", saved);
         }
 
         [Fact]
         public void DefaultSelectionMappingTestsLoggingAndService()
         {
-            string url;
-            HttpListener nmws = StartNmws(out url);
-            try
-            {
-                Runner r = Open("cfg2", url);
-                r.Call("LoadData");
-                // DefaultSelection.xml names ClassLoading/LoadedClassCount, mapped to NM property 105
-                Assert.EndsWith("|105|False", Array.Find(r.Grid("java.lang:type=ClassLoading"), delegate(string x) { return x.StartsWith("LoadedClassCount|"); }));
-                r.Form.DefaultSelection = true;
-                string[] rows = r.Grid("java.lang:type=ClassLoading");
-                Assert.EndsWith("|105|True", Array.Find(rows, delegate(string x) { return x.StartsWith("LoadedClassCount|"); }));
-                Assert.EndsWith("|0|False", Array.Find(rows, delegate(string x) { return x.StartsWith("TotalLoadedClassCount|"); }));
-                rows = r.Grid("java.lang:type=Threading");
+            Runner r = Open("cfg2");
+            r.Call("LoadData");
+            // DefaultSelection.xml names ClassLoading/LoadedClassCount, mapped to NM property 105
+            Assert.EndsWith("|105|False", Array.Find(r.Grid("java.lang:type=ClassLoading"), delegate(string x) { return x.StartsWith("LoadedClassCount|"); }));
+            r.Form.DefaultSelection = true;
+            string[] rows = r.Grid("java.lang:type=ClassLoading");
+            Assert.EndsWith("|105|True", Array.Find(rows, delegate(string x) { return x.StartsWith("LoadedClassCount|"); }));
+            Assert.EndsWith("|0|False", Array.Find(rows, delegate(string x) { return x.StartsWith("TotalLoadedClassCount|"); }));
+            rows = r.Grid("java.lang:type=Threading");
 
-                r.Select("DaemonThreadCount", 101);
-                r.Call("WriteDefaultSelection2Xml");
-                r.Call("WritePropertyMapping");
-                Assert.Contains("DaemonThreadCount", File.ReadAllText(JmxServiceTests.Dir + "cfg2/DefaultSelection.xml"));
-                Assert.Contains("java.lang:type=Threading/DaemonThreadCount", File.ReadAllText(JmxServiceTests.Dir + "cfg2/PropertyMapping.xml"));
+            r.Select("DaemonThreadCount", 101);
+            r.Call("WriteDefaultSelection2Xml");
+            r.Call("WritePropertyMapping");
+            Assert.Contains("DaemonThreadCount", File.ReadAllText(JmxServiceTests.Dir + "cfg2/DefaultSelection.xml"));
+            Assert.Contains("java.lang:type=Threading/DaemonThreadCount", File.ReadAllText(JmxServiceTests.Dir + "cfg2/PropertyMapping.xml"));
 
-                r.Call("TestJMX");
-                Assert.Contains("JmxTarget: OK; JmxTargetAuth: OK; ", r.Get("Status"));
-                r.Call("TestAjp");
-                Assert.StartsWith("JmxTarget AJP 127.0.0.1:8009: OK; ", r.Get("Status"));
-                r.Call("TestWebservice");
-                Assert.Contains(r.Boxes, delegate(string b) { return b.Contains("Successfully connected to NetworkManager Webservice! \nNMWS\nNMWS"); });
+            r.Call("TestJMX");
+            Assert.Contains("JmxTarget: OK; JmxTargetAuth: OK; ", r.Get("Status"));
+            r.Call("TestAjp");
+            Assert.StartsWith("JmxTarget AJP 127.0.0.1:8009: OK; ", r.Get("Status"));
+            r.Call("TestWebservice");
+            Assert.Contains(r.Boxes, delegate(string b) { return b.Contains("Successfully connected to NetworkManager Webservice! \nService Management Center NM NetworkManager WebService NMWS\n"); });
 
-                r.Call("WriteLog4Net", "WARN");
-                Assert.Contains("<logger name=\"JMX2SMCSvc\">\n       <level value=\"WARN\" />", File.ReadAllText(JmxServiceTests.Dir + "cfg2/JMX2SMC.log4net"));
-                r.Call("ShowLogfile");
-                Assert.Contains("MainForm::SetData", r.Form.LogfileForm.richTextBox1.Text);
-                // no service control manager here: the error is shown in the status line
-                r.Call("ServiceControl", "status");
-                Assert.NotEqual("", r.Get("Status"));
-            }
-            finally
-            {
-                nmws.Stop();
-            }
+            r.Call("WriteLog4Net", "WARN");
+            Assert.Contains("<logger name=\"JMX2SMCSvc\">\n       <level value=\"WARN\" />", File.ReadAllText(JmxServiceTests.Dir + "cfg2/JMX2SMC.log4net"));
+            r.Call("ShowLogfile");
+            Assert.Contains("MainForm::SetData", r.Form.LogfileForm.richTextBox1.Text);
+            // no service control manager here: the error is shown in the status line
+            r.Call("ServiceControl", "status");
+            Assert.NotEqual("", r.Get("Status"));
+        }
+
+        [Fact]
+        public void Browse_AWrongPasswordAfterARightOneIsRefused()
+        {
+            Runner r = Open("cfg3");
+            Assert.Equal("JmxTargetAuth", r.LoadAuth("secret"));
+            Assert.Contains("Authentication failed", r.LoadAuth("wrong"));
         }
     }
 }

@@ -136,12 +136,18 @@ namespace Nmws.Tests
         }
 
         [Fact]
-        public void EnableAndDisableLogging_WriteAndRemoveTheLog4netFile()
+        public void EnableAndDisableLogging_StartAndStopTheLog()
         {
             Assert.Equal("Logging enabled!", Call("admin", "EnableLogging", ""));
             Assert.Contains("<logger name=\"NMWS\">", File.ReadAllText(App + "WM.log4net"));
+            System.Threading.Thread.Sleep(1500);
+            Call("admin", "GetName", "");
+            Assert.Contains("GetName", File.ReadAllText(App + "WM.log"));
             Assert.Equal("Logging disabled!", Call("admin", "DisableLogging", ""));
             Assert.False(File.Exists(App + "WM.log4net"));
+            long length = new FileInfo(App + "WM.log").Length;
+            Call("admin", "GetName", "");
+            Assert.Equal(length, new FileInfo(App + "WM.log").Length);
         }
 
         [Fact]

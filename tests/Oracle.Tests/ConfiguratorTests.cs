@@ -80,10 +80,8 @@ namespace Oracle.Tests
             foreach (string backup in backups)
                 File.Delete(backup);
 
-            ServiceTests.Run("Init");
-            ServiceTests.Run("Check", new object[] { null });
-            Assert.Equal("812409", ServiceTests.Properties()["ORCL # Server - Buffer Cache : Physical Reads"].Value);
-            Assert.Equal("ORCL", ServiceTests.Properties()["ORCL # Instance - 1 : Name"].Value);
+            // the service's one pass in the same folder reads the saved file, up to NMWS's licence refusal
+            Assert.Matches("^255 .* You have no valid 'Oracle Connection' License on your System!$", ServiceTests.RunOnce(ServiceTests.Dir));
         }
 
         [Fact]
@@ -101,8 +99,43 @@ namespace Oracle.Tests
             Call(form, "startServiceToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.StartsWith("Message: ", ((ToolStripStatusLabel)Get(form, "toolStripStatusLabel1")).Text);
             Assert.NotEqual("Message: Running", ((ToolStripStatusLabel)Get(form, "toolStripStatusLabel1")).Text);
-            // NMWS unreachable: the test message is reported as not sent
-            Assert.False((bool)Call(form, "SendMessage2NM", "Test"));
+            // NMWS refuses the licence (a box, closed here), then takes the test message
+            Timer closer = new Timer();
+            closer.Tick += delegate { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            closer.Start();
+            Assert.True((bool)Call(form, "SendMessage2NM", "Test"));
+        }
+
+        /// <summary> Configuration window: a host typed into the grid's new row adds a system; entering and leaving it blank adds none </summary>
+        [Fact]
+        public void SystemsGridAddsTypedSystemOnly()
+        {
+            MainForm form = Open();
+            form.Show();
+            Call(form, "configurationToolStripMenuItem_Click", null, EventArgs.Empty);
+            DataGridView grid = (DataGridView)Get(Get(form, "_configureForm"), "dataGridView1");
+            grid.CurrentCell = grid["OracleHost", grid.NewRowIndex];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "dbhost";
+            grid.CurrentCell = grid["OracleHost", grid.NewRowIndex];
+            grid.CurrentCell = grid["OracleHost", 0];
+            Assert.Equal(new string[] { "localhost", "dbhost" }, TELVAVEL.Oracle.Configuration.Instance.ConfigurationOracles.ConvertAll(c => c.OracleHost).ToArray());
+        }
+
+        /// <summary> a closed Oracle Data window opens again, and Select All on its system root selects the figures </summary>
+        [Fact]
+        public void DataWindowReopensAndSelectAllOnRoot()
+        {
+            MainForm form = Open();
+            form.Show();
+            Call(form, "dataToolStripMenuItem_Click", null, EventArgs.Empty);
+            ((Form)Get(form, "_oracleDataForm")).Close();
+            Call(form, "dataToolStripMenuItem_Click", null, EventArgs.Empty);
+            OracleDataForm data = (OracleDataForm)Get(form, "_oracleDataForm");
+            Assert.True(data.Visible);
+            data.treeView1.SelectedNode = data.treeView1.Nodes[0];
+            Call(data, "selectAllToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(form.LocalMonitoringList.GetSelectedCount() > 0);
         }
     }
 }

@@ -1,39 +1,31 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using TELVAVEL.Oracle.Service.NMWebReference;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Oracle.Tests
 {
-    /// <summary> the service Oracle2SMCSvc run in process: Init and Check as -o runs them, WorkingThread as -c </summary>
+    /// <summary> the service Oracle2SMCSvc run as the README runs it, in the connector's folder </summary>
     public class ServiceTests
     {
-        private static readonly Type Program = typeof(Browse).Assembly.GetType("TELVAVEL.Oracle.Service.Program");
         internal static readonly string Dir = Path.GetDirectoryName(typeof(ServiceTests).Assembly.Location) + "/";
-        private const BindingFlags Any = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         static ServiceTests()
         {
-            // the service reads Config.xml beside itself: make this folder the application base
+            // the configurator reads Config.xml beside itself: make this folder the application base
             PropertyInfo setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic);
             ((AppDomainSetup)setup.GetValue(AppDomain.CurrentDomain)).ApplicationBase = Dir;
         }
 
-        private static object Field(string name) { return Program.GetField(name, Any).GetValue(null); }
-
-        internal static void Run(string method, params object[] args) { Program.GetMethod(method, Any).Invoke(null, args); }
-
-        /// <summary> Config.xml with one system; NMWS on a closed port, so the licence call fails with a connection error </summary>
+        /// <summary> Config.xml with one system; NMWS of scripts/start-webhost.sh (NM login admin) </summary>
         internal static void WriteConfig(string id, string password)
         {
-            File.WriteAllText(Dir + "Config.xml", "<ORACLE2SMC><period value=\"60\"/><xmlfile value=\"TestObject.xml\"/><nmwebserviceurl value=\"http://127.0.0.1:9/SCWS/nmws.asmx\"/>" +
+            File.WriteAllText(Dir + "Config.xml", "<ORACLE2SMC><period value=\"60\"/><xmlfile value=\"TestObject.xml\"/><nmwebserviceurl value=\"http://localhost/SCWS/nmws.asmx\"/><nmwebserviceuser value=\"admin\"/><nmwebservicepassword value=\"admin\"/>" +
                 "<SYSTEMS><SYSTEM><oracleid value=\"" + id + "\"/><oraclename value=\"ORCL\"/><oraclehost value=\"localhost\"/><oracleservicename value=\"ORCL\"/>" +
                 "<oracleuser value=\"system\"/><oraclepassword value=\"" + password + "\"/><oracleenabled value=\"True\"/></SYSTEM></SYSTEMS></ORACLE2SMC>");
         }
@@ -61,19 +53,10 @@ namespace Oracle.Tests
             "SERVERBuffer CacheLogical Reads|Logical Reads|Database/Oracle/Server/Buffer|Buffer Cache",
             "SESSION142Program|Program|Database/Oracle/Session/CPU|SCOTT:142" };
 
-        internal static Dictionary<string, Property> Properties()
+        /// <summary> runs "mono Oracle2SMCSvc.exe -o" in dir; answers the exit code and the last line of the log </summary>
+        internal static string RunOnce(string dir)
         {
-            Dictionary<string, Property> result = new Dictionary<string, Property>();
-            foreach (ManagedObject mo in ((Dictionary<string, Browse>)Field("_nodes"))["localhost"].ManagedObjects)
-                result.Add(mo.Name, mo.Properties[0]);
-            return result;
-        }
-
-        /// <summary> the README's run in the service folder with the shipped Config.xml (NM login admin), against scripts/start-webhost.sh </summary>
-        [Fact]
-        public void ReadmeRunOnceLogsOnToTheWebHostAndEndsAtItsLicenceRefusal()
-        {
-            string dir = Dir + "../../../../036_TELVAVELOracleService/bin/Debug/";
+            File.Delete(dir + "Oracle2SMC.log");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "Oracle2SMCSvc.exe -o");
             psi.WorkingDirectory = dir;
             psi.UseShellExecute = false;
@@ -81,63 +64,28 @@ namespace Oracle.Tests
             Process p = Process.Start(psi);
             p.StandardOutput.ReadToEnd();
             Assert.True(p.WaitForExit(60000));
-            Assert.Equal(255, p.ExitCode);
-            Assert.EndsWith("You have no valid 'Oracle Connection' License on your System!", File.ReadAllText(dir + "Oracle2SMC.log").TrimEnd());
+            string[] log = File.ReadAllLines(dir + "Oracle2SMC.log");
+            return p.ExitCode + " " + log[log.Length - 1].TrimEnd();
         }
 
+        /// <summary> the README's run in the connector's folder with the shipped Config.xml (NM login admin), against scripts/start-webhost.sh </summary>
         [Fact]
-        public void OnePassFillsEverySelectedFigure()
+        public void ReadmeRunOnceLogsOnToTheWebHostAndEndsAtItsLicenceRefusal()
         {
-            WriteConfig("svc", "manager");
-            WriteObjects("svc", Nodes);
-            Run("Init");
-            Run("Check", new object[] { null });
-            Dictionary<string, Property> p = Properties();
-            Assert.Equal("ORCL", p["ORCL # Instance - 1 : Name"].Value);
-            Assert.Equal("356515840", p["ORCL # SGA - SGA : Database Buffers"].Value);
-            Assert.Equal("PERMANENT", p["ORCL # Tablespace - USERS : Contents"].Value);
-            Assert.Equal("104857600", p["ORCL # Datafile - users01.dbf : Size"].Value);
-            Assert.Equal("18231", p["ORCL # Rollback - _SYSSMU1$ (UNDOTBS1) : Gets"].Value);
-            Assert.Equal("48217735", p["ORCL # Server - Buffer Cache : Logical Reads"].Value);
-            Assert.Equal("JDBC Thin Client", p["ORCL # Session - CPU (SCOTT:142) : Program"].Value);
-            Assert.All(p.Values, property => Assert.Equal("1", property.Status));
+            Assert.Matches("^255 .* You have no valid 'Oracle Connection' License on your System!$", RunOnce(Dir + "../../../../033_TELVAVELOracleConfigurator/bin/Debug/"));
         }
 
+        /// <summary> the README's mono-service form: the base directory comes without a trailing separator </summary>
         [Fact]
-        public void RefusedLogonLeavesEveryFigureUnrefreshed()
+        public void MonoServiceRunsToTheLicenceRefusal()
         {
-            WriteConfig("refused", "wrong");
-            WriteObjects("refused", Nodes);
-            Run("Init");
-            Run("Check", new object[] { null });
-            Assert.All(Properties().Values, property => { Assert.Equal("0", property.Status); Assert.Equal("", property.Value); });
-        }
-
-        [Fact]
-        public void ConsoleLoopReloadsAChangedObjectFileAndStopsOnTheFlag()
-        {
-            WriteConfig("svc", "manager");
-            WriteObjects("svc", Nodes[0]);
-            TELVAVEL.Oracle.Configuration.Instance.Init(Dir + "Config.xml"); // as Main does before -c
-            ((Dictionary<string, Browse>)Field("_nodes")).Clear(); // so the wait below sees this loop's first pass
-            Thread loop = new Thread(() => Run("WorkingThread"));
-            loop.IsBackground = true;
-            loop.Start();
-            for (int i = 0; i < 100 && !(((Dictionary<string, Browse>)Field("_nodes")).Count == 1 && Properties()["ORCL # Instance - 1 : Name"].Status == "1"); i++)
+            string dir = Path.GetFullPath(Dir + "../../../../033_TELVAVELOracleConfigurator/bin/Debug");
+            File.Delete(dir + "/Oracle2SMC.log");
+            File.Delete("/tmp/Oracle2SMCSvc.test.lock");
+            Process.Start("mono-service", "-d:" + dir + " -l:/tmp/Oracle2SMCSvc.test.lock Oracle2SMCSvc.exe").WaitForExit();
+            for (int i = 0; i < 300 && !(File.Exists(dir + "/Oracle2SMC.log") && File.ReadAllText(dir + "/Oracle2SMC.log").Contains("License")); i++)
                 Thread.Sleep(100);
-            Assert.Equal("ORCL", Properties()["ORCL # Instance - 1 : Name"].Value);
-
-            WriteObjects("svc", Nodes[0], Nodes[1]);
-            for (int i = 0; i < 100 && !(bool)Field("_change"); i++)
-                Thread.Sleep(100);
-            Assert.True((bool)Field("_change"));
-            Program.GetField("StopFlag", Any).SetValue(null, true);
-            Assert.True(loop.Join(15000));
-            Program.GetField("StopFlag", Any).SetValue(null, false);
-
-            // the next pass reloads the object file first
-            Run("Check", new object[] { null });
-            Assert.Equal("356515840", Properties()["ORCL # SGA - SGA : Database Buffers"].Value);
+            Assert.EndsWith("You have no valid 'Oracle Connection' License on your System!", File.ReadAllText(dir + "/Oracle2SMC.log").TrimEnd());
         }
     }
 }

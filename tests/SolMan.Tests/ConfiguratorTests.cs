@@ -29,6 +29,17 @@ namespace SolMan.Tests
         }
 
         [Fact]
+        public void SwitchingToAnotherMonitorShowsItsData()
+        {
+            Sandbox s = Sandbox.In(Sandbox.NewDir());
+            s.Run("TELVAVEL.SolManConfigurator.MainForm", "dataResetToolStripMenuItem_Click");
+            s.Call("SetData", Monitor);
+            s.Run2("unselectAllToolStripMenuItem_Click");
+            s.Call("SetData", Monitor.Replace("Operating System", "Availability and Performance Overview"));
+            Assert.StartsWith("Message: Data loaded from SAP System!", s.Status());
+        }
+
+        [Fact]
         public void StartUpgradesVersion10Files()
         {
             string dir = Sandbox.NewDir();

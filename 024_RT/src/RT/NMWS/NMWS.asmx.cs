@@ -405,6 +405,8 @@ namespace RT.NMWS
 			try
 			{
                 System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + "WM.log4net");
+                // log4net keeps its last configuration when the file goes: reset it, so WM.log stops.
+                LogManager.ResetConfiguration();
 			}
 			catch(Exception ex)
 			{

@@ -1,5 +1,8 @@
 using log4net;
 
+// EnableLogging writes this file beside NMWS.asmx, DisableLogging deletes it.
+[assembly: log4net.Config.XmlConfigurator(ConfigFile = "WM.log4net", Watch = true)]
+
 namespace RT.NMWS
 {
     public class Logger

@@ -100,9 +100,20 @@ namespace RT.JMX2SMCenter
             Logger.Log.Info("JMX2SMCenter Working Thread start!");
 
             // Konfigurationsänderung überwachen
+            string[] xmlFile = Configuration.Instance.XmlFile.Split(Path.DirectorySeparatorChar);
+            string strPath = "";
+            // The loop stops before the last element, which rebuilds the directory. For example,
+            // "C:\svc\config.xml" gives the path "C:\svc" and the filter "config.xml".
+            for (int i = 0; i < xmlFile.GetUpperBound(0); i++)
+            {
+                if (i == 0)
+                    strPath += xmlFile[i];
+                else
+                    strPath += Path.DirectorySeparatorChar + xmlFile[i];
+            }
             FileSystemWatcher XmlFileWatcher = new FileSystemWatcher();
-            XmlFileWatcher.Path = Path.GetDirectoryName(Configuration.Instance.XmlFile);
-            XmlFileWatcher.Filter = Path.GetFileName(Configuration.Instance.XmlFile);
+            XmlFileWatcher.Path = strPath;
+            XmlFileWatcher.Filter = xmlFile[xmlFile.GetUpperBound(0)];
             XmlFileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
             XmlFileWatcher.Changed += new FileSystemEventHandler(OnXmlFileChanged);
             XmlFileWatcher.EnableRaisingEvents = true;
