@@ -25,6 +25,9 @@ namespace ComponentArt.Web.UI
 		public string NavigateUrl { get { return A("NavigateUrl"); } set { _a["NavigateUrl"] = value; } }
 		public string Target { get { return A("Target"); } set { _a["Target"] = value; } }
 		public string ClientSideCommand { get { return A("ClientSideCommand"); } set { _a["ClientSideCommand"] = value; } }
+
+		/// <summary>Writes the node (with its children) as an XML element; nodes kept in view state do.</summary>
+		internal virtual void WriteXml(System.Xml.XmlWriter w) { }
 	}
 
 	/// <summary>A named piece of client-side markup.</summary>
@@ -153,6 +156,21 @@ namespace ComponentArt.Web.UI
 		{
 			if (owner.Page == null) return "#";
 			return owner.Page.ClientScript.GetPostBackClientHyperlink(owner, argument);
+		}
+
+		/// <summary>The nodes as XML: their elements under one root element.</summary>
+		public static string Xml(string root, System.Collections.IEnumerable nodes)
+		{
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			System.Xml.XmlWriterSettings s = new System.Xml.XmlWriterSettings();
+			s.OmitXmlDeclaration = true;
+			using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(sb, s))
+			{
+				w.WriteStartElement(root);
+				foreach (NavigationNode n in nodes) n.WriteXml(w);
+				w.WriteEndElement();
+			}
+			return sb.ToString();
 		}
 
 		/// <summary>True when the request is a callback of the control (Cart_&lt;id&gt;_Callback=yes).</summary>

@@ -4,20 +4,20 @@ using System;
 using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using System.Xml;
 
 namespace ComponentArt.Web.UI
 {
 	/// <summary>What menu items and tabs share besides the NavigationNode part: looks and state.</summary>
 	public abstract class BaseMenuItem : NavigationNode
 	{
-		private string _lookId, _disabledLookId, _toolTip;
 		private bool _enabled = true, _visible = true, _autoPostBackOnSelect;
 		private ItemLook _look = new ItemLook();
 		private ItemLook _disabledLook = new ItemLook();
 
-		public string LookId { get { return _lookId; } set { _lookId = value; } }
-		public string DisabledLookId { get { return _disabledLookId; } set { _disabledLookId = value; } }
-		public string ToolTip { get { return _toolTip; } set { _toolTip = value; } }
+		public string LookId { get { return A("LookId"); } set { _a["LookId"] = value; } }
+		public string DisabledLookId { get { return A("DisabledLookId"); } set { _a["DisabledLookId"] = value; } }
+		public string ToolTip { get { return A("ToolTip"); } set { _a["ToolTip"] = value; } }
 		public bool Enabled { get { return _enabled; } set { _enabled = value; } }
 		public bool Visible { get { return _visible; } set { _visible = value; } }
 		public bool AutoPostBackOnSelect { get { return _autoPostBackOnSelect; } set { _autoPostBackOnSelect = value; } }
@@ -34,6 +34,39 @@ namespace ComponentArt.Web.UI
 		public MenuItemCollection Items { get { return _items; } }
 		public MenuItem ParentItem { get { return _parentItem; } }
 		public Menu ParentMenu { get { return _parentItem != null ? _parentItem.ParentMenu : _menu; } }
+
+		internal override void WriteXml(XmlWriter w)
+		{
+			w.WriteStartElement("Item");
+			foreach (KeyValuePair<string, string> kv in _a) if (kv.Value != null) w.WriteAttributeString(kv.Key, kv.Value);
+			w.WriteAttributeString("Enabled", Enabled ? "true" : "false");
+			w.WriteAttributeString("Visible", Visible ? "true" : "false");
+			w.WriteAttributeString("AutoPostBackOnSelect", AutoPostBackOnSelect ? "true" : "false");
+			if (Look.LeftIconUrl != null) w.WriteAttributeString("LeftIconUrl", Look.LeftIconUrl);
+			if (DisabledLook.LeftIconUrl != null) w.WriteAttributeString("DisabledLeftIconUrl", DisabledLook.LeftIconUrl);
+			foreach (MenuItem i in _items) i.WriteXml(w);
+			w.WriteEndElement();
+		}
+
+		/// <summary>Takes the state WriteXml wrote, keeping this item (the page may hold it in a field).</summary>
+		internal void ReadXml(XmlElement e)
+		{
+			_a.Clear();
+			Look.LeftIconUrl = DisabledLook.LeftIconUrl = null;
+			foreach (XmlAttribute a in e.Attributes)
+			{
+				switch (a.Name)
+				{
+					case "Enabled": Enabled = a.Value == "true"; break;
+					case "Visible": Visible = a.Value == "true"; break;
+					case "AutoPostBackOnSelect": AutoPostBackOnSelect = a.Value == "true"; break;
+					case "LeftIconUrl": Look.LeftIconUrl = a.Value; break;
+					case "DisabledLeftIconUrl": DisabledLook.LeftIconUrl = a.Value; break;
+					default: _a[a.Name] = a.Value; break;
+				}
+			}
+			Menu.ReadItems(_items, e);
+		}
 	}
 
 	public class MenuItemCollection : System.Collections.ObjectModel.Collection<MenuItem>
@@ -61,6 +94,8 @@ namespace ComponentArt.Web.UI
 	/// <summary>
 	/// The menu: nested &lt;ul&gt; lists of links. An item runs its ClientSideCommand, or posts back
 	/// "select:&lt;path&gt;" when it (or the menu) has AutoPostBackOnSelect, which raises ItemSelected.
+	/// The context data goes out and comes back in a hidden field. The items (attributes, state, icons) are kept in view
+	/// state, so a postback finds them as the page left them; only a shown item that posts back can be selected.
 	/// </summary>
 	[ParseChildren(true)]
 	[PersistChildren(false)]
@@ -111,7 +146,39 @@ namespace ComponentArt.Web.UI
 			return null;
 		}
 
-		/// <summary>"select:2.0" selects the first child of the third top item.</summary>
+		protected override object SaveViewState()
+		{
+			ViewState["Items"] = Html.Xml("Items", _items);
+			return base.SaveViewState();
+		}
+
+		protected override void LoadViewState(object savedState)
+		{
+			base.LoadViewState(savedState);
+			string xml = ViewState["Items"] as string;
+			if (xml == null) return;
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(xml);
+			ReadItems(_items, doc.DocumentElement);
+		}
+
+		/// <summary>Gives the items the saved state of the child elements of e, item by item, adding or dropping
+		/// items where the counts differ.</summary>
+		internal static void ReadItems(MenuItemCollection items, XmlElement e)
+		{
+			int n = 0;
+			foreach (XmlNode c in e.ChildNodes)
+			{
+				if (!(c is XmlElement)) continue;
+				if (n == items.Count) items.Add(new MenuItem());
+				items[n++].ReadXml((XmlElement)c);
+			}
+			while (items.Count > n) items.RemoveAt(n);
+		}
+
+		/// <summary>"select:2.0" selects the first child of the third top item, if it is shown and posts back as Render
+		/// writes it. The context data comes with it in the hidden field &lt;id&gt;_ContextData, where the client's
+		/// showContextMenu(event, data) puts it.</summary>
 		public void RaisePostBackEvent(string eventArgument)
 		{
 			if (eventArgument == null || !eventArgument.StartsWith("select:")) return;
@@ -120,11 +187,14 @@ namespace ComponentArt.Web.UI
 			foreach (string part in eventArgument.Substring(7).Split('.'))
 			{
 				int i = int.Parse(part);
-				if (items == null || i < 0 || i >= items.Count) return;
+				if (items == null || i < 0 || i >= items.Count || !items[i].Visible) return;
 				item = items[i];
 				items = item.Items;
 			}
-			if (item != null && item.Enabled && ItemSelected != null) ItemSelected(this, new MenuItemEventArgs(item));
+			if (item == null || !item.Enabled || !string.IsNullOrEmpty(item.NavigateUrl) || !(item.AutoPostBackOnSelect || AutoPostBackOnSelect)) return;
+			string data = Page.Request.Form[UniqueID + "_ContextData"];
+			if (!string.IsNullOrEmpty(data)) ContextData = data;
+			if (ItemSelected != null) ItemSelected(this, new MenuItemEventArgs(item));
 		}
 
 		protected override void Render(HtmlTextWriter writer)
@@ -132,6 +202,7 @@ namespace ComponentArt.Web.UI
 			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
 			if (!string.IsNullOrEmpty(CssClass)) writer.AddAttribute(HtmlTextWriterAttribute.Class, CssClass);
 			writer.RenderBeginTag(HtmlTextWriterTag.Div);
+			writer.Write("<input type=\"hidden\" name=\"" + UniqueID + "_ContextData\" id=\"" + ClientID + "_ContextData\" value=\"" + Html.Enc(ContextData) + "\"/>");
 			RenderItems(writer, _items, "");
 			writer.RenderEndTag();
 		}

@@ -54,13 +54,16 @@ namespace ComponentArt.Web.UI
 			foreach (TreeViewNode n in _nodes) n.CollapseAll();
 		}
 
-		internal void WriteXml(XmlWriter w)
+		internal override void WriteXml(XmlWriter w)
 		{
 			w.WriteStartElement("Node");
 			foreach (KeyValuePair<string, string> kv in _a) if (kv.Value != null) w.WriteAttributeString(kv.Key, kv.Value);
 			if (_expanded) w.WriteAttributeString("Expanded", "true");
 			if (_checked) w.WriteAttributeString("Checked", "true");
 			if (_showCheckBox) w.WriteAttributeString("ShowCheckBox", "true");
+			if (_editingEnabled) w.WriteAttributeString("EditingEnabled", "true");
+			if (_autoPostBackOnRename) w.WriteAttributeString("AutoPostBackOnRename", "true");
+			if (_autoPostBackOnSelect) w.WriteAttributeString("AutoPostBackOnSelect", "true");
 			foreach (TreeViewNode n in _nodes) n.WriteXml(w);
 			w.WriteEndElement();
 		}
@@ -75,6 +78,9 @@ namespace ComponentArt.Web.UI
 					case "Expanded": node._expanded = a.Value.ToLower() == "true"; break;
 					case "Checked": node._checked = a.Value.ToLower() == "true"; break;
 					case "ShowCheckBox": node._showCheckBox = a.Value.ToLower() == "true"; break;
+					case "EditingEnabled": node._editingEnabled = a.Value.ToLower() == "true"; break;
+					case "AutoPostBackOnRename": node._autoPostBackOnRename = a.Value.ToLower() == "true"; break;
+					case "AutoPostBackOnSelect": node._autoPostBackOnSelect = a.Value.ToLower() == "true"; break;
 					default: node._a[a.Name] = a.Value; break;
 				}
 			}
@@ -137,6 +143,7 @@ namespace ComponentArt.Web.UI
 	/// <summary>
 	/// The tree. Render writes nested &lt;ul&gt; lists (expanded nodes show their children) with each node as a link:
 	/// its NavigateUrl, else a postback "select:&lt;node id&gt;" when AutoPostBackOnSelect is set, raising NodeSelected.
+	/// "rename:&lt;node id&gt;:&lt;text&gt;" renames an editable node, raising NodeRenamed.
 	/// The nodes, the selected node's id and the settings are kept in view state.
 	/// </summary>
 	[ParseChildren(true)]
@@ -233,16 +240,7 @@ namespace ComponentArt.Web.UI
 		/// <summary>The nodes as XML, in the form LoadXml reads.</summary>
 		public string GetXml()
 		{
-			StringBuilder sb = new StringBuilder();
-			XmlWriterSettings s = new XmlWriterSettings();
-			s.OmitXmlDeclaration = true;
-			using (XmlWriter w = XmlWriter.Create(sb, s))
-			{
-				w.WriteStartElement("SiteMap");
-				foreach (TreeViewNode n in _nodes) n.WriteXml(w);
-				w.WriteEndElement();
-			}
-			return sb.ToString();
+			return Html.Xml("SiteMap", _nodes);
 		}
 
 		/// <summary>The nodes go into view state as their XML and come back from it on postback.</summary>
@@ -259,8 +257,20 @@ namespace ComponentArt.Web.UI
 			if (xml != null) LoadXml(xml);
 		}
 
+		/// <summary>"select:&lt;node id&gt;" selects the node; "rename:&lt;node id&gt;:&lt;text&gt;" renames a node that
+		/// has EditingEnabled and raises NodeRenamed.</summary>
 		public void RaisePostBackEvent(string eventArgument)
 		{
+			if (eventArgument != null && eventArgument.StartsWith("rename:"))
+			{
+				string[] idText = eventArgument.Substring(7).Split(new char[] { ':' }, 2);
+				TreeViewNode renamed = idText.Length < 2 ? null : FindNodeById(idText[0]);
+				if (renamed == null || !renamed.EditingEnabled) return;
+				string oldText = renamed.Text;
+				renamed.Text = idText[1];
+				if (NodeRenamed != null) NodeRenamed(this, new TreeViewNodeRenamedEventArgs(renamed, oldText));
+				return;
+			}
 			if (eventArgument == null || !eventArgument.StartsWith("select:")) return;
 			TreeViewNode node = FindNodeById(eventArgument.Substring(7));
 			if (node == null) return;

@@ -150,6 +150,25 @@ namespace Wmnt.Tests
 			Assert.DoesNotMatch("id=\"Grid1\".*" + item + ".*id=\"Grid2\"", html.Replace("\n", ""));
 		}
 
+		[Fact]
+		public void UserGroupAddedRenamedAndDeletedThroughTheTreeMenu()
+		{
+			const string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=node2usergroup";
+			string html = Text(page);
+			Assert.Contains("select:0&#39;)\">New group<", html);
+			html = Text(PostBack(page, html, "ContextMenu_ContextData=0&__EVENTTARGET=ContextMenu&__EVENTARGUMENT=select%3A0"));
+			string id = Regex.Match(html, "TreeView1_(\\d+)\"><a[^>]*><img[^>]*> NewGroup<", RegexOptions.RightToLeft).Groups[1].Value;
+			PostBack(page, html, "__EVENTTARGET=TreeView1&__EVENTARGUMENT=rename%3A" + id + "%3AHelpdesk");
+			html = Text(page);
+			Assert.Matches("TreeView1_" + id + "\"><a[^>]*><img[^>]*> Helpdesk<", html);
+			html = Text(PostBack(page, html, "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3A" + id));
+			Assert.Contains("select:1&#39;)\">Delete group<", html);
+			PostBack(page, html, "ContextMenu_ContextData=" + id + "&__EVENTTARGET=ContextMenu&__EVENTARGUMENT=select%3A1");
+			html = Text(page);
+			Assert.DoesNotContain("TreeView1_" + id + "\"", html);
+			Assert.Contains("TreeView1_701\"", html);
+		}
+
 		[Theory]
 		[InlineData("privilege2usergroup", "id=\"Grid1\".*AdmUserGrp/Change \\(Edit user groups\\).*id=\"Grid2\"")]
 		[InlineData("user2usergroup", "id=\"Grid1\".*Anna, Admin.*id=\"Grid2\".*Jane, Doe")]
