@@ -1794,6 +1794,8 @@ namespace TELVAVEL.SolManConfigurator
         {
             Cursor.Current = Cursors.WaitCursor;
             Logger.Log.Info("MainForm::saveToolStripMenuItem_Click");
+            // the open windows take their edits (the systems grid drops a blank new row)
+            ValidateChildren();
             // The flag is cleared before the save, so a failed Configuration.Save is not retried
             // on exit.
             if (_boolConfigChanged)

@@ -104,13 +104,14 @@ namespace TELVAVEL.ExternalObjectConfigurator
 			this.dataGridView1.AllowUserToAddRows = false;
 			this.richTextBox1.Visible = false;
 			this.splitContainer1.Dock = DockStyle.Fill;
-			this.splitContainer1.SplitterDistance = 200;
 			this.splitContainer1.Panel1.Controls.Add(this.treeView1);
 			this.splitContainer1.Panel2.Controls.Add(this.dataGridView1);
 			this.splitContainer1.Panel2.Controls.Add(this.lblSystem);
 			this.Controls.Add(this.splitContainer1);
 			this.Controls.Add(this.richTextBox1);
 			this.ClientSize = new Size(900, 500);
+			// set once sized: Mono clamps a distance beyond the default 150 px width and then scales it with the form
+			this.splitContainer1.SplitterDistance = 200;
 			this.Text = "External Data";
 			this.FormClosing += new FormClosingEventHandler(this.ExtDataForm_FormClosing);
 		}

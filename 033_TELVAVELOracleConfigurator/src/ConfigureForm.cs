@@ -85,37 +85,5 @@ namespace TELVAVEL.Oracle.Configurator
                 bindingSource1.ResetBindings(false);
             }
         }
-
-        // Mono's grid adds the item of its new row twice on entering it, keeps the blank one and
-        // then loses track of its rows (typing a system there ended the program): here the item
-        // is added before the new row is entered and dropped again when left without an edit.
-        private class SystemsGridView : DataGridView
-        {
-            private object _blank;
-
-            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
-            {
-                object added = null;
-                if (rowIndex >= 0 && rowIndex == NewRowIndex)
-                    added = ((BindingSource)DataSource).AddNew();
-                bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
-                object blank = _blank;
-                if (blank != null && blank != ((BindingSource)DataSource).Current)
-                {
-                    _blank = null;
-                    ((BindingSource)DataSource).Remove(blank);
-                }
-                if (added != null)
-                    _blank = added;
-                return moved;
-            }
-
-            protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
-            {
-                if (Rows[e.RowIndex].DataBoundItem == _blank)
-                    _blank = null;
-                base.OnCellValueChanged(e);
-            }
-        }
     }
 }

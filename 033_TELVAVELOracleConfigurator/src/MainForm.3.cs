@@ -96,6 +96,8 @@ namespace TELVAVEL.Oracle.Configurator
         {
             Cursor.Current = Cursors.WaitCursor;
             Logger.Log.Info("MainForm::saveToolStripMenuItem_Click");
+            // the open windows take their edits (the systems grid drops a blank new row)
+            ValidateChildren();
             if (_boolConfigChanged)
             {
                 // The flag is cleared before Configuration.Save runs. If that save throws, the

@@ -390,6 +390,8 @@ namespace TELVAVEL.JMX.Configurator
         {
             Cursor.Current = Cursors.WaitCursor;
             Logger.Log.Info("MainForm::Save");
+            // the open windows take their edits (the systems grid drops a blank new row)
+            ValidateChildren();
             Configuration.Instance.Save();
             _boolConfigChanged = false;
             ConsolidateData();

@@ -111,7 +111,9 @@ namespace ExtObj.Tests
             LoadStates(form);
             MonitoringList rows = LoadStates(form);
             Assert.False(Box("Set Data from External System"));
-            GenericDataGridView grid = ((ExtDataForm)Fixture.Field(form, "_extDataForm")).dataGridView1;
+            ExtDataForm data = (ExtDataForm)Fixture.Field(form, "_extDataForm");
+            Assert.Equal(200, ((SplitContainer)Fixture.Field(data, "splitContainer1")).SplitterDistance);   // the grid gets the rest
+            GenericDataGridView grid = data.dataGridView1;
             grid.CurrentCell = grid["NMPropertyId", 0];
             grid.BeginEdit(true);
             grid.EditingControl.Text = "Classes";

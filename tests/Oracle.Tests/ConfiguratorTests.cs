@@ -106,7 +106,7 @@ namespace Oracle.Tests
             Assert.True((bool)Call(form, "SendMessage2NM", "Test"));
         }
 
-        /// <summary> Configuration window: a host typed into the grid's new row adds a system; entering and leaving it blank adds none </summary>
+        /// <summary> Configuration window: a host typed into the grid's new row adds a system; entering and leaving it blank, or saving there, adds none </summary>
         [Fact]
         public void SystemsGridAddsTypedSystemOnly()
         {
@@ -120,6 +120,10 @@ namespace Oracle.Tests
             grid.CurrentCell = grid["OracleHost", grid.NewRowIndex];
             grid.CurrentCell = grid["OracleHost", 0];
             Assert.Equal(new string[] { "localhost", "dbhost" }, TELVAVEL.Oracle.Configuration.Instance.ConfigurationOracles.ConvertAll(c => c.OracleHost).ToArray());
+            // entered again and saved without leaving it
+            grid.CurrentCell = grid["OracleHost", grid.NewRowIndex];
+            Call(form, "Save");
+            Assert.Equal(2, TELVAVEL.Oracle.Configuration.Instance.ConfigurationOracles.Count);
         }
 
         /// <summary> a closed Oracle Data window opens again, and Select All on its system root selects the figures </summary>
