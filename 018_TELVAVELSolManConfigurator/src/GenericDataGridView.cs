@@ -414,35 +414,6 @@ namespace TELVAVEL.SolManConfigurator
 			base.Dispose(disposing);
 		}
 		
-        // Mono's combo cell shows the raw id and parses the picked name as the id, ignoring
-        // DisplayMember and ValueMember, and its editor starts on the first property instead of
-        // the cell's: this cell maps between them over the property list.
-        private class PropertyComboBoxCell : DataGridViewComboBoxCell
-        {
-            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
-            {
-                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-                ((ComboBox)DataGridView.EditingControl).SelectedValue = GetValue(rowIndex);
-            }
-
-            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
-            {
-                object formatted = base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
-                foreach (NMWebReference.IdNameStrValueItem item in (NMWebReference.IdNameStrValueItem[])DataSource)
-                    if (item.id.Equals(value))
-                        return item.name;
-                return formatted;
-            }
-
-            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
-            {
-                foreach (NMWebReference.IdNameStrValueItem item in (NMWebReference.IdNameStrValueItem[])DataSource)
-                    if (item.name.Equals(formattedValue))
-                        return item.id;
-                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
-            }
-        }
-
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{
