@@ -214,28 +214,28 @@ namespace NMDB
 
         private static Dictionary<int, AttrVector> GroupsOfNodes()
         {
-            return GroupsOfNodes(Schema.NODEGROUP, Schema.A_NG_NODE, Schema.A_NG_GROUP);
+            return LinkedIds(Schema.NODEGROUP, Schema.A_NG_NODE, Schema.A_NG_GROUP);
         }
 
-        /// <summary>The group ids of each node along the link objects of 'linkType'.</summary>
-        private static Dictionary<int, AttrVector> GroupsOfNodes(int linkType, int nodeAttr, int groupAttr)
+        /// <summary>The ids each object (by 'keyAttr') is linked to (by 'idAttr') along the link objects of 'linkType'.</summary>
+        private static Dictionary<int, AttrVector> LinkedIds(int linkType, int keyAttr, int idAttr)
         {
-            Dictionary<int, AttrVector> groups = new Dictionary<int, AttrVector>();
-            foreach (AttrObject ng in Store.Load(linkType))
+            Dictionary<int, AttrVector> linked = new Dictionary<int, AttrVector>();
+            foreach (AttrObject link in Store.Load(linkType))
             {
-                Schema.SyncAliases(ng);
-                int node = Conv.Id(Ref(ng, nodeAttr));
+                Schema.SyncAliases(link);
+                int key = Conv.Id(Ref(link, keyAttr));
                 AttrVector v;
-                if (!groups.TryGetValue(node, out v)) groups[node] = v = new AttrVector();
-                v.Add(Conv.Id(Ref(ng, groupAttr)));
+                if (!linked.TryGetValue(key, out v)) linked[key] = v = new AttrVector();
+                v.Add(Conv.Id(Ref(link, idAttr)));
             }
-            return groups;
+            return linked;
         }
 
         private static void Nodes(List<AttrObject> rows)
         {
             Dictionary<int, AttrVector> groups = GroupsOfNodes();
-            Dictionary<int, AttrVector> ermGroups = GroupsOfNodes(Schema.NODEERMGROUP, Schema.A_NEG_NODE, Schema.A_NEG_GROUP);
+            Dictionary<int, AttrVector> ermGroups = LinkedIds(Schema.NODEERMGROUP, Schema.A_NEG_NODE, Schema.A_NEG_GROUP);
             Dictionary<int, AttrObject> classes = ById(Schema.CLASS);
             Dictionary<int, List<AttrObject>> mos = new Dictionary<int, List<AttrObject>>();
             Dictionary<int, AttrObject> nodes = new Dictionary<int, AttrObject>();
@@ -311,9 +311,8 @@ namespace NMDB
         /// <summary>User groups: their privilege and supervisor vectors from the link objects that name them.</summary>
         private static void ErmGroups(List<AttrObject> rows)
         {
-            // keyed by the group: the privileges / user data of its links
-            Dictionary<int, AttrVector> privs = GroupsOfNodes(Schema.ERMGROUPPRIVILEGE, Schema.A_GP_GROUP, Schema.A_GP_PRIVILEGE);
-            Dictionary<int, AttrVector> users = GroupsOfNodes(Schema.ERMGROUPUSER, Schema.A_GU_GROUP, Schema.A_GU_USER);
+            Dictionary<int, AttrVector> privs = LinkedIds(Schema.ERMGROUPPRIVILEGE, Schema.A_GP_GROUP, Schema.A_GP_PRIVILEGE);
+            Dictionary<int, AttrVector> users = LinkedIds(Schema.ERMGROUPUSER, Schema.A_GU_GROUP, Schema.A_GU_USER);
             foreach (AttrObject o in rows)
             {
                 o.attrs[Schema.A_EG_PRIVILEGES] = Entries(privs, o.IdInt, Schema.A_EG_PRIVILEGES);
