@@ -427,10 +427,8 @@ namespace Zalvarex.Am.Appcon
     /// </summary>
     /// <param name="infos">array to be filled</param>
     /// <returns></returns>
-    public ACReturn GetMoConfigs( IList<ConfigInfo> infos )
+    public ACReturn GetMoConfigs( out IList<ConfigInfo> infos )
     {      
-      // infos is passed by value, so the list built here never reaches the caller; only the
-      // returned ACReturn shows the outcome.
       infos = null;
 
       SConfigPair[] configSeq;

@@ -239,6 +239,18 @@ namespace AmAppcon.Tests
         }
 
         [Fact]
+        public void MoConfigsReachTheCaller()
+        {
+            AmServerStandIn server;
+            AmSystem am = Connect(out server);
+            MOTInfo mot;
+            Assert.False(am.ManagedNodes.GetMOTInfo("smot-disk", out mot).HasError);
+            IList<ConfigInfo> configs;
+            Assert.False(mot.GetMoConfigs(out configs).HasError);
+            Assert.Equal("Mount limits", Assert.Single(configs).Name);
+        }
+
+        [Fact]
         public void RepositoryTreeIsBuiltFromTheServer()
         {
             AmServerStandIn server;
