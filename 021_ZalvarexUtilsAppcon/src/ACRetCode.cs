@@ -70,6 +70,5 @@ namespace Zalvarex.Utils.Appcon
         // 6 unused
         InstallerType = 7,         // 7
         AppConType = 8,         // 8
-        AC_Client_Custom1 = 9,
     }
 }

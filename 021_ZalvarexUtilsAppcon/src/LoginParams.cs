@@ -155,11 +155,7 @@ namespace Zalvarex.Utils.Appcon
         am_si = LEGACY,
         idm_si = IDM,
         idm_dn = 4,
-        idm_uuid = 5,
-        IDM_Legacy_Login = LEGACY,
-        IDM_ADM_Custom_Login = IDM,
-        IDM_Godzilla_Login = 6,
-        IDM_Onyx_Login = 7
+        idm_uuid = 5
     }
 
     # endregion

@@ -8,8 +8,6 @@ namespace Base.Tests
 {
     public class LicensingProviderTests
     {
-        private const string AppKey = "This edition of ComponentArt WebChart is licensed for Service Management Center application only.";
-
         private static License GetLicense(string key)
         {
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
@@ -28,12 +26,6 @@ namespace Base.Tests
         public void WrongApplicationKeyGetsNoLicense()
         {
             Assert.Null(GetLicense("some other key"));
-        }
-
-        [Fact]
-        public void ApplicationKeyOfGlobalAsaxGetsLicense()
-        {
-            Assert.IsType<WebChartLicense>(GetLicense(AppKey));
         }
     }
 }

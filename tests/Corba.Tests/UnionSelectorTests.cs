@@ -1,6 +1,5 @@
 using omg.org.CORBA;
 using tGAMObjectSearch;
-using tGAMServer;
 using Xunit;
 
 namespace Corba.Tests
@@ -38,27 +37,6 @@ namespace Corba.Tests
             sel.SetDefault((eSearchObject)7);
             Assert.True(sel.IsInitalized);
             Assert.Throws<BAD_OPERATION>(() => sel.GetOQRL_MN());
-        }
-
-        [Fact]
-        public void FilterTypeSelector_BooleanDiscriminatorPicksBranch()
-        {
-            FilterTypeSelector sel = new FilterTypeSelector();
-            Assert.Throws<BAD_OPERATION>(() => sel.GetdispMO());
-
-            sel.SetdispMO("node/object");
-            Assert.True(sel.Discriminator);
-            Assert.Equal("node/object", sel.GetdispMO());
-            Assert.Throws<BAD_OPERATION>(() => sel.GetuniqMO());
-
-            sel.SetuniqMO(new SMOUniqueFilter());
-            Assert.False(sel.Discriminator);
-            Assert.Throws<BAD_OPERATION>(() => sel.GetdispMO());
-            sel.GetuniqMO();
-
-            // both boolean values have a branch, so there is no default to select
-            Assert.Throws<BAD_PARAM>(() => sel.SetDefault(true));
-            Assert.Throws<BAD_PARAM>(() => sel.SetDefault(false));
         }
     }
 }

@@ -190,7 +190,7 @@ namespace Jmx.Tests
             Assert.Contains("MainForm::SetData", r.Form.LogfileForm.richTextBox1.Text);
             // no service control manager here: the error is shown in the status line
             r.Call("ServiceControl", "status");
-            Assert.NotEqual("", r.Get("Status"));
+            Assert.Equal("The method or operation is not implemented.", r.Get("Status"));
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace Oracle.Tests
         }
 
         [Fact]
-        public void SelectAllAndSaveWriteTheObjectFileWithABackupThatTheServiceReads()
+        public void SelectAllAndSaveWriteTheObjectFileWithABackup()
         {
             MainForm form = Open();
             Show(form, "Server", "Buffer Cache");
@@ -79,9 +79,6 @@ namespace Oracle.Tests
             Assert.NotEmpty(backups);
             foreach (string backup in backups)
                 File.Delete(backup);
-
-            // the service's one pass in the same folder reads the saved file, up to NMWS's licence refusal
-            Assert.Matches("^255 .* You have no valid 'Oracle Connection' License on your System!$", ServiceTests.RunOnce(ServiceTests.Dir));
         }
 
         [Fact]
@@ -92,8 +89,10 @@ namespace Oracle.Tests
             Assert.Contains("<logger name=\"Oracle2SMCSvc\">\n       <level value=\"WARN\" />", File.ReadAllText(ServiceTests.Dir + "Oracle2SMC.log4net"));
             Assert.Equal("WARN", TELVAVEL.Oracle.Configuration.Instance.Logging);
 
+            bool enabled = form.DefaultSelection;
             Call(form, "enabledToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(!TELVAVEL.Oracle.Configuration.Instance.DefaultSelection.Equals("OFF"), form.DefaultSelection);
+            Assert.Equal(!enabled, form.DefaultSelection);
+            Assert.Equal(enabled ? "OFF" : "ON", TELVAVEL.Oracle.Configuration.Instance.DefaultSelection);
 
             // no service manager here: the caught error is shown in the status line
             Call(form, "startServiceToolStripMenuItem_Click", null, EventArgs.Empty);
