@@ -265,6 +265,32 @@ namespace ComponentArt.Web.UI
 		private T P<T>(string name, T def) { object v = ViewState[name]; return v != null ? (T)v : def; }
 		private void Set(string name, object value) { ViewState[name] = value; }
 
+		// So are the heading texts of the columns (the columns come again from the markup or the data).
+		protected override object SaveViewState()
+		{
+			Hashtable h = new Hashtable();
+			for (int i = 0; i < _levels.Count; i++)
+				foreach (GridColumn c in _levels[i].Columns)
+					if (c.HeadingText != c.DataField) h[i + ":" + c.DataField] = c.HeadingText;
+			ViewState["Headings"] = h.Count > 0 ? h : null;
+			return base.SaveViewState();
+		}
+
+		protected override void LoadViewState(object savedState)
+		{
+			base.LoadViewState(savedState);
+			KeepHeadings();
+		}
+
+		private void KeepHeadings()
+		{
+			Hashtable h = ViewState["Headings"] as Hashtable;
+			if (h == null) return;
+			for (int i = 0; i < _levels.Count; i++)
+				foreach (GridColumn c in _levels[i].Columns)
+					if (h.ContainsKey(i + ":" + c.DataField)) c.HeadingText = (string)h[i + ":" + c.DataField];
+		}
+
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public GridLevelCollection Levels { get { return _levels; } }
 		[PersistenceMode(PersistenceMode.InnerProperty)]
@@ -430,6 +456,7 @@ namespace ComponentArt.Web.UI
 					foreach (PropertyDescriptor pd in fields) AddColumn(level, pd.Name);
 				else if (_items.Count > 0)
 					foreach (string f in _items[0].Fields) AddColumn(level, f);
+				KeepHeadings();
 			}
 		}
 

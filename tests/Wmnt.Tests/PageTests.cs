@@ -136,10 +136,20 @@ namespace Wmnt.Tests
 			Assert.Contains("SelectedTreeNode\" id=\"TreeView1_700\"", Text(PostBack(page, html, "FilterInput=Adm&FilterButton=Filter")));
 		}
 
+		[Fact]
+		public void GroupNodesSearchedByNameKeepTheirHeadings()
+		{
+			const string page = "WMNT/Asset/NMGroupNodes.aspx?sys_groupid=100";
+			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=Grid1&__EVENTARGUMENT=filter%3AName+LIKE+%27srv-db01%27"));
+			Assert.Matches(">Address<.*<td>srv-db01</td>", html.Replace("\n", ""));
+			Assert.DoesNotContain("srv-web01", html);
+		}
+
 		[Theory]
 		[InlineData("node2usergroup", "pc-ham07")]
 		[InlineData("privilege2usergroup", "Open the administration")]
 		[InlineData("user2usergroup", "Anna, Admin")]
+		[InlineData("nodegroup2usergroup", "/Locations/Berlin/Berlin")]
 		public void ItemAddedToUserGroupIsListedAsMember(string type, string item)
 		{
 			string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=" + type;

@@ -223,8 +223,8 @@ namespace NMDB
         }
     }
 
-    /// <summary>Where-condition: its attribute conditions are joined by AND (by OR after set_or); a filter made
-    /// by AND / OR holds the two filters, and conditions added to it afterwards must hold as well. set_not negates.</summary>
+    /// <summary>Where-condition: its attribute conditions are joined by AND (by OR after set_or); AND / OR make the
+    /// filter hold what it held and the other filter, and conditions added to it afterwards must hold as well. set_not negates.</summary>
     [Serializable]
     public class AttrCndFilter
     {
@@ -248,23 +248,27 @@ namespace NMDB
         public void set_not() { not = !not; }
         public bool is_empty() { return terms.Count == 0 && subs.Count == 0; }
 
-        /// <summary>New filter: this AND other.</summary>
-        public AttrCndFilter AND(AttrCndFilter other)
-        {
-            AttrCndFilter f = new AttrCndFilter();
-            f.subs.Add(this);
-            if (other != null) f.subs.Add(other);
-            return f;
-        }
+        /// <summary>This filter becomes this AND other; returns it (callers use this filter or the result).</summary>
+        public AttrCndFilter AND(AttrCndFilter other) { return Join(other, false); }
 
-        /// <summary>New filter: this OR other.</summary>
-        public AttrCndFilter OR(AttrCndFilter other)
+        /// <summary>This filter becomes this OR other; returns it (callers use this filter or the result).</summary>
+        public AttrCndFilter OR(AttrCndFilter other) { return Join(other, true); }
+
+        private AttrCndFilter Join(AttrCndFilter other, bool orJoin)
         {
             AttrCndFilter f = new AttrCndFilter();
-            f.subOr = true;
-            f.subs.Add(this);
-            if (other != null) f.subs.Add(other);
-            return f;
+            f.terms.AddRange(terms);
+            f.subs.AddRange(subs);
+            f.or = or;
+            f.subOr = subOr;
+            f.not = not;
+            terms.Clear();
+            subs.Clear();
+            or = not = false;
+            subOr = orJoin;
+            subs.Add(f);
+            if (other != null) subs.Add(other);
+            return this;
         }
 
         public bool Match(AttrObject obj)

@@ -56,10 +56,14 @@ namespace NMDB
         public static SBGroupTree connect(Server s) { return new SBGroupTree(s); }
     }
 
-    /// <summary>Node to group memberships (object type 8256).</summary>
+    /// <summary>Node to group memberships (object type 8256): the links of nodes only.</summary>
     public class SBNMGroupNode : SharedObjectBuffer
     {
-        internal SBNMGroupNode(Server s) : base(s, Schema.NODEGROUP) { }
+        internal SBNMGroupNode(Server s) : base(s, Schema.NODEGROUP)
+        {
+            cnd = new AttrCndFilter();
+            cnd[Schema.A_NG_KIND].eq(Schema.NG_NODE);
+        }
         public static SBNMGroupNode connect(Server s) { return new SBNMGroupNode(s); }
     }
 

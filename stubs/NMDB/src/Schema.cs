@@ -13,8 +13,9 @@ namespace NMDB
     ///   36870 effective icon, 8470 managed objects, 36968 node name, 37308 user groups (of the node's links 8556).
     /// Group 8224: 16 name, 1330 title, 1538 icon, 1589 parent (0 top group), 1418 number; read-only: 9631 root,
     ///   1537 type (= root: 2 location, 3 department, 4 cost centre, 5 function), 36908 ancestors, 36909 path,
-    ///   37250 member count.
-    /// Node group 8256: 1376 (= 8257) group, 1593 (= 8258) node. Node to user group 8556: 1536 node, 1376 user group.
+    ///   37250 member count (of the node links), 1376 user groups (of the user group links).
+    /// Node group 8256: 1376 (= 8257) group, 1593 (= 8258) member, 1594 (= 8259) its kind: 0 node, 1 software,
+    ///   23 user group. Node to user group 8556: 1536 node, 1376 user group.
     /// Managed object 8448: 16 name, 8449 (= 1536) node, 8450 (= 1569) class, 8451 kind (SBT), 1376 status, 8462 uuid,
     ///   37121 title, 37122 short title, 37123 alias, 37124 mod user, 37125 mod date; read-only: 8483 (= 8460)
     ///   properties (each a property row with 1 = its property class, 8501 = the row's id, 8502 = the property class
@@ -56,7 +57,7 @@ namespace NMDB
         public const int A_GROUPS = 36910, A_EFFICON = 36870, A_ICON = 1540, A_TREENAME = 1330;
         public const int A_GROUP_PARENT = 1589, A_GROUP_ICON = 1538, A_GROUP_ROOT = 9631, A_GROUP_ANCESTORS = 36908, A_GROUP_PATH = 36909, A_GROUP_SIZE = 37250;
         public const int A_CLASS_PARENT = 24578, A_CLASS_KIND = 24579, A_CLASS_NAME = 36869, A_NODE_NAME = 36968, A_NODE_SUBTYPES = 8470;
-        public const int A_NG_GROUP = 8257, A_NG_NODE = 8258;
+        public const int A_NG_GROUP = 8257, A_NG_NODE = 8258, A_NG_KIND = 8259, NG_NODE = 0, NG_USERGROUP = 23, A_GROUP_ERMGROUPS = 1376;
         public const int A_NEG_NODE = 1536, A_NEG_GROUP = 1376, A_NODE_ERMGROUPS = 37308;
         public const int A_EG_PRIVILEGES = 10515, A_EG_SUPERVISORS = 1551, A_EG_DELETED = 1560, A_GP_GROUP = 9783, A_GP_PRIVILEGE = 9784;
         public const int A_GU_GROUP = 9784, A_GU_USER = 9785, A_USERDATA_REF = 9484;
@@ -77,7 +78,7 @@ namespace NMDB
         /// <summary>Attribute groups that name one stored column of a type (the code reads it under each id).</summary>
         internal static readonly Dictionary<int, int[][]> Aliases = new Dictionary<int, int[][]>
         {
-            { NODEGROUP, new int[][] { new int[] { 1376, A_NG_GROUP }, new int[] { 1593, A_NG_NODE } } },
+            { NODEGROUP, new int[][] { new int[] { 1376, A_NG_GROUP }, new int[] { 1593, A_NG_NODE }, new int[] { 1594, A_NG_KIND } } },
             { SUBTYPEPROP, new int[][] { new int[] { A_SP_CLASS, 261 }, new int[] { A_SP_SUBTYPE, 1569 }, new int[] { A_SP_VALUE, 1312 }, new int[] { A_SP_SOURCE, 1628 } } },
             { SUBTYPE, new int[][] { new int[] { A_MO_PROPS, A_MO_EFFPROPS }, new int[] { A_MO_NODE, 1536 }, new int[] { A_MO_CLASS, 1569 } } },
             { GROUP, new int[][] { new int[] { A_GROUP_ICON, A_EFFICON } } },
@@ -144,7 +145,7 @@ namespace NMDB
         private static readonly Dictionary<int, int[]> computedAttrs = new Dictionary<int, int[]>
         {
             { Schema.NODE, new int[] { Schema.A_GROUPS, Schema.A_EFFICON, Schema.A_CLASS_KIND, Schema.A_CLASS_NAME, Schema.A_NODE_SUBTYPES, Schema.A_NODE_NAME, Schema.A_NAMESTR, Schema.A_NODE_ERMGROUPS } },
-            { Schema.GROUP, new int[] { Schema.A_GROUP_ROOT, Schema.A_GROUP_ANCESTORS, Schema.A_GROUP_PATH, Schema.A_GROUP_SIZE, Schema.A_CLASS } },
+            { Schema.GROUP, new int[] { Schema.A_GROUP_ROOT, Schema.A_GROUP_ANCESTORS, Schema.A_GROUP_PATH, Schema.A_GROUP_SIZE, Schema.A_CLASS, Schema.A_GROUP_ERMGROUPS } },
             { Schema.SUBTYPE, new int[] { Schema.A_MO_PROPS, Schema.A_MO_EFFPROPS, Schema.A_MO_TYPENAME, Schema.A_EFFICON, Schema.A_MO_NODETITLE, Schema.A_NODE_NAME, Schema.A_GROUPS, Schema.A_MO_SITE, Schema.A_MO_SITENAME, Schema.A_MO_NODECLASS, Schema.A_NAMESTR, Schema.A_MO_ICON } },
             { Schema.SUBTYPEPROP, new int[] { Schema.A_NAME, Schema.A_SP_NAMESTR, Schema.A_SP_EFFVALUE, Schema.A_SP_UNIT } },
             { Schema.ERMGROUP, new int[] { Schema.A_EG_PRIVILEGES, Schema.A_EG_SUPERVISORS } },
@@ -214,16 +215,20 @@ namespace NMDB
 
         private static Dictionary<int, AttrVector> GroupsOfNodes()
         {
-            return LinkedIds(Schema.NODEGROUP, Schema.A_NG_NODE, Schema.A_NG_GROUP);
+            return LinkedIds(Schema.NODEGROUP, Schema.A_NG_NODE, Schema.A_NG_GROUP, Schema.NG_NODE);
         }
 
-        /// <summary>The ids each object (by 'keyAttr') is linked to (by 'idAttr') along the link objects of 'linkType'.</summary>
-        private static Dictionary<int, AttrVector> LinkedIds(int linkType, int keyAttr, int idAttr)
+        private static Dictionary<int, AttrVector> LinkedIds(int linkType, int keyAttr, int idAttr) { return LinkedIds(linkType, keyAttr, idAttr, -1); }
+
+        /// <summary>The ids each object (by 'keyAttr') is linked to (by 'idAttr') along the link objects of 'linkType'
+        /// (with 'kind' >= 0: the node group links of that kind only).</summary>
+        private static Dictionary<int, AttrVector> LinkedIds(int linkType, int keyAttr, int idAttr, int kind)
         {
             Dictionary<int, AttrVector> linked = new Dictionary<int, AttrVector>();
             foreach (AttrObject link in Store.Load(linkType))
             {
                 Schema.SyncAliases(link);
+                if (kind >= 0 && Conv.Id(Ref(link, Schema.A_NG_KIND)) != kind) continue;
                 int key = Conv.Id(Ref(link, keyAttr));
                 AttrVector v;
                 if (!linked.TryGetValue(key, out v)) linked[key] = v = new AttrVector();
@@ -276,6 +281,7 @@ namespace NMDB
             Dictionary<int, AttrObject> byId = new Dictionary<int, AttrObject>();
             foreach (AttrObject o in rows) byId[o.IdInt] = o;
             Dictionary<int, AttrVector> members = GroupsOfNodes();
+            Dictionary<int, AttrVector> ermGroups = LinkedIds(Schema.NODEGROUP, Schema.A_NG_GROUP, Schema.A_NG_NODE, Schema.NG_USERGROUP);
             Dictionary<int, int> size = new Dictionary<int, int>();
             foreach (AttrVector v in members.Values)
                 foreach (object g in v) { int n; size.TryGetValue(Conv.Id(g), out n); size[Conv.Id(g)] = n + 1; }
@@ -305,6 +311,8 @@ namespace NMDB
                 o.attrs[Schema.A_GROUP_ANCESTORS] = anc;
                 o.attrs[Schema.A_GROUP_PATH] = "/" + path;
                 o.attrs[Schema.A_GROUP_SIZE] = n;
+                AttrVector eg;
+                o.attrs[Schema.A_GROUP_ERMGROUPS] = ermGroups.TryGetValue(o.IdInt, out eg) ? eg : new AttrVector();
             }
         }
 

@@ -111,8 +111,8 @@ namespace TELVAVEL.WMDL
 	}
 	public static class GROUP_OT
 	{
-		public const int NODE = 8192;
-		public const int SW = 17710;
+		public const int NODE = 0;
+		public const int SW = 1;
 	}
 	public static class Ids
 	{

@@ -758,8 +758,6 @@ namespace TELVAVEL.WMDL.SB
 			{
 				NMDB.AttrCndFilter addrCnd = new NMDB.AttrCndFilter();
 				addrCnd.get_Item(36912).plch_match(_searchAddress); // NODEADDR
-				// OR returns a new filter, and cnd is a by-value parameter, so the caller's filter
-				// does not receive the address or date-range branches.
 				cnd = cnd.OR(addrCnd);
 
 				// The search text is also expanded into other address forms, each matched as an
