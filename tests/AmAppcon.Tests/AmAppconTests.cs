@@ -259,6 +259,9 @@ namespace AmAppcon.Tests
             ManageableElementTreeItem mo = AmTreeManager.GetManageableElement(server.ServerUuid, "mo-0001");
             Assert.Equal("/var", mo.Name);
             Assert.Equal("node1", mo.ParentManagedNode.Name);
+            ConfigInfo[] configs;
+            Assert.False(AmTreeManager.GetStaticManageableElement(server.ServerUuid, "smot-disk").GetConfigs(out configs).HasError);
+            Assert.Equal("Limits", Assert.Single(configs).Name);
             FolderItemHolder root = TreeFactory.CreateRootCopy("root");
             Assert.NotNull(root);
             Assert.Equal(5, AmTreeManager.GetStatvalCounterList(new StatvalCounterFilter()).Count);

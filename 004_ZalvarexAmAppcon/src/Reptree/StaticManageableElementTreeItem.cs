@@ -69,7 +69,7 @@ namespace Zalvarex.Am.Appcon.Reptree
 		/// </summary>
 		/// <param name="configs">Overview of all available static uuids of the config</param>
 		/// <returns>ACReturn</returns>
-		public ACReturn GetConfigs(ConfigInfo[] configs)
+		public ACReturn GetConfigs(out ConfigInfo[] configs)
 		{
 			// The configs are loaded and copied under one lock, so a SetConfigs or UpdateChildren
 			// in between cannot be mixed in.
@@ -78,12 +78,9 @@ namespace Zalvarex.Am.Appcon.Reptree
 				ACReturn acRetPT = InitAllConfigs();
 				if (acRetPT.HasError)
 				{
-					// configs is a by-value parameter, so these assignments do not reach the
-					// caller.
 					configs = null;
 					return acRetPT;
 				}
-				// The copy is made into a new local array; the caller's array is left untouched.
 				configs = new ConfigInfo[m_configs.Count];
 				m_configs.CopyTo(configs, 0);
 			}

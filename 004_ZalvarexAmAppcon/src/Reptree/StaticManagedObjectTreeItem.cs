@@ -25,10 +25,7 @@ namespace Zalvarex.Am.Appcon.Reptree {
             }
         }
 
-        /// <summary>
-        /// The array is passed by value, so the copy assigned here is not visible to the caller.
-        /// </summary>
-        public ACReturn GetProperties(PropertyInfo[] properties) {
+        public ACReturn GetProperties(out PropertyInfo[] properties) {
             lock(m_lockProperties) {
                 ACReturn ret = InitAllProperties();
                 if(ret.HasError) {
