@@ -331,6 +331,7 @@ namespace TELVAVEL.SolManConfigurator
         {
             try
             {
+                object shown = this.CurrentCell.EditedFormattedValue;
                 // Column 23 is addressed by index, so this tracks the bound table's column order;
                 // the named columns elsewhere don't.
                 if (e.ColumnIndex == 23)
@@ -350,6 +351,13 @@ namespace TELVAVEL.SolManConfigurator
                 }
 
                 base.OnCellContentClick(e);
+                // Mono's check box cell flips back the value set above, so the box still shows what it
+                // showed: a second pass flips it as a second Space does, and ending the edit commits it.
+                if (e.ColumnIndex == 23 && shown.Equals(this.CurrentCell.EditedFormattedValue))
+                {
+                    OnCellContentClick(e);
+                    EndEdit();
+                }
             }
             catch (Exception ex)
             {

@@ -299,6 +299,7 @@ namespace TELVAVEL.ExternalObjectConfigurator
         {
             try
             {
+                object shown = this.CurrentCell.EditedFormattedValue;
                 // Column index 12 is fixed here. Reordering or adding bound columns changes which
                 // column this handler reacts to.
                 if (e.ColumnIndex == 12)
@@ -318,6 +319,13 @@ namespace TELVAVEL.ExternalObjectConfigurator
                     }
                 }
                 base.OnCellContentClick(e);
+                // Mono's check box cell flips back the value set above, so the box still shows what it
+                // showed: a second pass flips it as a second Space does, and ending the edit commits it.
+                if (e.ColumnIndex == 12 && shown.Equals(this.CurrentCell.EditedFormattedValue))
+                {
+                    OnCellContentClick(e);
+                    EndEdit();
+                }
             }
             catch (Exception exc)
             {

@@ -192,6 +192,7 @@ namespace TELVAVEL.JMX.Configurator {
         //(Workaround) : Required to allow Checkbox-Click in cellcontent with one click
         protected override void OnCellContentClick(DataGridViewCellEventArgs e) {
             try {
+                object shown = this.CurrentCell.EditedFormattedValue;
                 if (e.ColumnIndex == this["NMAvailability", e.RowIndex].ColumnIndex) {
                     if ((bool)this.CurrentCell.Value) {
                         this["NMPropertyId", e.RowIndex].Value = 14;
@@ -202,6 +203,12 @@ namespace TELVAVEL.JMX.Configurator {
                     }
                 }
                 base.OnCellContentClick(e);
+                // Mono's check box cell flips back the value set above, so the box still shows what it
+                // showed: a second pass flips it as a second Space does, and ending the edit commits it.
+                if (e.ColumnIndex == this["NMAvailability", e.RowIndex].ColumnIndex && shown.Equals(this.CurrentCell.EditedFormattedValue)) {
+                    OnCellContentClick(e);
+                    EndEdit();
+                }
             } catch(Exception error) { Logger.Log.Warn("GenericDataGridView::OnCellContentClick", error);}
         }
 
