@@ -210,10 +210,10 @@ namespace AmServer
             return list.ToArray();
         }
 
-        private long PolicyOf(XmlElement me, string tag, out int id, out string name)
+        private long PolicyOf(XmlElement me, string tag, string type, out int id, out string name)
         {
             id = Tag(me, tag);
-            XmlElement p = (XmlElement)m_Data.SelectSingleNode("/amserver/policy[@id='" + id + "']");
+            XmlElement p = (XmlElement)m_Data.SelectSingleNode("/amserver/policy[@id='" + id + "' and @type='" + type + "']");
             name = p == null ? "" : p.GetAttribute("name");
             return OK;
         }
@@ -629,9 +629,9 @@ namespace AmServer
             public long getObjectState(int lSessionID, out short nState) { lock (m_Server) { nState = Tag(m_Me, "OBJ_STATE"); } return OK; }
             public long getMonitoringState(int lSessionID, out short nState) { lock (m_Server) { nState = Tag(m_Me, "MON_STATE"); } return OK; }
             public long getAlerting(int lSessionID, out bool bEnabled) { bEnabled = Tag(m_Me, "ALERTING") != 0; return OK; }
-            public long getEventPolicy(int lSessionID, out int lPolicyID, out string wstrName) { return m_Server.PolicyOf(m_Me, "EVT_POL", out lPolicyID, out wstrName); }
-            public long getSystemPolicy(int lSessionID, out int lPolicyID, out string wstrName) { return m_Server.PolicyOf(m_Me, "SYS_POL", out lPolicyID, out wstrName); }
-            public long getStatValPolicy(int lSessionID, out int lPolicyID, out string wstrName) { return m_Server.PolicyOf(m_Me, "STV_POL", out lPolicyID, out wstrName); }
+            public long getEventPolicy(int lSessionID, out int lPolicyID, out string wstrName) { return m_Server.PolicyOf(m_Me, "EVT_POL", "event", out lPolicyID, out wstrName); }
+            public long getSystemPolicy(int lSessionID, out int lPolicyID, out string wstrName) { return m_Server.PolicyOf(m_Me, "SYS_POL", "system", out lPolicyID, out wstrName); }
+            public long getStatValPolicy(int lSessionID, out int lPolicyID, out string wstrName) { return m_Server.PolicyOf(m_Me, "STV_POL", "statval", out lPolicyID, out wstrName); }
 
             /// <summary>One transaction at a time holds an element.</summary>
             public long acquireAccess(int lSessionID, short nAccessRight, string strHint, int nHint, out int lTransID)
