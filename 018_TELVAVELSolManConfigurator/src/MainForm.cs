@@ -1795,6 +1795,7 @@ namespace TELVAVEL.SolManConfigurator
             Cursor.Current = Cursors.WaitCursor;
             Logger.Log.Info("MainForm::saveToolStripMenuItem_Click");
             // the open windows take their edits (the systems grid drops a blank new row)
+            if (_sapDataForm != null && !_sapDataForm.IsDisposed) _sapDataForm.dataGridView1.EndEdit();
             ValidateChildren();
             // The flag is cleared before the save, so a failed Configuration.Save is not retried
             // on exit.

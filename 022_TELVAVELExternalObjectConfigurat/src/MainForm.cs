@@ -1573,6 +1573,7 @@ namespace TELVAVEL.ExternalObjectConfigurator
 			// file that each save overwrites.
 			if (this._extDataForm != null)
 			{
+				this._extDataForm.dataGridView1.EndEdit();
 				if (File.Exists(Configuration.Instance.XmlFile))
 				{
 					File.Copy(Configuration.Instance.XmlFile, string.Concat(Configuration.Instance.XmlFile, ".", DateTime.Now.ToString().Replace(":", "_").Replace(".", "_").Replace(" ", "_").Replace("/", "_"), ".bak"), true);

@@ -391,6 +391,7 @@ namespace TELVAVEL.JMX.Configurator
             Cursor.Current = Cursors.WaitCursor;
             Logger.Log.Info("MainForm::Save");
             // the open windows take their edits (the systems grid drops a blank new row)
+            if (_jmxDataForm != null && !_jmxDataForm.IsDisposed) _jmxDataForm.dataGridView1.EndEdit();
             ValidateChildren();
             Configuration.Instance.Save();
             _boolConfigChanged = false;

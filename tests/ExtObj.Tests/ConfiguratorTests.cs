@@ -122,6 +122,21 @@ namespace ExtObj.Tests
         }
 
         [Fact]
+        public void UntickSelectionAndSaveAtOnce_RowLeavesObjectFile()
+        {
+            MainForm form = Open(Fixture.Config());
+            MonitoringList rows = LoadStates(form);
+            GenericDataGridView grid = ((ExtDataForm)Fixture.Field(form, "_extDataForm")).dataGridView1;
+            // the box unticked as a click leaves it: its edit still pending when File > Save is chosen
+            grid.CurrentCell = grid["Selection", rows.IndexOf(rows.Find(m => m.Service == "CPU/Utilization"))];
+            grid.BeginEdit(false);
+            ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = false;
+            grid.NotifyCurrentCellDirty(true);
+            Fixture.Click(form, "saveConfigurtionToolStripMenuItem_Click");
+            Assert.DoesNotContain("CPU/Utilization", File.ReadAllText(_dir + "ExternalObject.xml"));
+        }
+
+        [Fact]
         public void LoadFromFile_MarksSystemWithSavedData()
         {
             MainForm form = Open(Fixture.Config());
