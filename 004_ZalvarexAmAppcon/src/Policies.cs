@@ -51,10 +51,7 @@ namespace Zalvarex.Am.Appcon
 					IStatValPolicy policy;
 					SStatValPolicy statPolicy;
 
-					// The lookup uses a fixed index into allInfos instead of info, so fewer than
-					// three policies makes it throw; that exception is handled as a connection
-					// problem.
-					ACReturn acr = new ACReturn(policyManager.getStatValPolicy(allInfos[2].lID, out policy), AmSession);
+					ACReturn acr = new ACReturn(policyManager.getStatValPolicy(info.lID, out policy), AmSession);
 					policy.getPolicyData(AmSession.SID, out statPolicy);
 
 					Logger.Information(Priority.RED, "Pol: " + info.strName
@@ -64,7 +61,7 @@ namespace Zalvarex.Am.Appcon
 			}
 			catch (Exception ex)
 			{
-				// Any exception, including index and null errors, is reported as a connection
+				// Any exception, including null errors, is reported as a connection
 				// problem.
 				return ReportConnectionProblem(ex);
 			}

@@ -239,6 +239,29 @@ namespace AmAppcon.Tests
         }
 
         [Fact]
+        public void EachEventPolicyIsLoggedWithItsOwnStatValPolicy()
+        {
+            AmServerStandIn server;
+            AmSystem am = Connect(out server);
+            List<string> lines = new List<string>();
+            Zalvarex.Utils.Logger.Interface.NewLogEntryEventHandler handler = delegate(object sender, Zalvarex.Utils.Logger.Interface.ILogEntryEventArgs e)
+            {
+                if (e.LogEntry.Message.StartsWith("Pol: ")) lines.Add(e.LogEntry.Message);
+            };
+            Zalvarex.Utils.Logger.Logger.NewLogEntry += handler;
+            try
+            {
+                Assert.False(am.Configuration.Policies.test().HasError);
+            }
+            finally
+            {
+                Zalvarex.Utils.Logger.Logger.NewLogEntry -= handler;
+            }
+            Assert.Equal(new string[] { "Pol: Disk events   Data: smot-disk", "Pol: Agent events   Data: smot-lic",
+                "Pol: Archive events   Data: smot-disk" }, lines);
+        }
+
+        [Fact]
         public void MoConfigsReachTheCaller()
         {
             AmServerStandIn server;
