@@ -90,10 +90,7 @@ namespace RT.Web.Controls
 
 		protected override void OnLoad(EventArgs e)
 		{
-			if (! Page.IsPostBack)
-			{
-			   createFormElements();
-			}
+			createFormElements();
 			base.OnLoad(e);
 		}
 
@@ -161,19 +158,17 @@ namespace RT.Web.Controls
 					l_image = null;
 				}
 
-				if (this._Parameters != null) {
-					if (_Parameters.ContainsKey(l_formfield.Varname)) {
-						l_text = this._Parameters[l_formfield.Varname];
-						l_textfromparam = true;
-					}
-					else if (l_formfield.Default.Length != 0) {
-						l_text = l_formfield.Default;
-						l_textfromparam = false;
-					}
-					else {
-						l_text = l_textref.GetTextByTDescriptionRef(l_formfield.TDescriptionref ,this.User.Languageref);
-						l_textfromparam = false;
-					}
+				if (this._Parameters != null && _Parameters.ContainsKey(l_formfield.Varname)) {
+					l_text = this._Parameters[l_formfield.Varname];
+					l_textfromparam = true;
+				}
+				else if (l_formfield.Default.Length != 0) {
+					l_text = l_formfield.Default;
+					l_textfromparam = false;
+				}
+				else {
+					l_text = l_textref.GetTextByTDescriptionRef(l_formfield.TDescriptionref ,this.User.Languageref);
+					l_textfromparam = false;
 				}
 				string l_labeltext = l_textfromparam ? HttpUtility.HtmlEncode(l_text) : l_text;
 				switch (l_formfield.Type) {
@@ -341,7 +336,7 @@ namespace RT.Web.Controls
 			l_f1[1].eq(l_nd.Id);
 
 			if (defaulttext.Length == 0) {
-				l_tmpstr = l_nd.GetEffManagedObjectProperty(moclassid, propertyid,instance,l_f1);
+				l_tmpstr = HttpUtility.HtmlEncode(l_nd.GetEffManagedObjectProperty(moclassid, propertyid,instance,l_f1));
 			}
 			else {
 				l_tmpstr = defaulttext;
@@ -350,7 +345,7 @@ namespace RT.Web.Controls
 				foreach (System.Text.RegularExpressions.Match m in prex.Matches(l_tmpstr)) {
 					string l_textstr = m.ToString();
 					int.TryParse(l_textstr.Replace("$",""), out propertyid);
-					l_tmpstr = l_tmpstr.Replace(l_textstr, l_nd.GetEffManagedObjectProperty(moclassid, propertyid,instance,l_f1));
+					l_tmpstr = l_tmpstr.Replace(l_textstr, HttpUtility.HtmlEncode(l_nd.GetEffManagedObjectProperty(moclassid, propertyid,instance,l_f1)));
 				}
 			}
 			Label l_lbl = new Label();
