@@ -25,10 +25,9 @@ namespace RT.Web.Controls
             get 
             { 
                 String s = (String)ViewState["Cols"]; 
-                // A missing entry reads as an empty string, so the frameset is rendered with an
-                // empty cols attribute rather than the "*,*" named in DefaultValue, which only
-                // guides the designer.
-                return (s == null) ? String.Empty : s; 
+                // A missing entry reads as the "*,*" named in DefaultValue, so the frameset is
+                // rendered with two columns when Cols is not set.
+                return (s == null) ? "*,*" : s; 
             }
             set { ViewState["Cols"] = value; }
         }
