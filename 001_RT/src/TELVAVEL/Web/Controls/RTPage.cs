@@ -953,9 +953,9 @@ namespace RT.Web.Controls
 
     public void DeleteFilter(string rootGroupId)
     {
-      // Always drops the first character, so the id is expected to start with "-"; a positive id
-      // such as "12" would clear "theG2ID".
-      rootGroupId = rootGroupId.Substring(1);
+      // Drops a leading "-" as SaveFilter does, so "-12" and "12" both clear "theG12ID".
+      if( rootGroupId.StartsWith("-") )
+        rootGroupId = rootGroupId.Substring(1);
       string paramName = "theG" + rootGroupId + "ID";
       SetUserParameter(paramName, "");
     }
