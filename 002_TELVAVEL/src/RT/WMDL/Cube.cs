@@ -12,7 +12,7 @@ namespace TELVAVEL.WMDL
     /// Static entry points that copy node groups, nodes and configuration-item property values into
     /// reporting tables, and that drive the separate service-desk summary engine. Each write pass
     /// syncs in batches, remembers the ids it wrote, and finally deletes every row of the target
-    /// table whose id was not written.
+    /// table (of the given node, when one is given) whose id was not written.
     /// </summary>
     public class Cube
     {
@@ -109,8 +109,12 @@ namespace TELVAVEL.WMDL
             }
             AttrCndFilter delFilter = new AttrCndFilter();
             // If nothing was read, ids is empty, and is_not_in an empty set matches every row, so
-            // the whole table is cleared.
+            // every row in scope is cleared.
             delFilter.get_Item(1).is_not_in(ids, new object[0]);
+            if (NodeId > 0)
+            {
+                delFilter.get_Item(0x639).eq(NodeId);
+            }
             server.del(0x75aa, delFilter);
             return iTotalRead;
         }
@@ -404,8 +408,7 @@ namespace TELVAVEL.WMDL
                     AttrCndFilter buffFilter = new AttrCndFilter();
                     buffFilter.get_Item(0x600).eq(NodeId);
                     // With a node id, the index covers only items whose 0x600 equals it. The
-                    // stale-row delete afterwards still spans the whole table, so rows for other
-                    // nodes are removed.
+                    // stale-row delete afterwards is limited to the same node.
                     buffer = sb.create_ObjectFilterIndex(buffFilter, 0x50, SORT.SORT_DESCENDING, NATIVE.SORT.SORT_SCHROCKER, sbValues);
                 }
                 else
@@ -464,6 +467,10 @@ namespace TELVAVEL.WMDL
                 buffer.Dispose();
                 AttrCndFilter delFilter1 = new AttrCndFilter();
                 delFilter1.get_Item(1).is_not_in(ids, new object[0]);
+                if (NodeId > 0)
+                {
+                    delFilter1.get_Item(0x600).eq(NodeId);
+                }
                 server.del(targetTable, delFilter1);
                 return iTotalRead;
             }
