@@ -553,9 +553,9 @@ namespace TELVAVEL.WMDL.SB
                 // A missing date means the property is not a date or GetPropertyData dropped a
                 // value at or before 1900; only then is the date left out of the name.
                 if (item[SubT.SubtypeProperty.PropertyDate]==null)
-                    isp.Name = (string)item[CL.Clid] + ": " + (string)item[SubT.SubtypeProperty.ClPropertyText];
+                    isp.Name = Convert.ToString(item[CL.Clid]) + ": " + (string)item[SubT.SubtypeProperty.ClPropertyText];
                 else
-                    isp.Name = (string)item[CL.Clid] + ": " + (string)item[SubT.SubtypeProperty.ClPropertyText]+ " " + ((DateTime)item[SubT.SubtypeProperty.PropertyDate]).ToString("d");
+                    isp.Name = Convert.ToString(item[CL.Clid]) + ": " + (string)item[SubT.SubtypeProperty.ClPropertyText]+ " " + ((DateTime)item[SubT.SubtypeProperty.PropertyDate]).ToString("d");
                 isp.Parent = id;
                 properties.Add(isp);
 
@@ -794,15 +794,15 @@ namespace TELVAVEL.WMDL.SB
         public string GetMOName(int moId, out string nodeName)
         {
             nodeName = "";
-            AttrGetFilter getFilter = new AttrGetFilter(MO.Clid, MO.Clname, MO.Clnodeid);
+            AttrGetFilter getFilter = new AttrGetFilter(MO.Clid, MO.Clname, MO.Clnodeid, ND.Clname, ND.Clsite, ND.Clsitename);
 
             AttrObject obj = SB.get_object(moId, getFilter);
 
             if (obj != null)
             {
-                // The node id field is cast to string for the node name; the object name returned
+                // The node name is built from the node fields; the object name returned
                 // is taken from the subtype name, not via GetManagedObjectName.
-                nodeName = (string)obj[MO.Clnodeid];
+                nodeName = GetNodeName(obj);
                 return (string)obj[SubT.Clname];
             }
             return "";
@@ -987,7 +987,7 @@ namespace TELVAVEL.WMDL.SB
 
             AttrGetFilter getfilter1 = new AttrGetFilter(MO.Clid, MO.Clname, MO.Clmotype, MO.Clnmtref, MO.Clnodeid, MO.Cliconname, SubT.Clname);
             AttrObject baseUnitObj = new AttrObject();
-            baseUnitObj[MIN_COLUMNID] = properties;
+            baseUnitObj[MIN_COLUMNID - 1] = properties;
 
             AttrCndFilter cndFilter = new AttrCndFilter();
             cndFilter.get_Item((int)MO.Clnodeid).eq(nodeId);
@@ -1676,6 +1676,7 @@ namespace TELVAVEL.WMDL.SB
                                     ao[MO.Clmotype] = obj[MO.Clmotype];
                                     ao[SubT.Clid] = subtype[SubT.Clid];
                                     ao[SubT.ClPropertyRef] = subtype[SubT.ClPropertyRef];
+                                    ao[CL.Clid] = subtype[CL.Clid];
                                     int source = (int)subtype[SubT.Source];
                                     ao[SubT.Source] = subtype[SubT.Source];
                                     if (subtype[SubT.ClPropertyText] == null)
