@@ -525,9 +525,9 @@ namespace TELVAVEL.WMDL {
             counts = new int[vInv.size()];
             int i = 0;
             foreach (AttrObject obj in vInv) {
-                int source = (int)obj[AttrID.NMNODEREF];
+                int source = (int)obj[AttrID.NMSUBTYPES__SOURCE];
                 sources[i] = SharedBuffer.GetSouceAsString(source);
-                counts[i] = (int)obj[AttrID.NMSUBTYPES__SOURCE];
+                counts[i] = (int)obj[AttrID.NMNODEREF];
                 i++;
             }
         }
