@@ -221,8 +221,8 @@ namespace TELVAVEL.WMDL
         /// <returns></returns>
         public List<PropertyData> GetProperties(String className)
         {
-            // When the object was not found, this dictionary is still null, so the call throws
-            // rather than returning an empty list.
+            // When the object was not found, this dictionary is empty, so the call returns an
+            // empty list.
             if (propDictByName.Count > 0)
                 return propDictByName[className];
             else
@@ -290,6 +290,7 @@ namespace TELVAVEL.WMDL
             {
                 this.props = new List<PropertyData>(0);
                 this.propDict = new Dictionary<int, List<PropertyData>>(0);
+                this.propDictByName = new Dictionary<string, List<PropertyData>>(0);
                 this.relevantProps = new List<PropertyData>(0);
             }
         }
@@ -369,12 +370,17 @@ namespace TELVAVEL.WMDL
                     // The array is stored under its class name in a hashtable.
                     tmpList.Add(prop);
                 }
+
+                // Store the last group, which no change of class id closes.
+                this.propDict.Add(currentClassId, tmpList);
+                this.propDictByName.Add(currentClassName, tmpList);
             }
             else
             {
-                // propDictByName stays null on this path.
+                // propDictByName is set empty on this path.
                 this.props = new List<PropertyData>(0);
                 this.propDict = new Dictionary<int, List<PropertyData>>(0);
+                this.propDictByName = new Dictionary<string, List<PropertyData>>(0);
             }
         }
 
