@@ -210,7 +210,7 @@ namespace TELVAVEL.WMDL
 		}       
 
 		/// <summary>
-		/// Maps each wanted property type to its form variable name, using the property name field.
+		/// Maps each wanted property type to its form variable name, using the property value field.
 		/// Types not present in the dictionary are skipped. A property type that occurs twice makes
 		/// Dictionary.Add throw.
 		/// </summary>
@@ -223,7 +223,7 @@ namespace TELVAVEL.WMDL
             cnd.get_Item((int)NMDB.P.SbologID).eq(subtype);
 			
 			NMDB.AttrGetFilter flt= new NMDB.AttrGetFilter(0, (int) NMDB.P.SysGeneratedId, (int) NMDB.P.SbEffProps, (int) NMDB.P.Class);
-			flt.set_subfilter((int) NMDB.P.SbEffProps, new NMDB.AttrGetFilter(0, (int) NMDB.P.PropType, (int) NMDB.P.PropertyName));
+			flt.set_subfilter((int) NMDB.P.SbEffProps, new NMDB.AttrGetFilter(0, (int) NMDB.P.PropType, (int) NMDB.P.Value));
 
 			NMDB.AttrVector objs = sbSubtype.get_objects(instance, flt, cnd);
 			objs.sort(new NMDB.ObjectPred((int) NMDB.P.Class));
@@ -239,7 +239,7 @@ namespace TELVAVEL.WMDL
 						int propType= (int) atr[NMDB.P.PropType];
 
 						if (properties.ContainsKey(propType))
-							ret.Add(properties[propType], (string) atr[NMDB.P.PropertyName]);
+							ret.Add(properties[propType], (string) atr[NMDB.P.Value]);
 					}
 				}
 			}
