@@ -187,12 +187,13 @@ namespace TELVAVEL.WMDL.SB
 				NMDB.AttrObject attrObj = new NMDB.AttrObject();
 				
 				// A bare filter with no conditions is used here instead of the profile filter.
-				if(_sof == null)
+				NMDB.SharedObjectFilter sof = _sof;
+				if(sof == null)
 				{
 					// no filter mask but no conditions. if id=-1 AttrCndFilter%operator[]() will throw an exception
-					_sof = _sb.create_ObjectFilter(new NMDB.AttrCndFilter());
+					sof = _sb.create_ObjectFilter(new NMDB.AttrCndFilter());
 				}
-				attrObj = _sof.get_object(id);
+				attrObj = sof.get_object(id);
 				if(attrObj != null) data.SetNMDBObject(attrObj);
 			}
 			catch(Exception e)
@@ -592,9 +593,8 @@ namespace TELVAVEL.WMDL.SB
 						break;
 				}
 
-				// _sof is read directly here and is not built lazily; it is null unless something
-				// has already created it.
-				NMDB.SharedObjectFilter objFilter = _sof.create_ObjectFilter(cnd);
+				// The filter is read through SOF, which builds it on first use.
+				NMDB.SharedObjectFilter objFilter = SOF.create_ObjectFilter(cnd);
 				attrEnum = new NMDB.SBDataViewE(objFilter);
 				attrEnum.AddProp(1,"id");	// OBJ_ID
 				attrEnum.AddProp(16,"name");	// SC_NAME
@@ -617,7 +617,7 @@ namespace TELVAVEL.WMDL.SB
 		private void TransformObject(NMDB.AttrObject obj, object data)
 		{
 			// SC_DESCRIPTION = icon + SC_NAME
-			obj[1041] = "<img src=\"" + Utils.GetHTMLIcon(obj[36870].ToString()) + "\" > " + obj[16].ToString();
+			obj[1041] = "<img src=\"" + Utils.GetHTMLIcon(obj[36870].ToString()) + "\" > " + Utils.EncodeHtml(obj[16].ToString());
 		}
 
 		// returns List as Dataset
