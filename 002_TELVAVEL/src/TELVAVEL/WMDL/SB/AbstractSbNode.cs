@@ -445,9 +445,11 @@ namespace TELVAVEL.WMDL.SB
 			row[idx++] = Utils.GetHTMLYesNo((bool)obj[8199]);
 			row[idx++] = Utils.GetHTMLYesNo((bool)obj[8202]);
 			row[idx++] = Utils.GetHTMLYesNo((bool)obj[8203]);
-			// The moduser and modsource columns are not set here, so they stay DBNull in every row
-			// this method adds.
+			// The moduser and modsource columns are set after the icon, matching the column order
+			// in AddColumns2Table.
 			row[idx++] = Utils.EncodeHtml((String)obj[P_EFF_ICON]);
+			row[idx++] = (int)obj[1831];
+			row[idx++] = (int)obj[1628];
 			dataTable.Rows.Add(row);
 		}
 
