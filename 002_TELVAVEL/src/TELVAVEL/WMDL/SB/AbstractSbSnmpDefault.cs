@@ -393,9 +393,9 @@ namespace TELVAVEL.WMDL.SB
 			// Attribute 1 holds the id and 1330 the title; every cast below throws if the
 			// attribute is DBNull or of another type, since no null check is made here.
 			_id = (int)obj[1];
-			// The title stored here is HTML: the icon markup, a non-breaking space, then the raw
-			// title text, not HTML-encoded.
-			_title = Utils.GetHTMLIcon((string)obj[P_EFF_ICON]) + "&nbsp;" + (string)obj[1330];
+			// The title stored here is HTML: the icon markup, a non-breaking space, then the
+			// HTML-encoded title text.
+			_title = Utils.GetHTMLIcon((string)obj[P_EFF_ICON]) + "&nbsp;" + Utils.EncodeHtml((string)obj[1330]);
 			_icon = (string)obj[P_EFF_ICON];
 			_getcommunity = (string)obj[P_SNMP_GETCOMMUNITY];
 			_setcommunity = (string)obj[P_SNMP_SETCOMMUNITY];
@@ -476,8 +476,8 @@ namespace TELVAVEL.WMDL.SB
 			DataRow newRow = dataTable.NewRow();
 			int i = 0;	   
 			newRow[i++] = (int)obj[1];
-			// Unlike SetNMDBObject, the title text here is HTML-encoded and joined with a plain
-			// space that is encoded together with the title.
+			// As in SetNMDBObject, the title text here is HTML-encoded, but it is joined with a
+			// plain space that is encoded together with the title.
 			newRow[i++] = Utils.GetHTMLIcon((string)obj[P_EFF_ICON]) + Utils.EncodeHtml(" " + (string)obj[1330]);
 			newRow[i++] = Utils.EncodeHtml((string)obj[P_EFF_ICON]);
 			newRow[i++] = Utils.EncodeHtml((string)obj[P_SNMP_GETCOMMUNITY]);
@@ -498,7 +498,7 @@ namespace TELVAVEL.WMDL.SB
 			newRow[i++] = Utils.GetHTMLYesNo((bool)obj[P_SNMP_DEFTIMEOUT]);
 			newRow[i++] = (int)obj[P_SNMP_RETRIES];
 			newRow[i++] = Utils.GetHTMLYesNo((bool)obj[P_SNMP_DEFRETRIES]);
-			newRow[i++] = Utils.GetHTMLYesNo((bool)obj[P_SNMP_EXTREQUEST]);
+			newRow[i++] = Utils.GetHTMLYesNo((int)obj[P_SNMP_EXTREQUEST] != 0);
 			newRow[i++] = (int)obj[P_SNMP_REQTIME];
 			// The request delay flag is rendered as overall time text rather than yes/no.
 			newRow[i++] = Utils.GetHTMLOverallTime((bool)obj[P_SNMP_REQDELAY]);
