@@ -84,8 +84,8 @@ namespace TELVAVEL.WMDL.SB
 			r[0] = (int)obj[ID];																
 			// Every vendor row gets the same fixed image, whatever the record holds.
 			r[1] = WMImage.I_TYPE_MAC;
-			// The name is placed unencoded, unlike the MAC prefix in the next column.
-			r[2] = (string)obj[NAME];			
+			// The name is encoded, like the MAC prefix in the next column.
+			r[2] = Utils.EncodeHtml((string)obj[NAME]);			
 			r[3] = Utils.EncodeHtml((string)obj[P_MAC]);
 			dataTable.Rows.Add(r);
 		}
