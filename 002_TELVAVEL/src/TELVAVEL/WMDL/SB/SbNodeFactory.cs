@@ -405,7 +405,7 @@ namespace TELVAVEL.WMDL.SB {
                 AttrVector ids = GetHistoryGroupNodeIds(groupId, _user);
 
                 if (ids.size() > 0) {
-                    AttrGetFilter fg = new AttrGetFilter(0, 1, 36910, 1330, 1376, 36870, 9631, 4353, 1541, 8585);
+                    AttrGetFilter fg = new AttrGetFilter(0, 1, 36910, 1330, 1376, 36870, 9631, 1537, 4353, 1541, 8585);
                     AttrCndFilter fCnd = new AttrCndFilter();
                     fCnd[1].eq(ids);
                     vNodes = ((SharedObjectBuffer)SOF).get_objects(count, fg, fCnd);
@@ -1601,18 +1601,20 @@ namespace TELVAVEL.WMDL.SB {
             v = SB.get_objects(0, new AttrGetFilter(0, 8577), c);
 
             AttrVector av = new AttrVector();
+            AttrVector allIds = new AttrVector();
             if (v.Count > 0) {
                 AttrObject obj = (AttrObject)v[0];
                 AttrVector avNodes = (AttrVector)obj[8577];
                 foreach (AttrObject node in avNodes) {
                     int nodeid = (int)node[1593];
                     av.Add(nodeid);
+                    allIds.Add(nodeid);
                 }
             }
 
             // Members that have members of their own are treated as nested business views and are
             // resolved recursively into `users`.
-            foreach (int nodeid in av) {
+            foreach (int nodeid in allIds) {
                 AttrObject node = SB.get_object(nodeid, new AttrGetFilter(0, 8577));
                 AttrVector getMods = (AttrVector)node[8577];
                 if (getMods.size() == 0)
