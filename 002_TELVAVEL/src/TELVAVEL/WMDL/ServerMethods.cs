@@ -325,7 +325,9 @@ namespace TELVAVEL.WMDL
                 string changeText = "Copy MO " + sbSubtype.get_object(moId, new AttrGetFilter(0, ERM_NMSUBTYPE_IFACE.NMNAME))[ERM_NMSUBTYPE_IFACE.NMNAME];
                 changeText += " to node " + SBNode.connect(server).get_object(targetNode, new AttrGetFilter(0, ERM_NMNODE_IFACE.NMNAME))[ERM_NMNODE_IFACE.NMNAME];
                 DBTraceMod tr = new DBTraceMod(server, user.Userdataref, (int)CLSource.GUI, changeText);
-                return CopyMO2NodeWithTrace(moId, targetNode, user, new NMSubtypeFactory(), sbSubtype, tr);
+                bool copied = CopyMO2NodeWithTrace(moId, targetNode, user, new NMSubtypeFactory(), sbSubtype, tr);
+                tr.commit();
+                return copied;
             }
             else
                 return CopyMO2Node(moId, targetNode, user, new NMSubtypeFactory(), sbSubtype, new NMSubtypePropFactory());        
@@ -895,6 +897,7 @@ namespace TELVAVEL.WMDL
                 nodes.unique(predIdg);
 
                 ObjectPred idPred = new ObjectPred(ERM_NMCIHISTORY_XPROP.ID);
+                changes.sort(idPred);
                 AttrObject tempi = new AttrObject();
 
                 foreach (AttrObject ch in groupChanges)
@@ -1793,9 +1796,10 @@ namespace TELVAVEL.WMDL
             }
 
             histFlt = new AttrGetFilter((int)HistoryElementType.NMCIHISTORY);
-            if (histories == null || histories.size() == 0)
+            if (histories != null && histories.size() == 0)
                 return;
-            cnd[ERM_NMCIHISTORY_XPROP.ID].eq(histories);
+            if (histories != null)
+                cnd[ERM_NMCIHISTORY_XPROP.ID].eq(histories);
             changes = srv.get(histFlt, cnd);
             // Changes are sorted by date. Users are sorted by id for the binary finds done later.
             changes.sort(new ObjectPred(ERM_NMCIHISTORY_XPROP.CHANGEDATE));
@@ -1814,6 +1818,7 @@ namespace TELVAVEL.WMDL
             if (historyElements != null)
             {
                 ObjectPred elemPred = new ObjectPred(ERM_NMGROUPELEMENTHIS_IFACE.NMCIHISTORYREF);
+                historyElements.sort(elemPred);
                 AttrObject temp;
                 int index;
                 AttrObject changeTemp;
@@ -1930,7 +1935,7 @@ namespace TELVAVEL.WMDL
                     // only applied when at least one bound was given.
                     if (from.Ticks > 0 || to.Ticks > 0)
                     {
-                        if (from.Ticks > to.Ticks)
+                        if (to.Ticks > 0 && from.Ticks > to.Ticks)
                         {
                             DateTime tmp = to;
                             to = from;
@@ -1939,7 +1944,11 @@ namespace TELVAVEL.WMDL
                         // One day is added to the upper bound so that changes made during the last
                         // selected day are still included. For example, a "to" of midnight on day
                         // 10 becomes midnight on day 11.
-                        cnd[ERM_NMCIHISTORY_XPROP.CHANGEDATE].range(from, to.AddDays(1.0));
+                        // Without an upper bound, every change from the start date on is read.
+                        if (to.Ticks > 0)
+                            cnd[ERM_NMCIHISTORY_XPROP.CHANGEDATE].range(from, to.AddDays(1.0));
+                        else
+                            cnd[ERM_NMCIHISTORY_XPROP.CHANGEDATE].ge(from);
                     }
                 }
                 else
@@ -2337,6 +2346,7 @@ namespace TELVAVEL.WMDL
                     dataTable.Columns.Add(dataColumn);
 
                     ObjectPred id = new ObjectPred(ObjectKeys.ATTROBJECT_ID);
+                    changes.sort(id);
 
                     AttrObject depTemp = new AttrObject();
                     AttrObject changeTemp;
@@ -2346,8 +2356,8 @@ namespace TELVAVEL.WMDL
                         DataRow row = dataTable.NewRow();
                         row["id"] = (int)depresFtem[ERM_NMGROUPELEMENTHIS_IFACE.ID];
                         depTemp.Id = depresFtem[ERM_NMGROUPELEMENTHIS_IFACE.NMCIHISTORYREF];
-                        // Lookups here use binary find by id, so the result depends on how the
-                        // changes vector is ordered.
+                        // Lookups here use binary find by id, so the changes vector is sorted by id
+                        // above.
                         int index = changes.find(depTemp, id);
                         if (index > -1)
                         {
