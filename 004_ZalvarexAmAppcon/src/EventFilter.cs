@@ -154,9 +154,11 @@ namespace Zalvarex.Am.Appcon
                         }
                         if (!m_DcStatUUIDs.ContainsKey(MatchingUUID))
                             return false;
+                    }
                         // third filter stage: same as above but with dynamic dcs
                         if ((m_DcDynUUIDs != null) && (m_DcDynUUIDs.Count != 0))
                         {
+                            string MatchingUUID;
                             if (!m_Me2DcCache.TryGetValue(targetMeUUID, out MatchingUUID))
                             {
                                 if (me == null)
@@ -179,7 +181,6 @@ namespace Zalvarex.Am.Appcon
                             if (!m_DcDynUUIDs.ContainsKey(MatchingUUID))
                                 return false;
                         }
-                    }
                     return true;
                 }
             }
