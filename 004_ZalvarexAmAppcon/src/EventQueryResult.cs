@@ -129,7 +129,17 @@ namespace Zalvarex.Am.Appcon
             if (!m_bDisposed)
             {
                 if (m_intfSearchHandler != null)
-                    m_intfSearchHandler.destroy();
+                {
+                    try
+                    {
+                        m_intfSearchHandler.destroy();
+                    }
+                    catch (System.Exception)
+                    {
+                        if (bDisposing)
+                            throw;
+                    }
+                }
             }
             m_bDisposed = true;
         }
