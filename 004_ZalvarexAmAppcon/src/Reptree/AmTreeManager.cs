@@ -384,9 +384,10 @@ namespace Zalvarex.Am.Appcon.Reptree
     #region public methods
     public static bool ServerExists(string dynamicUuidServer)
     {
-      // This read does not take the tree lock, so it can race with a server being added or removed
-      // on another thread.
-      return m_serverDictionary.ContainsKey(dynamicUuidServer);
+      lock (m_lockRepTree)
+      {
+        return m_serverDictionary.ContainsKey(dynamicUuidServer);
+      }
     }
 
     public static bool ManageableElementExists(string dynamicUuidServer, string dynamicUuidMe)
@@ -1275,7 +1276,7 @@ namespace Zalvarex.Am.Appcon.Reptree
           ITreeItemHolderListener tmpListener;
           // Holders whose tree id has no registered listener are skipped. A tree id with no
           // listener is not an error.
-          if (m_treeItemHolderListeners.TryGetValue(curHolder.TreeId, out tmpListener))
+          if (TryGetTreeItemHolderListener(curHolder.TreeId, out tmpListener))
           {
               try
               {
@@ -1318,7 +1319,7 @@ namespace Zalvarex.Am.Appcon.Reptree
         foreach (TreeItemHolder curHolder in ItemHolders)
         {
           ITreeItemHolderListener tmpListener;
-          if (m_treeItemHolderListeners.TryGetValue(curHolder.TreeId, out tmpListener))
+          if (TryGetTreeItemHolderListener(curHolder.TreeId, out tmpListener))
           {
               try
               {
@@ -1341,7 +1342,7 @@ namespace Zalvarex.Am.Appcon.Reptree
     internal static void NotifyCompositChildrenStateChanged(BaseItemHolder holder, ECompositObjectState oldState)
     {
       ITreeItemHolderListener tmpListener;
-      if (m_treeItemHolderListeners.TryGetValue(holder.TreeId, out tmpListener))
+      if (TryGetTreeItemHolderListener(holder.TreeId, out tmpListener))
       {
           try
           {
@@ -1373,6 +1374,14 @@ namespace Zalvarex.Am.Appcon.Reptree
         m_treeItemHolderListeners.Remove(treeId);
       }
     }
+
+    private static bool TryGetTreeItemHolderListener(uint treeId, out ITreeItemHolderListener listener)
+    {
+      lock (m_lockTreeItemHolderListeners)
+      {
+        return m_treeItemHolderListeners.TryGetValue(treeId, out listener);
+      }
+    }
     #endregion
 
     #region reconnect item
@@ -1402,7 +1411,7 @@ namespace Zalvarex.Am.Appcon.Reptree
         foreach (TreeItemHolder curHolder in ItemHolders)
         {
           ITreeItemHolderListener tmpListener;
-          if (m_treeItemHolderListeners.TryGetValue(curHolder.TreeId, out tmpListener))
+          if (TryGetTreeItemHolderListener(curHolder.TreeId, out tmpListener))
           {
             try
             {
@@ -1445,7 +1454,7 @@ namespace Zalvarex.Am.Appcon.Reptree
         foreach (TreeItemHolder curHolder in ItemHolders)
         {
           ITreeItemHolderListener tmpListener;
-          if (m_treeItemHolderListeners.TryGetValue(curHolder.TreeId, out tmpListener))
+          if (TryGetTreeItemHolderListener(curHolder.TreeId, out tmpListener))
           {
             try
             {
@@ -1532,13 +1541,18 @@ namespace Zalvarex.Am.Appcon.Reptree
         return;
       }
 
+      Dictionary<uint, ITreeItemHolderListener> listeners;
+      lock (m_lockTreeItemHolderListeners)
+      {
+        listeners = new Dictionary<uint, ITreeItemHolderListener>(m_treeItemHolderListeners);
+      }
       List<TreeItemHolder> ItemHolders = parent.ItemHolders;
       lock (ItemHolders)
       {
         foreach (TreeItemHolder curHolder in ItemHolders)
         {
           ITreeItemHolderListener tmpListener;
-          if (m_treeItemHolderListeners.TryGetValue(curHolder.TreeId, out tmpListener))
+          if (listeners.TryGetValue(curHolder.TreeId, out tmpListener))
           {
               try
               {
@@ -1588,8 +1602,8 @@ namespace Zalvarex.Am.Appcon.Reptree
       foreach (TreeItemHolder curHolder in itemCopy)
       {
         ITreeItemHolderListener tmpListener;
-        // This lookup runs outside both locks, on the copied holders.
-        if (m_treeItemHolderListeners.TryGetValue(curHolder.TreeId, out tmpListener))
+        // This lookup takes only the listener lock, on the copied holders.
+        if (TryGetTreeItemHolderListener(curHolder.TreeId, out tmpListener))
         {
             try
             {
@@ -1609,8 +1623,10 @@ namespace Zalvarex.Am.Appcon.Reptree
     {
       IList<StatvalCounterData> counterList = new List<StatvalCounterData>();
 
-      // The server dictionary is walked without the tree lock, so a server added or removed at the
-      // same time can make the enumeration throw.
+      // The server dictionary is walked under the tree lock, so servers cannot be added or removed
+      // during the enumeration.
+      lock (m_lockRepTree)
+      {
       foreach (KeyValuePair<string, ServerDictionaryItem> curSrvItem in m_serverDictionary)
       {
         try
@@ -1624,6 +1640,7 @@ namespace Zalvarex.Am.Appcon.Reptree
           throw new AppConUserException(e.ACReturn);
         }
 
+      }
       }
       return counterList;
     }
