@@ -127,7 +127,7 @@ namespace Zalvarex.Am.Appcon.Reptree
             }
             foreach (BaseItemHolder bi in childList)
             {
-                this.AddChild(bi.DeepCopy(fi));
+                bi.DeepCopy(fi);
             }
             return fi;
         }
