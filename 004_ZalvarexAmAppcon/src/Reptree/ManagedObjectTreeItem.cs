@@ -55,6 +55,10 @@ namespace Zalvarex.Am.Appcon.Reptree
 
          // get ALL ManageOadableObjectTypes which are children of this mo
          acret = m_managedObject.GetAllManagedObjectTypes(out ROInfos);
+         if (acret.HasError)
+         {
+            return;  // just do nothing
+         }
 
          // store found TreeItems in a list temporary
          List<ManagedObjectTypeTreeItem> foundItems = new List<ManagedObjectTypeTreeItem>();
