@@ -383,6 +383,8 @@ namespace Zalvarex.Am.Appcon.Reptree
 		/// </summary>
 		internal override void ReconnectWithChildrenRecursive()
 		{
+			lock (AmTreeManager.RepTreeSync)
+			{
 			// Only a disconnected server reconnects; a second Connected event, or one while
 			// already connected, does nothing.
 			if (m_state != ETreeItemState.DISCONNECTED)
@@ -415,6 +417,7 @@ namespace Zalvarex.Am.Appcon.Reptree
 				{	
 					holder.UpdateCompositChildrenStateRecursive();	
 				}					
+			}
 			}
 			// notify the holders in the lists like the favorites list
 			NotifyParentHolderUpdateCompositChildrenState();
