@@ -76,21 +76,24 @@ namespace Zalvarex.Am.Appcon.Reptree
       /// </returns>
       public static ACReturn CreateDynamicTree(string rootFolderName, IList<ManageableElementSelector> mes, out FolderItemHolder folder)
       {
-         // Unlike the overload above, this one takes no tree lock. An empty list gives an empty
+         // Like the overload above, this one runs under the tree lock. An empty list gives an empty
          // folder, and the first unknown selector ends the call with its error code.
          folder = new FolderItemHolder(rootFolderName, AmTreeManager.NextTreeId);
          ManageableElementTreeItem dynamicTreeItem;
 
-         foreach (ManageableElementSelector me in mes)
+         lock (AmTreeManager.RepTreeSync)
          {
-            try
+            foreach (ManageableElementSelector me in mes)
             {
-               dynamicTreeItem = AmTreeManager.GetManageableElement(me.DynamicUuidServer, me.DynamicUuidManageableElement);
-               dynamicTreeItem.DeepCopy(folder);
-            }
-            catch (AppConUserException e)
-            {
-               return e.ACReturn;
+               try
+               {
+                  dynamicTreeItem = AmTreeManager.GetManageableElement(me.DynamicUuidServer, me.DynamicUuidManageableElement);
+                  dynamicTreeItem.DeepCopy(folder);
+               }
+               catch (AppConUserException e)
+               {
+                  return e.ACReturn;
+               }
             }
          }
 
@@ -218,9 +221,9 @@ namespace Zalvarex.Am.Appcon.Reptree
          // add child item holders to child
          foreach (XmlNode item in element)
          {
-            // Only ITEM_HOLDER children go down the tree; FOLDER elements below the root are
+            // ITEM_HOLDER and FOLDER children go down the tree; other nodes are
             // skipped here.
-            if (item.Name == "ITEM_HOLDER")
+            if (item.Name == "ITEM_HOLDER" || item.Name == "FOLDER")
             {
                CreateTree(item, child);
             }
