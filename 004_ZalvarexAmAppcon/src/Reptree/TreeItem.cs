@@ -78,9 +78,8 @@ namespace Zalvarex.Am.Appcon.Reptree
 					if (parentMot.IsFirstLevelMot)					
 						return parentMot;
 					// GetTreeItemUpwardByType returns the item itself when its type matches, so
-					// this call would return parentMot again; only a first-level MOT ends the
-					// loop.
-					parentMot = (ManagedObjectTypeTreeItem)parentMot.GetTreeItemUpwardByType(ETreeItemType.ManagedObjectType);
+					// the search continues from the parent of parentMot.
+					parentMot = parentMot.Parent == null ? null : (ManagedObjectTypeTreeItem)parentMot.Parent.GetTreeItemUpwardByType(ETreeItemType.ManagedObjectType);
 				}
 				return null;
 			}
