@@ -74,7 +74,7 @@ namespace Zalvarex.Am.Appcon.Reptree
 			// pre-order.
 			lock (m_children)
 			{
-				foreach (TreeItemHolder treeItemHolder in m_children)
+				foreach (BaseItemHolder treeItemHolder in m_children)
 				{
 					treeItemHolder.AcceptTreeItemVisitor(visitor);
 				}
