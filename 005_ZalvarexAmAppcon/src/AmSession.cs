@@ -686,6 +686,8 @@ namespace Zalvarex.Am.Appcon {
                             TorriVoFactory.Logger.Error("getMigrationAccessor returned error: " + acRetcode.Text);
                             throw new ACException.AmReturnException(acRetcode);
                         }
+                    } catch (ACException.AmReturnException) {
+                        throw;
                     } catch (Exception e) {
                         TorriVoFactory.Logger.Exception(e);
                         SignalSessionLost();
@@ -736,6 +738,8 @@ namespace Zalvarex.Am.Appcon {
                             TorriVoFactory.Logger.Error("getServerFileSystem returned error: " + acRetcode.Text);
                             throw new ACException.AmReturnException(acRetcode);
                         }
+                    } catch (ACException.AmReturnException) {
+                        throw;
                     } catch (Exception e) {
                         TorriVoFactory.Logger.Exception(e);
                         SignalSessionLost();
