@@ -7,7 +7,7 @@ namespace IDMObjectMgmnt
 	/// Contract for a managed object. It links the object to its type, its owning component
 	/// instance and its groups, and each link can be read as a reference or as a uuid.
 	/// </summary>
-	[InterfaceType(IdlTypeInterface.Local)]
+	[InterfaceType(IdlTypeInterface.ConcreteInterface)]
 	[RepositoryID("IDL:IDMObjectMgmnt/IObject:1.0")]
 	public interface IObject : IIdlEntity, IDMCommon.IEntity
 	{
