@@ -143,6 +143,7 @@ public class _CIRelationConfig : RTPage
 
     protected override void OnInit(EventArgs e)
     {
+        base.OnInit(e);
         CISelect.SelectedIndexChanged += new EventHandler(CISelect_SelectedIndexChanged);
         SearchButton.Click += new EventHandler(SearchButton_Click);
         AddButton.Click += new EventHandler(AddButton_Click);
