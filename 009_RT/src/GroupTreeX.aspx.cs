@@ -99,6 +99,8 @@ public class _GroupTreeX : RTPage
             else
             {
                 treeCallback = true;
+                if (!user.CheckPrivilege(Privilege.Name.WEBMEDIA_ASSETINVENTORY, Privilege.Activity.READ) || !HasViewAssetInvPrivilege())
+                    throw new Exception("Missing privileges!");
                 ComponentArt.Web.UI.TreeView subTree = new ComponentArt.Web.UI.TreeView();
                 BuildTreeLevel(parentNodeValue, subTree, user);
             }
@@ -391,6 +393,7 @@ public class _GroupTreeX : RTPage
         }
         else if (e.Item.ID == "RemoveNodeItem")
         {
+            RequirePrivilege(DELETE_AI);
             try
             {
                 int groupId = GetInt(node.ParentNode.Value);
@@ -851,14 +854,14 @@ public class _GroupTreeX : RTPage
             item.ID = "AddKBItem";
             item.Text = tBuffer.GetTextByOriginalId(12877, langId);
             item.LookId = "AddKBItemLook";
-            item.ClientSideCommand = "addKB(true);";
+            item.ClientSideCommand = "addKB4MO(true);";
             MOMenu.Items.Add(item);
 
             item = new MenuItem();
             item.ID = "SearchKBItem";
             item.Text = tBuffer.GetTextByOriginalId(1231, langId);
             item.LookId = "SearchKBItemLook";
-            item.ClientSideCommand = "searchKB(true);";
+            item.ClientSideCommand = "searchKB4MO(true);";
             MOMenu.Items.Add(item);
         }
 
@@ -933,7 +936,7 @@ public class _GroupTreeX : RTPage
             {
                 foreach (TreeViewNode node in nodes)
                 {
-                    if (GetInt(node.Value) == path[lv - 1])
+                    if (node.Value.Substring(3) != MORE && GetInt(node.Value) == path[lv - 1])
                     {
                         node2Select = node;
                         break;
@@ -1823,7 +1826,7 @@ public class _GroupTreeX : RTPage
         sb.AppendLine(@"} //merge ");
 
         sb.AppendLine(@"");
-        sb.AppendLine(@"function addKB4MO() { ");
+        sb.AppendLine(@"function addKB4MO(forMO) { ");
         sb.AppendLine(@"var url = """ + baseUrl + @"etm/kb/kb.asp?gaction=editform&sys_kbtyperef=5&sys_cmdb_node="";");
         sb.AppendLine(@"var nodeValue; ");
         sb.AppendLine(@"if(!forMO) { ");
@@ -1840,7 +1843,7 @@ public class _GroupTreeX : RTPage
         sb.AppendLine(@"} //addKB ");
 
         sb.AppendLine(@"");
-        sb.AppendLine(@"function searchKB4MO() { ");
+        sb.AppendLine(@"function searchKB4MO(forMO) { ");
         sb.AppendLine(@"var url = """ + baseUrl + @"etm/kb/kb.asp?gaction=searchcmdb&sys_cmdb_node="";");
         sb.AppendLine(@"var nodeValue; ");
         sb.AppendLine(@"if(!forMO) { ");
