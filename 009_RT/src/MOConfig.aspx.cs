@@ -436,8 +436,8 @@ public partial class _MOConfig : RTPage
         try
         {
             // Each tree is stored twice under the same parameter: once as a compact string (Save)
-            // and once as XML (SaveXML). Both writes log their own errors rather than throwing
-            // them.
+            // and once as XML (SaveXML). Both writes log their own errors and then rethrow them.
+            Label1.Text = String.Empty;
             Save(EditTree);
             Save(ViewTree);
             SaveXML(EditTree);
@@ -708,6 +708,7 @@ public partial class _MOConfig : RTPage
         catch (Exception ex)
         {
             Logger.Log.Error("Saving error!", ex);
+            throw;
         }
     }
 
@@ -727,14 +728,14 @@ public partial class _MOConfig : RTPage
             sb.Append("<mos>");
             foreach (TreeViewNode mo in nodes)
             {
-                // Names are inserted into the attribute values as they are, without escaping.
-                sb.Append("<mo id=\"" + mo.Value + "\" name=\"" + mo.Text + "\">");
+                // Names are escaped before they are inserted into the attribute values.
+                sb.Append("<mo id=\"" + mo.Value + "\" name=\"" + System.Security.SecurityElement.Escape(mo.Text) + "\">");
                 TreeViewNodeCollection properties = mo.Nodes;
                 int numOfProperties = properties.Count;
                 sb.Append("<properties>");
                 foreach (TreeViewNode property in properties)
                 {
-                    sb.Append("<property id=\"" + property.Value + "\" name=\"" + property.Text + "\" />");
+                    sb.Append("<property id=\"" + property.Value + "\" name=\"" + System.Security.SecurityElement.Escape(property.Text) + "\" />");
                 }
                 sb.Append("</properties>");
                 sb.Append("</mo>");
@@ -760,6 +761,7 @@ public partial class _MOConfig : RTPage
         catch (Exception ex)
         {
             Logger.Log.Error("Saving error", ex);
+            throw;
         }
     }
 
