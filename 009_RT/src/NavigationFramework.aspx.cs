@@ -26,6 +26,7 @@ public class NavigationFramework : RTPage
     protected override void OnInit(EventArgs e)
     {
         TreeView1.NodeSelected += new ComponentArt.Web.UI.TreeView.NodeSelectedEventHandler(TreeView1_NodeSelected);
+        base.OnInit(e);
     }
 
     protected override void OnLoad(EventArgs e)
@@ -62,10 +63,18 @@ public class NavigationFramework : RTPage
         }
         else
         {
+            bool found = false;
             foreach (SimpleTab t in SimpleTabStrip1.TabList)
             {
                 if (t.Level == level)
                 {
+                    found = true;
+                    string key = par.Substring(0, par.IndexOf('=') + 1);
+                    int idx = t.Url.LastIndexOf(key);
+                    if (idx > 0)
+                    {
+                        t.Url = t.Url.Substring(0, idx - 1);
+                    }
                     if (t.Url.Contains("?"))
                     {
                         t.Url = t.Url + "&";
@@ -76,6 +85,12 @@ public class NavigationFramework : RTPage
                     }
                     t.Url = t.Url + par;
                 }
+            }
+            if (!found)
+            {
+                ArrayList tabs = new ArrayList(SimpleTabStrip1.TabList);
+                tabs.AddRange(GetTabStripData("sys_url_" + level, par));
+                SimpleTabStrip1.TabList = tabs;
             }
         }
         SimpleTabStrip1.Build();
@@ -208,7 +223,9 @@ public class NavigationFramework : RTPage
                                     tag,
                                     (ValueType)AttrName.IPAddress.Name,
                                     (ValueType)AttrName.Name.Name,
-                                    (ValueType)AttrName.NodeId.Name);
+                                    (ValueType)AttrName.NodeId.Name,
+                                    (ValueType)AttrName.Severity.Name,
+                                    (ValueType)AttrName.DefaultIcon.Name);
 
             mcvec = node.get_objects(0, gfilter, filter);
 
