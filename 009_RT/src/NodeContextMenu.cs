@@ -555,7 +555,7 @@ public class NodeContextMenu : System.Web.UI.UserControl
     {
 
         //URL修改、开始
-        String urlPath = Page.Request.ApplicationPath.Substring(Request.ApplicationPath.LastIndexOf('/') + 1);
+        String urlPath = Page.Request.ApplicationPath.TrimEnd('/');
         Logger.Log.Info("Web application path: " + urlPath);
         //URL修改、结束
 
@@ -564,12 +564,12 @@ public class NodeContextMenu : System.Web.UI.UserControl
             MenuItem moNode = new MenuItem();
             moNode.Value = idNameItem.id.ToString();
             moNode.Text = idNameItem.name;
-            // Only entries with an icon file name get an icon; the path is built from the last
-            // segment of the application path, e.g. "/portal" gives "/portal/WMNT/img/...".
+            // Only entries with an icon file name get an icon; the path is built from the
+            // application path, e.g. "/portal" gives "/portal/WMNT/img/...".
             Object imgurl = idNameItem.value;
             if (imgurl != null)
             {
-                moNode.Look.LeftIconUrl = "/" + urlPath + "/WMNT/img/nm/bitmaps/" + (String)imgurl;
+                moNode.Look.LeftIconUrl = urlPath + "/WMNT/img/nm/bitmaps/" + (String)imgurl;
             }
             // The class id is placed unquoted in script, so it must stay numeric.
             moNode.ClientSideCommand = "_newMO(" + moNode.Value + ")";
@@ -619,7 +619,7 @@ public class NodeContextMenu : System.Web.UI.UserControl
         string cmmId = ContextMenu.ClientID;
 
         //URL修改、开始
-        String urlPath = Page.Request.ApplicationPath.Substring(Request.ApplicationPath.LastIndexOf('/') + 1);
+        String urlPath = Page.Request.ApplicationPath.TrimEnd('/');
         //URL修改、结束
 
         string target = Target;
@@ -654,7 +654,7 @@ public class NodeContextMenu : System.Web.UI.UserControl
 
         sb.AppendLine("");
         sb.AppendLine("function _getContextData() {");
-        sb.AppendLine(cmmId + ".get_contextData();");
+        sb.AppendLine("return " + cmmId + ".get_contextData();");
         sb.AppendLine("}");
 
         sb.AppendLine("");
@@ -682,58 +682,58 @@ public class NodeContextMenu : System.Web.UI.UserControl
         sb.AppendLine("if(!more)");
         // false opens the details page, true the overview page; both pass the node id from context
         // data.
-        sb.AppendLine("window.open(\"/" + urlPath + "/WMNT/Asset/NodeDetails.aspx?sys_nodeid=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/WMNT/Asset/NodeDetails.aspx?sys_nodeid=\"+nodeId, \"" + target + "\");");
 
         sb.AppendLine("else");
-        sb.AppendLine("window.open(\"/" + urlPath + "/WMNT/Asset/NodeOverview.aspx?sys_nodeid=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/WMNT/Asset/NodeOverview.aspx?sys_nodeid=\"+nodeId, \"" + target + "\");");
         sb.AppendLine("}");
 
         sb.AppendLine("");
         sb.AppendLine("function _edit() {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/etm/inventory/cmdb.asp?mode=editNodeAll&sys_nodeid=\"+nodeId+\"&sys_moclass=0\", \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/etm/inventory/cmdb.asp?mode=editNodeAll&sys_nodeid=\"+nodeId+\"&sys_moclass=0\", \"" + target + "\");");
         sb.AppendLine("}");
 
         sb.AppendLine("");
         sb.AppendLine("function _newMO(moc) {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/etm/inventory/cmdb.asp?mode=newNode&sys_nodeid=\"+nodeId+\"&sys_moclass=\"+moc, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/etm/inventory/cmdb.asp?mode=newNode&sys_nodeid=\"+nodeId+\"&sys_moclass=\"+moc, \"" + target + "\");");
         sb.AppendLine("}");
 
         sb.AppendLine("");
         sb.AppendLine("function _history() {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/WMNT/Asset/NodeChange.aspx?sys_nodeid=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/WMNT/Asset/NodeChange.aspx?sys_nodeid=\"+nodeId, \"" + target + "\");");
         sb.AppendLine("}");
 
         sb.AppendLine();
         sb.AppendLine("function _CIRel() {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/WMNT/Asset/CIRelationConfig.aspx?sys_ciId=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/WMNT/Asset/CIRelationConfig.aspx?sys_ciId=\"+nodeId, \"" + target + "\");");
         sb.AppendLine("}");
 
         sb.AppendLine();
         sb.AppendLine("function _addKB() {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/etm/kb/kb.asp?gaction=editform&sys_kbtyperef=5&sys_cmdb_node=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/etm/kb/kb.asp?gaction=editform&sys_kbtyperef=5&sys_cmdb_node=\"+nodeId, \"" + target + "\");");
         sb.AppendLine("}//addKB");
 
         sb.AppendLine();
         sb.AppendLine("function _searchKB() {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/etm/kb/kb.asp?gaction=searchcmdb&sys_cmdb_node=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/etm/kb/kb.asp?gaction=searchcmdb&sys_cmdb_node=\"+nodeId, \"" + target + "\");");
         sb.AppendLine("}//searchKB");
 
         sb.AppendLine();
         sb.AppendLine("function _addDoc() {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/WMNT/Asset/CIFile.aspx?sys_cmdb_node=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/WMNT/Asset/CIFile.aspx?sys_cmdb_node=\"+nodeId, \"" + target + "\");");
         sb.AppendLine("}");
 
         sb.AppendLine();
         sb.AppendLine("function _report() {");
         sb.AppendLine("var nodeId = " + cmmId + ".get_contextData();");
-        sb.AppendLine("window.open(\"/" + urlPath + "/etm/reporting/console/reporting/report_parameter_selection.asp?uuid=A5F7DF48-A82E-4067-84E3-9ED3C8B55CDF&nodelist=\"+nodeId, \"" + target + "\");");
+        sb.AppendLine("window.open(\"" + urlPath + "/etm/reporting/console/reporting/report_parameter_selection.asp?uuid=A5F7DF48-A82E-4067-84E3-9ED3C8B55CDF&nodelist=\"+nodeId, \"" + target + "\");");
         sb.AppendLine("}");
 
     }
