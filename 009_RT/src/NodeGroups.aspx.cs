@@ -208,7 +208,7 @@ public partial class _NodeGroups : RTPage
     private string GetNodeIdParam()
     {
         string nodeId = Request.QueryString["sys_nodeid"];
-        if (nodeId == string.Empty)
+        if (string.IsNullOrEmpty(nodeId))
         {
             throw new Exception(TextBuffer.Instance.GetTextByOriginalId(12937, UserData.Languageref));
         }
@@ -268,6 +268,7 @@ public partial class _NodeGroups : RTPage
             UserData);
 
         BuildGrid();
+        Grid1.DataBind();
     }
     #endregion
 
