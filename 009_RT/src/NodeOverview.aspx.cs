@@ -172,7 +172,7 @@ public class _NodeOverview : RTPage
                     nodeId = ServerMethods.GetMappedNodeId(nodeId, new Guid(sysId), user);
                 }
             }
-            catch (InvalidCastException ex)
+            catch (FormatException ex)
             {
                 String msg = textBuffer.GetTextByOriginalId(12926, user.Languageref);
                 Logger.Log.Error(msg, ex);
@@ -192,7 +192,7 @@ public class _NodeOverview : RTPage
                 moId = Convert.ToInt32(moIdStr);
                 nodeId = SharedBuffer.GetNodeId4MO(moId, user);
             }
-            catch (InvalidCastException ex)
+            catch (FormatException ex)
             {
                 String msg = textBuffer.GetTextByOriginalId(12927, user.Languageref);
                 Logger.Log.Error(msg, ex);
@@ -980,6 +980,7 @@ public class _NodeOverview : RTPage
         DataTable mysDataTable = null;
         ArrayList colNames = new ArrayList();
         ArrayList strings4GridRow = new ArrayList();
+        ArrayList names4GridRow = new ArrayList();
         Image image;
         Literal editText;
         TELVAVEL.WMDL.NodeDetail[] nld = list.ToArray();
@@ -1084,10 +1085,13 @@ public class _NodeOverview : RTPage
 
             // add all property values to the strings which correspond to columns                    
             strings4GridRow = new ArrayList();
+            names4GridRow = new ArrayList();
 
             // Add identity columns
             strings4GridRow.Add(id);
             strings4GridRow.Add(moname);
+            names4GridRow.Add("id");
+            names4GridRow.Add(INSTANCE_COL);
 
             string s = "XYZZYX";
             if (nld[i].propertyvalue.Length > 0)
@@ -1102,6 +1106,7 @@ public class _NodeOverview : RTPage
                     if (s != "XYZZYX")
                     {
                         strings4GridRow.Add(s);
+                        names4GridRow.Add(nld[i - 1].propertyname);
                     }
                     s = "XYZZYX";
 
@@ -1123,6 +1128,7 @@ public class _NodeOverview : RTPage
             if (s != "XYZZYX")
             {
                 strings4GridRow.Add(s);
+                names4GridRow.Add(nld[i - 1].propertyname);
             }
             // all strings which fit into the colums which we have already defined
             // have been added
@@ -1134,9 +1140,10 @@ public class _NodeOverview : RTPage
                     DataRow dr = mysDataTable.NewRow();
                     for (int j = 0; j < strings4GridRow.Count; j++)
                     {
-                        if ((dr.ItemArray.GetUpperBound(0) + 1) > j)
+                        string colName = Convert.ToString(names4GridRow[j]).Replace(" ", "_");
+                        if (mysDataTable.Columns.Contains(colName))
                         {
-                            dr[j] = strings4GridRow[j];
+                            dr[colName] = strings4GridRow[j];
                         }
                     }
                     mysDataTable.Rows.Add(dr);
