@@ -369,11 +369,13 @@ public partial class _Overview : RTPage
                         else
                             IconUrl = "../" + WMImage.I_UNKNOWN_24;
 
-                        LeftIconOnlyLook.LeftIconUrl = IconUrl;
-                        SelectedLeftIconOnlyLook.LeftIconUrl = IconUrl;
+                        ItemLook tabLook = LeftIconOnlyLook.Clone();
+                        ItemLook selectedTabLook = SelectedLeftIconOnlyLook.Clone();
+                        tabLook.LeftIconUrl = IconUrl;
+                        selectedTabLook.LeftIconUrl = IconUrl;
 
-                        tab.Look = LeftIconOnlyLook;
-                        tab.SelectedLook = SelectedLeftIconOnlyLook;
+                        tab.Look = tabLook;
+                        tab.SelectedLook = selectedTabLook;
                     }
                     else
                     {
@@ -765,15 +767,15 @@ public partial class _Overview : RTPage
 
                 // remove last AND or OR of field text
                 string temp = conditions[i];
-                int pos = fieldValue.IndexOf("~#~");
+                int pos = temp.IndexOf("~#~");
                 string andOr = temp.Substring(0, pos);
                 if (andOr.CompareTo("0") == 0)
                 {
-                    andOr = "AND";
+                    andOr = AndOrSelect.Items.FindByValue(andOr).Text;
                 }
                 else if (andOr.CompareTo("1") == 0)
                 {
-                    andOr = "OR";
+                    andOr = AndOrSelect.Items.FindByValue(andOr).Text;
                 }
                 else
                 {
@@ -2085,7 +2087,7 @@ public partial class _Overview : RTPage
             }
             else
             {
-                if (searchList.Count > 0)
+                if (searchList.Count > 0 && SearchSelect.Items.FindByValue(searchIdParam) != null)
                 {
                     SearchSelect.SelectedValue = searchIdParam;
                 }

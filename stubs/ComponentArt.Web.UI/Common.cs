@@ -114,6 +114,7 @@ namespace ComponentArt.Web.UI
 		public Unit LeftIconWidth { get { return _leftIconWidth; } set { _leftIconWidth = value; } }
 		public Unit RightIconHeight { get { return _rightIconHeight; } set { _rightIconHeight = value; } }
 		public Unit RightIconWidth { get { return _rightIconWidth; } set { _rightIconWidth = value; } }
+		public ItemLook Clone() { return (ItemLook)MemberwiseClone(); }
 	}
 
 	public class ItemLookCollection : List<ItemLook>
