@@ -62,8 +62,9 @@ namespace RT.WMNT
 
 			string applPath = Request.ApplicationPath;
 
-			// Message, URL, source and stack trace are HTML-encoded before output; the details
-			// table stays hidden until the image toggles it.
+			// Message, URL, source and stack trace are HTML-encoded before output; source and stack
+			// trace are written for local requests only. The details table stays hidden until the
+			// image toggles it.
 			string output = "<link rel=\"stylesheet\" type=\"text/css\" href=\"" + applPath + "/WMNT/style/baseStyle.css\"><script type=\"text/javascript\" language=\"javascript\">" +
 				"function toggleDetails(sender) {" +
 				"var dv = document.getElementById(\"hiddenDiv\");" +
@@ -81,8 +82,8 @@ namespace RT.WMNT
 				"<div id=\"hiddenDiv\" style=\"display: none;\">" +
 				"<table cellspacing=\"5\" style=\"font-family:Arial,Helvetica,sans-serif;font-size:12px;color:#3F3F3F;border:0;\">" +
 				"<tr><td nowrap><b>URL:</b></td><td>" + HttpUtility.HtmlEncode(ctx.Request.Url.ToString()) + "</td></tr>" +
-				"<tr><td nowrap><b>Source:</b></td><td>" + HttpUtility.HtmlEncode(err.Source) + "</td></tr>" +
-				"<tr><td nowrap><b>Stack trace:</b></td><td>" + HttpUtility.HtmlEncode(err.StackTrace) + "</td></tr>" +
+				"<tr><td nowrap><b>Source:</b></td><td>" + (ctx.Request.IsLocal ? HttpUtility.HtmlEncode(err.Source) : "") + "</td></tr>" +
+				"<tr><td nowrap><b>Stack trace:</b></td><td>" + (ctx.Request.IsLocal ? HttpUtility.HtmlEncode(err.StackTrace) : "") + "</td></tr>" +
 				"</table>" +
 				"</div>";
 
