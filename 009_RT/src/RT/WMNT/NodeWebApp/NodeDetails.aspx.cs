@@ -47,39 +47,39 @@ namespace RT.WMNT.NodeWebApp {
 		}
 
 		/// <summary>
-		/// All setup runs only on the first request. Postbacks rely on view state to restore the
-		/// toolbar, tree and title, and the form is not re-added then.
+		/// The title controls and the form are added on every request. Other setup runs only on the
+		/// first request; postbacks rely on view state to restore the toolbar and tree.
 		/// </summary>
 		protected override void OnLoad(EventArgs e) {
 			base.OnLoad(e);
 
+			TextBuffer textBuffer = TextBuffer.Instance;
+			User user = this.UserData;
+			NodeData node = NodeData;
+
+			SetPageTitle(node, textBuffer, user);
+
+			InitForm(node, user);
+
 			if(!IsPostBack) {
-				TextBuffer textBuffer = TextBuffer.Instance;
-				User user = this.UserData;
 				// Text id 10002 is also used as the prefix of the visible page title, so both read
 				// the same label.
 				this.Header.Title = textBuffer.GetTextByOriginalId(10002, base.UserData.Languageref);
-
-				NodeData node = NodeData;
-
-				SetPageTitle(node, textBuffer, user);
 
 				// Toolbar setup must run before the tree is built, because AddNewMOSubmenu fills
 				// AddMOButtonMenu, which the toolbar's add button depends on.
 				SetToolBoxProperties(textBuffer, user.Languageref);
 
 				InitTree(node);
-
-				InitForm(node, user);
 			}
 		}
 
 		protected override void OnPreRender(EventArgs e) {
 			base.OnPreRender(e);
 
-			// The script block is written once, on the first request; its functions are referenced
+			// The script block is written on every request; its functions are referenced
 			// by the OnClientClick handlers set in SetToolBoxProperties and must keep those names.
-			if(!IsPostBack && !Page.ClientScript.IsClientScriptBlockRegistered(GetType(), "NodeInfoScript")) {
+			if(!Page.ClientScript.IsClientScriptBlockRegistered(GetType(), "NodeInfoScript")) {
 				StringBuilder sb = new StringBuilder();
 				WriteJS(sb);
 				Page.ClientScript.RegisterClientScriptBlock(GetType(), "NodeInfoScript", sb.ToString(), true);
