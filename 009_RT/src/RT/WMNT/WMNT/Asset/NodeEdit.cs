@@ -14,7 +14,7 @@ namespace RT.WMNT.WMNT.Asset
             string result = null;
             string logEntryUrl = "";
 
-            if (Request.Params["gaction"] != "")
+            if (!string.IsNullOrEmpty(Request.Params["gaction"]))
             {
 
                 User user_data = UserData;
