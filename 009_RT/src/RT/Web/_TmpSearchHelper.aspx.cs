@@ -48,7 +48,7 @@ namespace RT.Web {
 				if (minval != null && minval.Length > 0 && minval.CompareTo(this.minval)!=0) {
 					this.minval=minval;
 				}
-				if  (String.IsNullOrEmpty(minval)) {
+				if  (String.IsNullOrEmpty(this.minval)) {
 					SendError(TextBuffer .Instance .GetTextByOriginalId(13043,user .Languageref));
 				}
 				// The range is inclusive: minval >= and maxval <=.
