@@ -227,7 +227,7 @@ public class _NodeChange : RTPage {
         string nodetype = n.ID.Substring(0, 3);
 
         DataSet ds = null;
-        object oo = Session["nh_ds3"];
+        object oo = Session["nh_ds3" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id];
         if (oo != null) {
             ds = oo as DataSet;
         } else {
@@ -245,7 +245,7 @@ public class _NodeChange : RTPage {
                     ds = null;
                 }
             }
-            Session["nh_ds3"] = ds;
+            Session["nh_ds3" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id] = ds;
         }
         if (ds != null) {
             // Rows are removed below, so work on a copy. Removing them from the cached set would
@@ -260,22 +260,26 @@ public class _NodeChange : RTPage {
                 } else {
                     Label2.Text = "Node Changes";
                 }
-                object oo2 = Session["nh_ds2"];
+                object oo2 = Session["nh_ds2" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id];
                 if (oo2 == null) {
                     if (forNode) {
                         oo2 = ServerMethods.GetGroupChange4Node(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
                     } else {
                         oo2 = oo2 = ServerMethods.GetGroupContentChange(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
                     }
-                    Session["nh_ds2"] = oo2;
+                    Session["nh_ds2" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id] = oo2;
                 }
                 Grid2.DataSource = oo2;
                 Grid2.DataBind();
 
-                object oo1 = Session["nh_ds1"];
+                object oo1 = Session["nh_ds1" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id];
                 if (oo1 == null) {
-                    oo1 = ServerMethods.GetGroupHistoryList(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
-                    Session["nh_ds1"] = oo1;
+                    if (forNode) {
+                        oo1 = ServerMethods.GetNodeHistoryList(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
+                    } else {
+                        oo1 = ServerMethods.GetGroupHistoryList(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
+                    }
+                    Session["nh_ds1" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id] = oo1;
                 }
                 Grid1.DataSource = oo1;
                 Grid1.DataBind();
@@ -299,7 +303,7 @@ public class _NodeChange : RTPage {
                     }
                     int curmocId = (int) dr["mocId"];
                     if (nodetype == MOCLASSIDENTIFIER) {
-                        if (id != curmocId) {
+                        if (id != curmocId || (!forNode && Convert.ToInt32(n.ParentNode.Value) != curnodeId)) {
                             ndt.Rows.Remove(dr);
                             i--;
                             continue;
@@ -415,8 +419,9 @@ public class _NodeChange : RTPage {
 
     /// <summary>
     /// Loads all three grids for one id, range and source, and stores each data set in the session
-    /// as nh_ds3, nh_ds2 and nh_ds1. Later tree selections reuse these instead of querying again,
-    /// so every reload has to go through here to keep them in step.
+    /// as nh_ds3, nh_ds2 and nh_ds1, each followed by the object's prefix and id. Later tree
+    /// selections reuse these instead of querying again, so every reload has to go through here to
+    /// keep them in step.
     /// </summary>
     private void BuildAll(bool forNode, string name, int id, DateTime from, DateTime to, int source, User user) {
         DataSet ds;
@@ -446,7 +451,7 @@ public class _NodeChange : RTPage {
                 ds = null;
             }
         }
-        Session["nh_ds3"] = ds;
+        Session["nh_ds3" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + id] = ds;
         BuildGrid(Grid3, ds, forNode);
 
         if (forNode) {
@@ -457,7 +462,7 @@ public class _NodeChange : RTPage {
             ds = ServerMethods.GetGroupContentChange(id, new long?(from.Ticks), new long?(to.Ticks), source, user);
         }
         BuildGrid(Grid2, ds, forNode);
-        Session["nh_ds2"] = ds;
+        Session["nh_ds2" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + id] = ds;
 
         if (forNode) {
             ds = ServerMethods.GetNodeHistoryList(id, new long?(from.Ticks), new long?(to.Ticks), source, user);
@@ -465,7 +470,7 @@ public class _NodeChange : RTPage {
             ds = ServerMethods.GetGroupHistoryList(id, new long?(from.Ticks), new long?(to.Ticks), source, user);
         }
         BuildGrid(Grid1, ds, forNode);
-        Session["nh_ds1"] = ds;
+        Session["nh_ds1" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + id] = ds;
 
         if (forNode) {
             Label2.Text = "Group Changes";
@@ -551,7 +556,7 @@ public class _NodeChange : RTPage {
 
             object mocIdObj = row["mocId"];
             int mocId = (int) mocIdObj;
-            string mocValue = MOCLASSIDENTIFIER + mocId.ToString();
+            string mocValue = MOCLASSIDENTIFIER + (forNode ? "" : oldNodeId.ToString() + "_") + mocId.ToString();
             TreeViewNode mocNode = TreeView1.FindNodeById(mocValue);
             if (mocNode == null) {
                 mocNode = new TreeViewNode();
