@@ -135,7 +135,7 @@ public class _CIRel : RTPage {
             // A missing sys_ciType makes Convert.ToInt32 return 0, and 0 is turned into type 1
             // here.
             if (this.ciType == 0) this.ciType = 1;
-        } catch (InvalidCastException ice) {
+        } catch (FormatException ice) {
             String error = "Invalid CI Type: " + typeString;
             Log.Error(error, ice);
             SendError(error);
@@ -158,7 +158,7 @@ public class _CIRel : RTPage {
                     string sysIdString = Request.QueryString["sys_sysid"];
                     if (!string.IsNullOrEmpty(sysIdString)) {
                         // new Guid throws a FormatException if sys_sysid is not a valid GUID. That
-                        // exception is not caught here.
+                        // exception is caught below and reported as an invalid CI id.
                         this.ciId = ServerMethods.GetMappedNodeId(this.ciId, new Guid(sysIdString), user);
                     }
                     break;
@@ -167,7 +167,7 @@ public class _CIRel : RTPage {
                 default:
                     break;
             }
-        } catch (InvalidCastException ice) {
+        } catch (FormatException ice) {
             string error = "Invalid CI Id: " + idString;
             Log.Error(error, ice);
             SendError(error);
