@@ -146,6 +146,10 @@ public partial class _Item2GroupAssign : RTPage
                     anchor.HRef += "user";
                     break;
                 default:
+                    if (u.Userlevel != 0 && !u.CheckPrivilege(Privilege.Name.Administration, Privilege.Activity.READ))
+                    {
+                        Response.Redirect("MissingPrivilege.aspx?privilege=" + Privilege.Name.Administration + "&activity=" + (int)Privilege.Activity.READ, true);
+                    }
                     Title = "";
                     break;
             }
@@ -189,16 +193,16 @@ public partial class _Item2GroupAssign : RTPage
             //translate buttons
             DeleteButton.ToolTip = m.GetTextByOriginalId(13341, languageref);
             DeleteButton.ImageUrl = "../img/" + WMImage.I_DELETE_16;
-            DeleteButton.OnClientClick = "onAction(false)";
+            DeleteButton.OnClientClick = "return onAction(false, Grid1);";
             DeleteAllButton.ToolTip = "Remove All";
             DeleteAllButton.ImageUrl = "../img/" + WMImage.I_DELETE_ALL_16;
-            DeleteAllButton.OnClientClick = "onAction(true)";
+            DeleteAllButton.OnClientClick = "return onAction(true, Grid1);";
             AddButton.ToolTip = m.GetTextByOriginalId(13342, languageref);
             AddButton.ImageUrl = "../img/" + WMImage.I_ADD_16;
-            AddButton.OnClientClick = "onAction(false)";
+            AddButton.OnClientClick = "return onAction(false, Grid2);";
             AddAllButton.ToolTip = m.GetTextByOriginalId(13102, languageref);
             AddAllButton.ImageUrl = "../img/" + WMImage.I_ADD_ALL_16;
-            AddAllButton.OnClientClick = "onAction(true)";
+            AddAllButton.OnClientClick = "return onAction(true, Grid2);";
             FilterButton.Text = m.GetTextByOriginalId(13343, languageref);
         } //!IsPostBack
 
@@ -517,9 +521,32 @@ public partial class _Item2GroupAssign : RTPage
         Grid2.UnSelectAll();
     } //RebindGrids
 
+    //Check the update privilege matching the assignment type
+    private bool HasAssignPrivilege(string assignType)
+    {
+        User u = UserData;
+        if (u.Userlevel == 0)
+            return true;
+        switch (assignType)
+        {
+            case "privilege2usergroup":
+                return u.CheckPrivilege(Privilege.Name.AdmPrivilege, Privilege.Activity.UPDATE);
+            case "user2usergroup":
+                return u.CheckPrivilege(Privilege.Name.AdmUserGrp, Privilege.Activity.UPDATE);
+            case "sw2swgroup":
+                return u.CheckPrivilege(Privilege.Name.AdmSwGrp, Privilege.Activity.UPDATE);
+            case "nodegroup2usergroup":
+                return u.CheckPrivilege(Privilege.Name.AdmNodeGrp, Privilege.Activity.UPDATE);
+            default:
+                return u.CheckPrivilege(Privilege.Name.Administration, Privilege.Activity.UPDATE);
+        }
+    } //HasAssignPrivilege
+
     //Delete or assign selected items
     private void ButtonClick(ComponentArt.Web.UI.Grid grid, byte action)
     {
+        if (!HasAssignPrivilege(Request.QueryString["sys_type"].ToLower()))
+            return;
         GridItemCollection items = grid.SelectedItems;
         if (items.Count > 0)
         {
@@ -631,12 +658,14 @@ public partial class _Item2GroupAssign : RTPage
     //Delete or assign all filtered items
     private void AllButtonClick(ComponentArt.Web.UI.Grid grid, byte action)
     {
+        if (!HasAssignPrivilege(Request.QueryString["sys_type"].ToLower()))
+            return;
         //Get the items
         object filteredData = Session[grid.ID + "Filtered"];
         if (filteredData == null)
             filteredData = Session[grid.ID + "Data"];
         ArrayList items = (ArrayList)filteredData;
-        if (items.Count > 0)
+        if (items != null && items.Count > 0)
         {
             int groupId = Convert.ToInt32(((TreeViewNode)TreeView1.SelectedNode).Value);
             string assignType = Request.QueryString["sys_type"].ToLower();
@@ -802,7 +831,7 @@ public partial class _Item2GroupAssign : RTPage
 
         //Confirm a delete/add operation
         sb.AppendLine("");
-        sb.AppendLine("function onAction(all) {");
+        sb.AppendLine("function onAction(all, grid) {");
         sb.AppendLine("var selNode = TreeView1.get_selectedNode();");
         sb.AppendLine("if(selNode == null || selNode.get_depth() == 0) {");
         sb.AppendLine("alert(\"" + text.GetTextByOriginalId(12862, languageId) + "\");");
@@ -810,9 +839,9 @@ public partial class _Item2GroupAssign : RTPage
         sb.AppendLine("}");
         sb.AppendLine("var count;");
         sb.AppendLine("if(all)");
-        sb.AppendLine("count = Grid2.get_table().getRowCount();");
+        sb.AppendLine("count = grid.get_table().getRowCount();");
         sb.AppendLine("else");
-        sb.AppendLine("count = Grid2.getSelectedItems().length;");
+        sb.AppendLine("count = grid.getSelectedItems().length;");
         sb.AppendLine("if(count == 0)");
         sb.AppendLine("return false;");
         sb.AppendLine("return true;");
@@ -943,6 +972,8 @@ public partial class _Item2GroupAssign : RTPage
             TreeViewNode node = e.Node;
             string newText = node.Text;
             int groupId = Convert.ToInt32(node.Value);
+            if (!HasAssignPrivilege(Request.QueryString["sys_type"].ToLower()))
+                return;
             string assignType = Request.QueryString["sys_type"].ToLower();
             if (assignType == "sw2swgroup")
             {
@@ -1069,7 +1100,7 @@ public partial class _Item2GroupAssign : RTPage
         {
             string[] sortState = grid.Sort.Split(' ');
             bool descending = (sortState.Length > 1 && sortState[1] == "DESC");
-            grid.DataSource = SortList(listData, sortState[0], descending);
+            grid.DataSource = listData = SortList(listData, sortState[0], descending);
             Session[grid.ID + "Data"] = grid.DataSource;
         }
 
