@@ -28,7 +28,6 @@ public class _MOList : RTNodePage
 
         moIds = GetMOIds();
         AddMODetails(moIds, NodeData.MOSBySequence);
-        base.OnLoad(e);
     }
 
     /// <summary>
