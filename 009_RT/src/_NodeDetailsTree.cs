@@ -359,6 +359,7 @@ public class _NodeDetailsTree : RTNodePage
                 
                 if (hierarchies.size() > 0)
                 {
+                    node.ID = id;
                     AddMapNodes(node, hierarchies);
                 }
                 else
