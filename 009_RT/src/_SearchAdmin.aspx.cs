@@ -191,6 +191,14 @@ public partial class _SearchAdmin : RTPage
     {
         if (process) { processing.TimeStamp("begin handling delete search button click"); }
 
+        if (!HasEditAssetInvPrivilege())
+        {
+            Response.Redirect("../common/MissingPrivilege.aspx?" +
+                "privilege=" + Privilege.Name.SC_ASSETINVENTORY +
+                "&activity=" + (int)Privilege.Activity.WRITE, true);
+            return;
+        }
+
         try
         {
             string searchId = SearchSelect.SelectedValue;
@@ -305,7 +313,7 @@ public partial class _SearchAdmin : RTPage
                     condition = condition.Substring(0, condition.Length - COND_SPLITTER.Length);
                 }
 
-                HiddenCondition.Value = condition;
+                HiddenCondition.Value = condition + COND_SPLITTER;
 
                 string lastElement = elements[i];
                 int index = condition.IndexOf(ELEM_SPLITTER);
