@@ -174,12 +174,16 @@ public partial class _Summary : RTPage
         else
         {
             string conn_str = Common.GetDBConnection();
-            OleDbConnection conn = new OleDbConnection(conn_str);
+            using (OleDbConnection conn = new OleDbConnection(conn_str))
+            {
             conn.Open();
             charts = GetGroupCharts(conn);
             // Each call builds new WebChart instances on the same connection, giving two
-            // independent sets with identical content.
+            // independent sets with identical content; the second set's IDs get an "S" prefix below.
             s_charts = GetGroupCharts(conn);
+            }
+            foreach (WebControl s_chart in s_charts)
+                s_chart.ID = "S" + s_chart.ID;
             NodesByAdminGroupCharts(ref charts, ref s_charts);
         }
 
