@@ -348,8 +348,8 @@ namespace RT.WMBL.ManageCMDB
 		private static void insertNodeAll(User user, NameValueCollection aspparams, string nodename, string cc, string loc, string dep, string fg, string groupid, ref string resultMessage, ref int ret, ref AttrObject tmpNode, Transaction trans, int propertysource, string strSource, string htmltags)
 		{
 			// A null tmpNode here means the name is already taken, and nothing further is written.
-			// Any exception is logged only, so the caller still commits whatever was added to the
-			// transaction before it.
+			// Any exception is logged and rethrown, so the caller does not commit the
+			// transaction.
 			try
 			{
 				AttrObject tmpMO = null;
@@ -373,6 +373,7 @@ namespace RT.WMBL.ManageCMDB
 			catch (Exception ex)
 			{
 				Logger.Log.Error("insertNodeAll (" + ex.Message + ")");
+				throw;
 			}
 		}
 
@@ -825,14 +826,14 @@ namespace RT.WMBL.ManageCMDB
 			if (Common.IsDateProperty(propclass))
 			{
 				// An 8-character date goes through GetFormattedDate. Other lengths are parsed for
-				// the user. The "hh" format is a 12-hour clock.
+				// the user. The "HH" format is a 24-hour clock.
 				if (value.Length == 8)
 				{
 					obj[WM.eP_SUBTYPEPROP_INTVALUE] = Common.GetFormattedDate(value);
 				}
 				else
 				{
-					obj[WM.eP_SUBTYPEPROP_INTVALUE] = Common.GetDBDate(value, user).ToString("yyyy-MM-dd hh:mm:ss");
+					obj[WM.eP_SUBTYPEPROP_INTVALUE] = Common.GetDBDate(value, user).ToString("yyyy-MM-dd HH:mm:ss");
 				}
 			}
 			else if (Double.TryParse(value, out i))
@@ -861,7 +862,7 @@ namespace RT.WMBL.ManageCMDB
 			obj[WM.eP_SUBTYPEPROP_ID_REF] = propclass;
 			if (Common.IsDateProperty(propclass))
 			{
-				obj[WM.eP_SUBTYPEPROP_INTVALUE] = Common.GetDBDate(value, user).ToString("yyyy-MM-dd hh:mm:ss");
+				obj[WM.eP_SUBTYPEPROP_INTVALUE] = Common.GetDBDate(value, user).ToString("yyyy-MM-dd HH:mm:ss");
 			}
 			else if (Double.TryParse(value, out i))
 			{
