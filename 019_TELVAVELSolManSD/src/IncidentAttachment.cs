@@ -41,7 +41,7 @@ namespace TELVAVEL.SolManSD
     }
 
     /// <summary>
-    /// Exposes the binary payload as text through ASCII, so only 7-bit content survives a round
+    /// Exposes the binary payload as text through Latin-1, so every byte value survives a round
     /// trip.
     /// </summary>
     public string Data
@@ -49,9 +49,9 @@ namespace TELVAVEL.SolManSD
       get 
       { 
         System.Text.Encoding enc;
-        enc = System.Text.Encoding.ASCII;
+        enc = System.Text.Encoding.GetEncoding(28591);
 
-        // ASCII decoding turns each byte above 127 into '?', so binary files come back altered; a
+        // Latin-1 decoding maps each byte to the character with the same code; a
         // null Data array throws.
         return enc.GetString(_attachment.Data); 
       }
@@ -59,8 +59,8 @@ namespace TELVAVEL.SolManSD
       set 
       {
         System.Text.Encoding enc;
-        enc        = System.Text.Encoding.ASCII;
-        // Characters outside ASCII are stored as '?' bytes; for example "é" becomes one byte 0x3F.
+        enc        = System.Text.Encoding.GetEncoding(28591);
+        // Characters up to U+00FF are stored as the byte with the same code; others become '?'.
         // A null value throws.
         _attachment.Data = enc.GetBytes(value);
       }
