@@ -259,7 +259,7 @@ namespace Zalvarex.Utils.Appcon
         internal ACReturn ReEstablishConnection()
         {
             // Only valid after a logoff; a failed login moves the session on through
-            // SignalConnectionFailed, but this method still returns success in that case.
+            // SignalConnectionFailed and returns the login error to the caller.
             if (SessionState == SessionState.Logoff)
             {
                 ACReturn Ret = InitServerSessionManager();
@@ -269,6 +269,7 @@ namespace Zalvarex.Utils.Appcon
                 if (Ret.HasError)
                 {
                     m_SessionController.SignalConnectionFailed();
+                    return Ret;
                 }
                 else
                 {
