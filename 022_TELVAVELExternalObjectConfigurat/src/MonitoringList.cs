@@ -32,6 +32,11 @@ namespace TELVAVEL.ExternalObjectConfigurator
             get { return true; }
         }
 
+        protected override bool IsSortedCore
+        {
+            get { return _isSorted; }
+        }
+
         /// <summary>
         /// Marks the item as selected only if it is not already default-selected, the main form
         /// allows default selection, its "Service/Agent" key (e.g. "svc/agt") is in the default
@@ -99,6 +104,7 @@ namespace TELVAVEL.ExternalObjectConfigurator
 
                 list.Sort(comparer);
                 _isSorted = true;
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
             else
             {

@@ -22,6 +22,11 @@ namespace TELVAVEL.JMX.Configurator
             _mainForm = mainForm;
 
         }
+        protected override bool IsSortedCore
+        {
+            get { return this._isSorted; }
+        }
+
         protected override ListSortDirection SortDirectionCore
         {
             get { return this._sortDirection; }
