@@ -844,7 +844,7 @@ namespace tGAgent
         /// The node UUID must already be set through changeUUID before this call.
         /// </summary>
         [FromIdlNameAttribute("installNewDC")]
-        int installNewDC(DCInstallInfo installInfo, tGFileTransfer.IFileTransfer orFT);
+        int installNewDC(DCInstallInfo installInfo, out tGFileTransfer.IFileTransfer orFT);
         
         [FromIdlNameAttribute("unInstallDC")]
         int unInstallDC([WideChar(false), StringValue()] string strUUID);
@@ -988,7 +988,7 @@ namespace tGAgent
         /// collector. Both arguments are unbounded sequences.
         /// </summary>
         [FromIdlNameAttribute("installNewDCs30")]
-        int installNewDCs30([IdlSequence(0)] DCInstallInfo[] installInfos, [IdlSequence(0)] InstallInfoEntry[] fileInfos);
+        int installNewDCs30([IdlSequence(0)] DCInstallInfo[] installInfos, [IdlSequence(0)] out InstallInfoEntry[] fileInfos);
         
         /// <summary>
         /// jobId is an IDL long, and mos is an unbounded sequence that may be empty.
