@@ -57,6 +57,7 @@ namespace Zalvarex.Utils.Logger.Configuration
         /// <param name="logfileName">the name of the logfile</param>
         /// <param name="severityLevel">The lowest severity level to log</param>
         public TorriVoConfigurationHandler(string logfileName, string logDirectory, Severity severityLevel, Priority priorityLevel, long maxFileSize, int maxHistoryFiles)
+            : this()
         {
             // The assignments go through the validating setters, so an out-of-range value throws
             // here, and each changed value marks the section as modified.
