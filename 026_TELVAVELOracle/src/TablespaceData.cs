@@ -62,7 +62,7 @@ namespace TELVAVEL.Oracle
 				// turn it into "no data".
 				try 
 				{					
-					result = Math.Round(100.0 - (_current_used / _current_size * 100), 2).ToString();
+					result = Math.Round(100.0 - (Current_used / _current_size * 100), 2).ToString();
 				}
 				catch (Exception) 
 				{
@@ -83,7 +83,7 @@ namespace TELVAVEL.Oracle
 				
 				try 
 				{					
-					result = Math.Round(_current_used / _current_size * 100, 2).ToString();
+					result = Math.Round(Current_used / _current_size * 100, 2).ToString();
 				}
 				catch (Exception) 
 				{
