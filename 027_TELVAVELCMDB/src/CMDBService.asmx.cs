@@ -1819,13 +1819,13 @@ namespace TELVAVEL.CMDB
                     (int)SBSubtypeProp.Attr.Duplex);
 
                 NMDB.AttrVector sublist = new NMDB.AttrVector();
-                attrGetFilterSubAll.set_subfilter(SBSubtype.Attr.Mgd_Objs, new NMDB.AttrGetFilter(Property.Attribute.ProId));
+                attrGetFilterSubAll.set_subfilter(SBNode.Attr.Subtypes, new NMDB.AttrGetFilter((int)SB.Id));
 
                 NMDB.AttrObject resultNodeAll = nodeBuffer.get_object(nodeId, attrGetFilterSubAll);
                 if (resultNodeAll != null)
                 {
                     NMDB.AttrVector resultSubTypeProps;
-                    NMDB.AttrVector idFilter = ((NMDB.AttrVector)resultNodeAll[SBSubtype.Attr.Mgd_Objs]).create_id_vector();
+                    NMDB.AttrVector idFilter = ((NMDB.AttrVector)resultNodeAll[SBNode.Attr.Subtypes]).create_id_vector();
             
                     if (!idFilter.empty())
                     {
@@ -2584,11 +2584,11 @@ namespace TELVAVEL.CMDB
                         filter.Add(aFilter);
                 }
 
-                foreach (NMDB.AttrObject entry in request)
+                for (int i = request.Count - 1; i >= 0; i--)
                 {
-                    int pos = Utility.ListIntegerEntryFind((int)entry[1], filter);
-                    if (pos > 0)
-                        request.erase(pos);
+                    NMDB.AttrObject entry = (NMDB.AttrObject)request[i];
+                    if (filter.Contains((int)entry[1]))
+                        request.erase(i);
                 }
 
                 if (request.empty())
