@@ -475,6 +475,7 @@ namespace TELVAVEL.SolMan2SMCenterService
             {
                 XmlDocument doc = new XmlDocument();
                 _systems.Clear();
+                _nmNodes.Clear();
 
                 doc.Load(xmlFile);
 
@@ -514,7 +515,6 @@ namespace TELVAVEL.SolMan2SMCenterService
                     }
                 }
 
-                // _nmNodes is not cleared here, so ids seen in earlier loads stay counted.
                 _nmNodeCount = _nmNodes.Count;
 
                 foreach (KeyValuePair<String, List<Monitoring>> kvp in _systems)

@@ -173,6 +173,7 @@ namespace RT.JMX2SMCenter
             Logger.Log.Info("Program::Init");
             Configuration.Instance.Init(AppDomain.CurrentDomain.BaseDirectory + "\\config.xml");
             _monitoringList.Clear();
+            _nmNodes.Clear();
             _nodes.Clear();
             // erstelle serviceurl liste
             _serviceUrls.Clear();
@@ -198,12 +199,12 @@ namespace RT.JMX2SMCenter
                         _browse = new Browse();
                         _browse.Name = monitoring.NMNode + Configuration.Instance.Extension;
                         _nodes.Add(monitoring.NMNode, _browse);
-                        // Each node's array has one slot per distinct NMMOId recorded for that
-                        // node in _nmNodes. The index i restarts at 0 only when a new node is met.
+                        // Each node's array has one slot per monitoring entry of that node.
+                        // The index i restarts at 0 only when a new node is met.
                         // This works only because GetJMXMonitoring sorts _monitoringList so that
-                        // all entries of one node are adjacent. If one node gets more entries than
-                        // it has distinct ids, the write at i++ runs past the array and throws.
-                        _browse.ManagedObjects = new NMWebReference.ManagedObject[_nmNodes[monitoring.NMNode].Count];
+                        // all entries of one node are adjacent. Entries sharing an id each take
+                        // their own slot.
+                        _browse.ManagedObjects = new NMWebReference.ManagedObject[CountNodeEntries(monitoring.NMNode)];
                         i = 0;
                     }
                     else
@@ -342,10 +343,10 @@ namespace RT.JMX2SMCenter
                                 else
                                 {
                                     _browse = new Browse();
-                                    // Same sizing rule as in Init: one slot per distinct NMMOId of
+                                    // Same sizing rule as in Init: one slot per monitoring entry of
                                     // the node. i restarts at 0 here, so the per-node slot order
                                     // relies on the list being sorted by node.
-                                    _browse.ManagedObjects = new NMWebReference.ManagedObject[_nmNodes[monitoring.NMNode].Count];
+                                    _browse.ManagedObjects = new NMWebReference.ManagedObject[CountNodeEntries(monitoring.NMNode)];
                                     _nodes.Add(monitoring.NMNode, _browse);
                                     _browse.Name = monitoring.NMNode + Configuration.Instance.Extension;
                                     i = 0;
@@ -556,6 +557,8 @@ namespace RT.JMX2SMCenter
                                         // show as not monitored rather than down.
                                         foreach (NMWebReference.ManagedObject mo in browse.ManagedObjects)
                                         {
+                                            if (mo == null)
+                                                continue;
                                             foreach (NMWebReference.Property p in mo.Properties)
                                             {
                                                 p.Status = "0"; // deaktiviert
@@ -619,6 +622,17 @@ namespace RT.JMX2SMCenter
                 return data;
         }
 
+        private static int CountNodeEntries(string nmNode)
+        {
+            int count = 0;
+            foreach (Monitoring m in _monitoringList)
+            {
+                if (m.NMNode == nmNode)
+                    count++;
+            }
+            return count;
+        }
+
         private static bool CheckJMX()
         {
             Logger.Log.Info("Program::CheckJMX");
@@ -672,8 +686,7 @@ namespace RT.JMX2SMCenter
                     // sort nm helper list
                     _monitoringList.Add(monitoring);
                     // Each node records its distinct NMMOIds only. A repeated id under the same
-                    // node adds nothing, and that count later sizes the node's ManagedObjects
-                    // array.
+                    // node adds nothing.
                     if (_nmNodes.Count == 0 | _nmNodes.ContainsKey(monitoring.NMNode) == false)
                     {
                         Dictionary<string, string> jmxData = new Dictionary<string, string>();
