@@ -315,6 +315,7 @@ namespace WMSSH
             if (pollRes < 0)
             {
                 errorMessage = _ssh.LastErrorText;
+                _ssh.ChannelSendClose(_channelNumber);
                 return pollRes;
             }
 
@@ -517,10 +518,10 @@ namespace WMSSH
             //  The local directory if where the PackageFilesContainer.xml, MetaData.xml, Installer.jar files are located
             //  and where the doscvt files are to be copied. It is also the directory where the WebMethods components are
             //  stored to be installed.
-            LocalPath = "./";
+            LocalPath = LocalPath ?? "./";
 
             //  The remote directory is where the above files are copied and from where they are executed.
-            RemotePath = "./"; // local node for debug
+            RemotePath = RemotePath ?? "./"; // local node for debug
 
             _chilkatInitialized = true;
             return success;
