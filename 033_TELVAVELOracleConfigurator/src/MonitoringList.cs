@@ -28,6 +28,11 @@ namespace TELVAVEL.Oracle.Configurator
             set { _isSorted = value; }
         }
 
+        protected override bool IsSortedCore
+        {
+            get { return _isSorted; }
+        }
+
         protected override ListSortDirection SortDirectionCore
         {
             get { return _sortDirection; }
@@ -123,6 +128,7 @@ namespace TELVAVEL.Oracle.Configurator
                 }
                 aList.Sort(comparer);
                 _isSorted = true;
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
             else
             {
