@@ -98,10 +98,13 @@ namespace TELVAVEL.Oracle.Configurator
             if (e.Button == MouseButtons.Right)
             {
                 DataGridView.HitTestInfo hit = dataGridViewTablespace.HitTest(e.X, e.Y);
-                // A right click outside the rows gives RowIndex -1, and indexing Rows with it
-                // throws.
-                dataGridViewTablespace.Rows[hit.RowIndex].Selected = true;
-                contextMenuStrip2.Show(dataGridViewTablespace, new Point(hit.ColumnX, hit.RowY));
+                // A right click outside the rows gives RowIndex -1, so no row is selected and no
+                // menu is shown.
+                if (hit.RowIndex >= 0)
+                {
+                    dataGridViewTablespace.Rows[hit.RowIndex].Selected = true;
+                    contextMenuStrip2.Show(dataGridViewTablespace, new Point(hit.ColumnX, hit.RowY));
+                }
             }
         }
 
