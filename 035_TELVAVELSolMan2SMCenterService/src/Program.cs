@@ -149,8 +149,9 @@ namespace TELVAVEL.SolMan2SMCenterService
                                 else
                                 {
                                     _browse = new Browse();
-                                    // The array holds one slot per distinct managed object id
-                                    // under this node. The counter is reset only when a node is
+                                    // The array starts with one slot per distinct managed object
+                                    // id under this node and grows when entries share an id. The
+                                    // counter is reset only when a node is
                                     // first seen, so it relies on each node's entries being
                                     // contiguous in the list, which the sort in GetSAPMonitoring
                                     // provides.
@@ -273,6 +274,12 @@ namespace TELVAVEL.SolMan2SMCenterService
                                 mo.Properties[0] = prop;
                                 // The counter keeps running across all entries of the current node
                                 // and restarts at zero on the next new node.
+                                if (iCtrNMMO >= _browse.ManagedObjects.Length)
+                                {
+                                    ManagedObject[] grown = _browse.ManagedObjects;
+                                    Array.Resize(ref grown, iCtrNMMO + 1);
+                                    _browse.ManagedObjects = grown;
+                                }
                                 _browse.ManagedObjects[iCtrNMMO++] = mo;
                             }
 
@@ -602,6 +609,12 @@ namespace TELVAVEL.SolMan2SMCenterService
                             prop.Status = "0";
                             prop.Id = monitoring.PropertyId;
                             mo.Properties[0] = prop;
+                        }
+                        if (iCtrNMMO >= _browse.ManagedObjects.Length)
+                        {
+                            ManagedObject[] grown = _browse.ManagedObjects;
+                            Array.Resize(ref grown, iCtrNMMO + 1);
+                            _browse.ManagedObjects = grown;
                         }
                         _browse.ManagedObjects[iCtrNMMO++] = mo;
                     }
