@@ -129,6 +129,7 @@ namespace TELVAVEL.JMX.Configurator
                 items.Sort(pc);
 
                 _isSorted = true;
+                this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
             else
             {
