@@ -51,18 +51,15 @@ namespace RT.Web.Controls
                             
         protected override void OnLoad(EventArgs e)
         {
-            if (!this.Page.IsPostBack) 
+            // NodeData has to be assigned before OnLoad. If it is not, FormName and Parameters
+            // keep whatever values they already had.
+            if (_NodeData != null)
             {
-                // NodeData has to be assigned before OnLoad. If it is not, FormName and Parameters
-                // keep whatever values they already had.
-                if (_NodeData != null)
-                {
-                    // Get the right Form
-                    this.FormName = GetFormName();
+                // Get the right Form
+                this.FormName = GetFormName();
 
-                    // Setting parameters
-                    this.Parameters = this._NodeData.GetFormVariable();
-                }
+                // Setting parameters
+                this.Parameters = this._NodeData.GetFormVariable();
             }
             
             // FormName and Parameters are set before base.OnLoad so that the base form control
