@@ -83,6 +83,13 @@ public class _MOListByClass : RTNodePage
         // below and the script written in OnPreRender.
         InitQueryStrings();
         
+        // The form is added on every request, so its controls and button events also work on a postback.
+        string showform = Request.QueryString["sys_showform"];
+        if (showform != null && showform.Length > 0)
+        {
+            this.ShowForm(user);
+        }
+
         if (!IsPostBack)
         {
             // Stops browsers and proxies from storing the first rendering of the list.
@@ -91,12 +98,6 @@ public class _MOListByClass : RTNodePage
             DetailsItem.Text = TextBuffer.Instance.GetTextByOriginalId(10002, user.Languageref);
             EditItem.Text = TextBuffer.Instance.GetTextByOriginalId(13030, user.Languageref);
             AddItem.Text = TextBuffer.Instance.GetTextByOriginalId(12876, user.Languageref);
-
-            string showform = Request.QueryString["sys_showform"];
-            if (showform != null && showform.Length > 0)
-            {
-                this.ShowForm(user);
-            }
 
             // AddColumns adds a level only when the list definition has columns, so an empty
             // Levels collection means no list exists for the first class.
@@ -256,7 +257,7 @@ public class _MOListByClass : RTNodePage
                     nodeId = ServerMethods.GetMappedNodeId(nodeId, new Guid(system), this.UserData);
                 }
             }
-            catch (InvalidCastException ex)
+            catch (FormatException ex)
             {
                 string error = TextBuffer.Instance.GetTextByOriginalId(12926, UserData.Languageref);
                 Logger.Log.Error(error, ex);
