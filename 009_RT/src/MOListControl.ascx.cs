@@ -149,6 +149,7 @@ public partial class _MOListControl : UserControl
 		Grid1.NeedDataSource += new Grid.NeedDataSourceEventHandler(Grid1_NeedDataSource);
         Grid1.PageIndexChanged += new Grid.PageIndexChangedEventHandler(Grid1_PageIndexChanged);
         Grid1.SortCommand += new Grid.SortCommandEventHandler(Grid1_Sort);
+        base.OnInit(e);
 	}
 
 	protected override void OnLoad(EventArgs e)

@@ -30,6 +30,7 @@ public partial class _NodeSearch : WebCtrl.RTPage
         this.NetworkGrid.SelectCommand += new Grid.GridItemEventHandler(NetworkGrid_SelectCommand);
         this.VendorGrid.SelectCommand += new Grid.GridItemEventHandler(VendorGrid_SelectCommand);
         this.SearchButton.Click += new EventHandler(SearchButton_Click);
+        base.OnInit(e);
     }
 
     protected override void OnLoad(EventArgs e)
