@@ -169,8 +169,7 @@ namespace Zalvarex.Am.Appcon.Reptree {
 
     public virtual void AcceptTreeItemVisitor (ITreeItemVisitor visitor) {
       lock (m_children) {
-        // The cast in foreach throws if a child is not a TreeItemHolder.
-        foreach (TreeItemHolder c in m_children) {
+        foreach (BaseItemHolder c in m_children) {
           c.AcceptTreeItemVisitor (visitor);
         }
       }
