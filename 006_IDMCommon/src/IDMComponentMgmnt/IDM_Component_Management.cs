@@ -4,11 +4,11 @@ namespace IDMComponentMgmnt
 	using Ch.Elca.Iiop.Idl;
 
 	/// <summary>
-	/// Local interface contract for the component registry. The IDL names in the attributes must
+	/// Interface contract for the component registry. The IDL names in the attributes must
 	/// match the remote IDL exactly, so renaming a C# method is safe only while its FromIdlName
 	/// stays the same.
 	/// </summary>
-	[InterfaceType(IdlTypeInterface.Local)]
+	[InterfaceType(IdlTypeInterface.ConcreteInterface)]
 	[RepositoryID("IDL:IDMComponentMgmnt/IComponentManagement:1.0")]
 	public interface IComponentManagement : IDMCommon.IManagementBase, IIdlEntity
 	{
@@ -200,7 +200,7 @@ namespace IDMComponentMgmnt
 	/// A module resolves its component type either as an object reference or as a uuid. The uuid
 	/// form avoids getting back a remote reference.
 	/// </summary>
-	[InterfaceType(IdlTypeInterface.Local)]
+	[InterfaceType(IdlTypeInterface.ConcreteInterface)]
 	[RepositoryID("IDL:IDMComponentMgmnt/IModule:1.0")]
 	public interface IModule : IIdlEntity, IDMCommon.IEntity
 	{
