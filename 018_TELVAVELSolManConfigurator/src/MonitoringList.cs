@@ -20,6 +20,11 @@ namespace TELVAVEL.SolManConfigurator
             _mainForm = mainForm;
         }
 
+        protected override bool IsSortedCore
+        {
+            get { return _sortProperty != null; }
+        }
+
         protected override ListSortDirection SortDirectionCore
         {
             get { return _sortDirection; }
