@@ -29,13 +29,13 @@ namespace TELVAVEL.ExternalObjectService
 		private static Browse _browse;
         /// <summary>
         /// Keyed by network management node name; each Browse holds a fixed-size ManagedObjects
-        /// array sized from _nmNodes, so its slots are filled by position on every poll.
+        /// array with one slot per monitoring of the node, so its slots are filled by position on
+        /// every poll.
         /// </summary>
         private static Dictionary <string, Browse> _nodes = new Dictionary<string, Browse> ();
 		private static Dictionary<string, List<Monitoring>> _systems = new Dictionary<string, List<Monitoring>>();
         /// <summary>
-        /// Node name to (managed object id to managed object path); the inner count sets the
-        /// ManagedObjects array length for that node.
+        /// Node name to (managed object id to managed object path).
         /// </summary>
         private static Dictionary<string, Dictionary<string, string>> _nmNodes = new Dictionary<string, Dictionary<string, string>> ();
         private static Dictionary<string, int> _nmAgentLength = new Dictionary<string, int>();
@@ -230,10 +230,9 @@ namespace TELVAVEL.ExternalObjectService
                                 else
                                 {
                                     _browse = new Browse();
-                                    // Sized by the number of distinct managed object ids for the
-                                    // node; more monitorings than distinct ids for one node will
-                                    // overrun this array.
-                                    _browse.ManagedObjects = new ManagedObject[_nmNodes[monitoring.NMNode].Count];
+                                    // One slot per monitoring of the node, so entries sharing a
+                                    // managed object id each get their own slot.
+                                    _browse.ManagedObjects = new ManagedObject[CountNodeEntries(monitoring.NMNode)];
                                     _browse.Name = monitoring.NMNode + Configuration.Instance.Extension;
                                     _nodes.Add(monitoring.NMNode, _browse);
                                     state2 = 0;
@@ -374,7 +373,7 @@ namespace TELVAVEL.ExternalObjectService
                                     else
                                     {
                                         _browse = new Browse();
-                                        _browse.ManagedObjects = new ManagedObject[_nmNodes[monitoring.NMNode].Count];
+                                        _browse.ManagedObjects = new ManagedObject[CountNodeEntries(monitoring.NMNode)];
                                         _nodes.Add(monitoring.NMNode, _browse);
                                         state2 = 0;
                                     }
@@ -597,9 +596,8 @@ namespace TELVAVEL.ExternalObjectService
 			try
 			{
 				XmlDocument doc = new XmlDocument();
-				// Only _systems is cleared; _nmNodes keeps entries from earlier loads, so removed
-				// nodes and ids stay counted in the array sizes.
 				_systems.Clear();
+				_nmNodes.Clear();
 				doc.Load(xmlFile);
 				XmlNodeList nl = doc.GetElementsByTagName("node");
 				foreach (XmlNode node in nl)
@@ -666,6 +664,20 @@ namespace TELVAVEL.ExternalObjectService
             }
         }
 
+        private static int CountNodeEntries(string nmNode)
+        {
+            int count = 0;
+            foreach (KeyValuePair<string, List<Monitoring>> item in _systems)
+            {
+                foreach (Monitoring m in item.Value)
+                {
+                    if (m.NMNode == nmNode)
+                        count++;
+                }
+            }
+            return count;
+        }
+
         /// <summary>
         /// Builds "node # a - b - type : leaf" from a path like a/b/leaf; a path without '/' gives
         /// an empty middle, "node #  - type : leaf".
@@ -722,9 +734,8 @@ namespace TELVAVEL.ExternalObjectService
                             _browse = new Browse();
                             _browse.Name = monitoring.NMNode + Configuration.Instance.Extension;
                             _nodes.Add(monitoring.NMNode, _browse);
-                            // Array length is the count of distinct managed object ids for this
-                            // node, gathered by GetJazzeyMonitoring.
-                            _browse.ManagedObjects = new ManagedObject[_nmNodes[monitoring.NMNode].Count];
+                            // Array length is the count of monitorings for this node.
+                            _browse.ManagedObjects = new ManagedObject[CountNodeEntries(monitoring.NMNode)];
                             count = 0;
                         }
                         else
