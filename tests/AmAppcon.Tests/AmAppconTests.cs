@@ -291,5 +291,39 @@ namespace AmAppcon.Tests
             Assert.False(AmAppCon.RemoveAmSystemFromTreeManager(am).HasError);
             Assert.False(AmTreeManager.ServerExists(server.ServerUuid));
         }
+
+        [Fact]
+        public void DynamicCollectorFilterHoldsBackEventsOfOtherCollectors()
+        {
+            AmServerStandIn server;
+            AmSystem am = Connect(out server);
+            Assert.False(AmAppCon.AddAmSystemToTreeManager(am).HasError);
+            AmEvent ev;
+            Assert.False(am.ManagedEvents.GetEvent(1, out ev).HasError);
+            EventGenericFilter other = new EventGenericFilter(null, new Dictionary<string, bool>(),
+                new Dictionary<string, bool> { { "dc-other", true } }, null, null, server.ServerUuid);
+            EventGenericFilter own = new EventGenericFilter(null, new Dictionary<string, bool>(),
+                new Dictionary<string, bool> { { "dc-0001", true } }, null, null, server.ServerUuid);
+            Assert.False(other.PassThrought(ev));
+            Assert.True(own.PassThrought(ev));
+            AmAppCon.RemoveAmSystemFromTreeManager(am);
+        }
+
+        [Fact]
+        public void FolderTreeIsCopiedAndRestoredWithItsSubfolders()
+        {
+            FolderItemHolder root = new FolderItemHolder("root");
+            root.AddChild(new FolderItemHolder("sub", root));
+            BaseItemHolder copy = root.DeepCopy(null);
+            List<BaseItemHolder> children = new List<BaseItemHolder>();
+            foreach (BaseItemHolder child in root) children.Add(child);
+            Assert.Single(children);
+
+            BaseItemHolder restored;
+            Assert.False(TreeFactory.CreateTree(copy.GetSerializationXmlDocument(), out restored).HasError);
+            List<string> names = new List<string>();
+            foreach (BaseItemHolder child in restored) names.Add(((FolderItemHolder)child).Name);
+            Assert.Equal(new string[] { "sub" }, names);
+        }
     }
 }

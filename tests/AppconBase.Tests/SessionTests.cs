@@ -87,6 +87,20 @@ namespace AppconBase.Tests
         }
 
         [Fact]
+        public void ReconnectAfterLogoffReportsARefusedLogin()
+        {
+            IdmServerStandIn.Start("localhost", 39105, "IDMServer", "IdmHost", null);
+            IdmSystem sys = System(39105, "IdmHost");
+            LoginParams login = Login();
+            Assert.False(sys.Connect(login).HasError);
+            sys.Disconnect();
+            Assert.Equal(SessionState.Logoff, sys.SessionBase.SessionState);
+            login.Password = "wrong";
+            Assert.True(sys.Reconnect().HasError);
+            Assert.Equal(SessionState.Disconnected, sys.SessionBase.SessionState);
+        }
+
+        [Fact]
         public void LostLineIsRetriedWhenAutomaticRetriesAreOn()
         {
             IdmServerStandIn.Start("localhost", 39104, "IDMServer", "IdmHost", null);

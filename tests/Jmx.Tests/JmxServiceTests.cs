@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using System.Xml;
 using Xunit;
 
 namespace Jmx.Tests
@@ -35,6 +36,24 @@ namespace Jmx.Tests
 
             Process help = Exec(dir, "-?");
             Assert.Contains("-o               : Run once", help.StandardOutput.ReadToEnd());
+        }
+
+        [Fact]
+        public void RunOnce_TwoPropertiesOfOneManagedObjectGetThroughInit()
+        {
+            // A second entry for the first entry's managed object (same node and nmmoid), another property.
+            string dir = CopyService("twoprops");
+            XmlDocument doc = new XmlDocument();
+            doc.Load(dir + "JMXObject.xml");
+            XmlNode second = doc.GetElementsByTagName("node")[0].CloneNode(true);
+            second.SelectSingleNode("id").Attributes["value"].Value = "0b6f3c1e-0000-4000-8100-0000000000ff";
+            second.SelectSingleNode("propertyid").Attributes["value"].Value = "0b6f3c1e-0000-4000-8500-0000000000ff";
+            second.SelectSingleNode("attribute").Attributes["value"].Value = "PeakThreadCount";
+            doc.DocumentElement.AppendChild(second);
+            doc.Save(dir + "JMXObject.xml");
+
+            Assert.Equal(255, Exec(dir, "-o").ExitCode);
+            Assert.EndsWith("You have no valid 'JMX Connection' License on your System!", File.ReadAllText(dir + "JMX2SMC.log").TrimEnd());
         }
 
         // The service runs from a fresh copy of its folder, so its log is its own.

@@ -60,6 +60,20 @@ namespace Oracle.Tests
             Assert.False(form.LocalMonitoringList.Find(m => m.Attribute == "Fixed Size").Selection);
         }
 
+        /// <summary> a right click on the figures grid's column header (no row there) selects no row and does not throw </summary>
+        [Fact]
+        public void RightClickOnTheFiguresGridHeaderIsHarmless()
+        {
+            MainForm form = Open();
+            form.Show();
+            Show(form, "Server", "Buffer Cache");
+            OracleDataForm data = (OracleDataForm)Get(form, "_oracleDataForm");
+            DataGridView grid = data.dataGridViewTablespace;
+            grid.ClearSelection();
+            Call(data, "dataGridViewTablespace_MouseDown", grid, new MouseEventArgs(MouseButtons.Right, 1, 5, 2, 0));
+            Assert.Equal(0, grid.SelectedRows.Count);
+        }
+
         private static string[] Texts(TreeNode root)
         {
             string[] texts = new string[root.Nodes.Count];

@@ -1,3 +1,4 @@
+using System;
 using TELVAVEL.Oracle;
 using Xunit;
 
@@ -39,6 +40,15 @@ namespace Oracle.Tests
             Assert.Equal("1.5 weeks", Text(Utility.ConvertSecondsToDisplay(907200)));
             Assert.Equal("2 hours", Text(Utility.ConvertSecondsToDisplay(7200)));
             Assert.Equal("59.5 s", Text(Utility.ConvertSecondsToDisplay(59.5)));
+        }
+
+        // USERS: 100 MB in its data file, 70.06 MB of it in free extents.
+        [Fact]
+        public void TablespacePercentsFollowSizeAndFree()
+        {
+            TablespaceData ts = Query.Instance.GetTablespaceData(Orcl("manager").OracleId, "USERS");
+            Assert.Equal(Math.Round(29.937, 2).ToString(), ts.CurrentlyUsedInPercent);
+            Assert.Equal(Math.Round(70.063, 2).ToString(), ts.CurrentFreeInPercent);
         }
 
         private static string Text(ValueUnit vu)

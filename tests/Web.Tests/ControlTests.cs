@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -113,6 +115,88 @@ namespace Web.Tests
 			Assert.Equal(2, html.Split(new string[] { "<img" }, StringSplitOptions.None).Length - 1);
 			Assert.Contains("src=\"../img/pc.gif\"", html);
 			Assert.Contains("pc-ham07</td>", html);
+		}
+
+		/// <summary>A request that is a GET, or a form post when fields are given.</summary>
+		private class FormRequest : System.Web.Hosting.SimpleWorkerRequest
+		{
+			private readonly byte[] body;
+			public FormRequest(string fields, TextWriter output) : base("WMNT/page.aspx", "", output)
+			{
+				if (fields != null) body = System.Text.Encoding.ASCII.GetBytes(fields);
+			}
+			public override string GetHttpVerbName() { return body == null ? "GET" : "POST"; }
+			public override string GetKnownRequestHeader(int index)
+			{
+				if (body != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
+				if (body != null && index == HeaderContentLength) return body.Length.ToString();
+				return base.GetKnownRequestHeader(index);
+			}
+			public override byte[] GetPreloadedEntityBody() { return body; }
+			public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+		}
+
+		/// <summary>A page that adds the control to its form on every load, as the WMNT pages do.</summary>
+		private class FormPage : Page
+		{
+			private readonly Control control;
+			public FormPage(Control c) { control = c; }
+			protected override void OnLoad(EventArgs e)
+			{
+				System.Web.UI.HtmlControls.HtmlForm form = new System.Web.UI.HtmlControls.HtmlForm();
+				Controls.Add(form);
+				form.Controls.Add(control);
+				base.OnLoad(e);
+			}
+		}
+
+		/// <summary>Runs the page's whole life cycle; a postback sends the view state of the previous answer with the fields.</summary>
+		private static string RunPage(Control c, string previous, string fields)
+		{
+			if (previous != null)
+				fields = "__VIEWSTATE=" + HttpUtility.UrlEncode(Regex.Match(previous, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value) + "&" + fields;
+			StringWriter output = new StringWriter();
+			HttpContext ctx = new HttpContext(new FormRequest(fields, output));
+			HttpContext.Current = ctx;
+			FormPage page = new FormPage(c);
+			page.EnableEventValidation = false;
+			((IHttpHandler)page).ProcessRequest(ctx);
+			ctx.Response.Flush();
+			return output.ToString();
+		}
+
+		[Fact]
+		public void FormsAreBuiltAgainOnPostBack()
+		{
+			Server srv = WebHost.Nmdb();
+			User admin = UserFactory.InitByLogin("admin");
+			int form = Create(srv, FormFactory.FORM, 16, "test_post_form");
+			Field(srv, form, 1, 1, FormFieldType.EditNumber, "count", "");
+			Create(srv, FormFactory.FORMFIELD, FormFactory.FF_FORMREF, form, FormFactory.FF_FIELDROW, 2, FormFactory.FF_FIELDCOL, 1, FormFactory.FF_COLSPAN, 1,
+				FormFactory.FF_TYPE, (int)FormFieldType.Button, FormFactory.FF_GACTION, "save", FormFactory.FF_DEFAULT, "Save");
+
+			// Without parameters the button shows its default text.
+			string html = RunPage(new RTFormCtrl("test_post_form", admin), null, null);
+			Assert.Contains("<input type=\"submit\" name=\"save\" value=\"Save\"", html);
+			// The button's postback keeps the entered number and raises the click (the control writes the button's id).
+			html = RunPage(new RTFormCtrl("test_post_form", admin), html, "count=42&save=Save");
+			Assert.Contains("<input type=\"text\" value=\"42\" name=\"count\"", html);
+			Assert.Contains("<span id=\"RTForm_test_post_form\">save<input type=\"hidden\"", html);
+
+			// A node form shows the node's values on a postback too.
+			int id = Create(srv, 8192, 16, "srv-form02", 1330, "srv-form02", 1537, 10, 4, false, 17, "");
+			NodeData node = new NodeData(id, admin);
+			string name = "SYS_CMDB_NODE_" + Common.GetEnumAsString((int)node.NodeType, typeof(NodeData.Type));
+			if (!FormFactory.exists(name))
+				Field(srv, Create(srv, FormFactory.FORM, 16, name.ToLower()), 1, 1, FormFieldType.Text, "sys_name", "");
+			NodeFormCtrl ctrl = new NodeFormCtrl();
+			ctrl.User = admin;
+			ctrl.NodeData = node;
+			html = RunPage(ctrl, null, null);
+			ctrl = new NodeFormCtrl();
+			ctrl.User = admin;
+			ctrl.NodeData = node;
+			Assert.Contains("<span>srv-form02</span>", RunPage(ctrl, html, "x=1"));
 		}
 	}
 }

@@ -52,6 +52,17 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void GroupFilterOfAPositiveRootGroupIsDeleted()
+		{
+			_NMMapTree page = WebHost.Bind(new _NMMapTree(), WebHost.Request("operator", ""));
+			page.SaveFilter("12", new System.Collections.ArrayList { 5 });
+			page.SaveFilter("2", new System.Collections.ArrayList { 6 });
+			page.DeleteFilter("12");
+			Assert.Equal("", page.UserData.GetParameter("theG12ID"));
+			Assert.Equal("6", page.UserData.GetParameter("theG2ID"));
+		}
+
+		[Fact]
 		public void ExcelExportTransformsTheDataSetWithTheApplicationsStylesheet()
 		{
 			HttpContext ctx = WebHost.Request("admin", "");

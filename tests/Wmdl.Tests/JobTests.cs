@@ -40,6 +40,29 @@ namespace Wmdl.Tests
 		}
 
 		[Fact]
+		public void FullHistoryListIsListed()
+		{
+			// HistoryList.aspx asks for the changes of all object types
+			DataSet ds = ServerMethods.GetHistoryList(null, null, -1, admin);
+			Assert.NotNull(ds);
+		}
+
+		[Fact]
+		public void UsersOfBusinessViewWithPlainMember()
+		{
+			// a business view whose member node (srv-db01) has no members of its own
+			NMDB.AttrObject member = new NMDB.AttrObject();
+			member[1593] = 1001;
+			NMDB.AttrObject bv = new NMDB.AttrObject(8192);
+			bv[16] = "bv-shop";
+			bv[1330] = "bv-shop";
+			bv[1537] = Common.SB;
+			bv[8577] = new NMDB.AttrVector(new object[] { member });
+			int id = Common.Connect().create(bv);
+			Assert.NotNull(SharedBuffer.GetUser4Node(id, true, admin));
+		}
+
+		[Fact]
 		public void ManagedObjectPropertiesOfNode()
 		{
 			int nodeId = 1000;

@@ -47,5 +47,26 @@ namespace Wmdl.Tests
 			Assert.Equal(1000, (int)mo[8449]);
 			Assert.True(System.Convert.ToBoolean(((AttrObject)Nodes("pc-ham07")[0])[4]));
 		}
+
+		[Fact]
+		public void NodeFormShowsPropertyValues()
+		{
+			Assert.Equal("Debian GNU/Linux 12", new NodeData(1001, admin).GetFormVariable()["sys_os_name"]);
+		}
+
+		[Fact]
+		public void ManagedObjectCIOutputNameHasNodeName()
+		{
+			Assert.Equal("srv-web01 / eth0", TELVAVEL.WMDL.SharedBuffer.GetCIOutputName(2000, Common.CI_MO, admin));
+		}
+
+		[Fact]
+		public void NodeGroupCubeOfOneNodeKeepsOtherNodesRows()
+		{
+			Cube.createErmscNodegroup(admin);
+			int rows = Common.Connect().get(new AttrGetFilter(30122), new AttrCndFilter()).Count;
+			Cube.createErmscNodegroup(admin, 1001);
+			Assert.Equal(rows, Common.Connect().get(new AttrGetFilter(30122), new AttrCndFilter()).Count);
+		}
 	}
 }

@@ -34,23 +34,25 @@ namespace Wmnt.Tests
 
 		/// <summary>The session cookie, so that postbacks go on from the page state they posted.</summary>
 		private static readonly CookieContainer Cookies = new CookieContainer();
+		/// <summary>The operator's own session, who may only view.</summary>
+		private static readonly CookieContainer OperatorCookies = new CookieContainer();
 
 		/// <summary>Posts the page 'html' back as its form would: its hidden fields plus 'fields' (the pressed button, or
 		/// __EVENTTARGET and __EVENTARGUMENT of a link).</summary>
-		private static Answer PostBack(string path, string html, string fields)
+		private static Answer PostBack(string path, string html, string fields, string login = "admin")
 		{
 			StringBuilder form = new StringBuilder(fields);
 			foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
 				if (!fields.Contains(m.Groups[1].Value + "="))
 					form.Append("&" + m.Groups[1].Value + "=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(m.Groups[2].Value)));
-			return Send(path, form.ToString());
+			return Send(path, form.ToString(), login);
 		}
 
-		private static Answer Send(string path, string form)
+		private static Answer Send(string path, string form, string login = "admin")
 		{
 			HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Url(path));
 			req.AllowAutoRedirect = false;
-			req.CookieContainer = Cookies;
+			req.CookieContainer = login == "admin" ? Cookies : OperatorCookies;
 			if (form != null)
 			{
 				req.Method = "POST";
@@ -59,7 +61,7 @@ namespace Wmnt.Tests
 				using (Stream st = req.GetRequestStream()) st.Write(data, 0, data.Length);
 			}
 			req.Timeout = 120000;
-			req.Headers["Authorization"] = "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("admin:admin"));
+			req.Headers["Authorization"] = "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes(login + ":" + login));
 			HttpWebResponse res;
 			try { res = (HttpWebResponse)req.GetResponse(); }
 			catch (WebException e) when (e.Response != null) { res = (HttpWebResponse)e.Response; }
@@ -122,6 +124,16 @@ namespace Wmnt.Tests
 			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3AM2004"));
 			Assert.Contains("<li class=\"SelectedTreeNode\" id=\"TreeView1_M2004\">", html);
 			Assert.Contains("id=\"TreeView1_N1000\"", html);
+		}
+
+		[Fact]
+		public void SelectedTreeNodeShowsTheTabsOfItsLevelWithItsId()
+		{
+			const string page = "WMNT/Asset/NavigationFramework.aspx?sys_url_0=Info~NodeInfo.aspx&sys_url_1=Object~MOInfo.aspx";
+			string html = Text(PostBack(page, Text(page), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3AM2004"));
+			Assert.Contains("<a class=\"Tab\" href=\"MOInfo.aspx?sys_moid=2004\">Object</a>", html);
+			html = Text(PostBack(page, html, "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3AN1000"));
+			Assert.Contains("<a class=\"Tab\" href=\"NodeInfo.aspx?sys_nodeid=1000\">Info</a>", html);
 		}
 
 		[Fact]
@@ -230,8 +242,20 @@ namespace Wmnt.Tests
 		{
 			int searchId;
 			Assert.True(int.TryParse(Text("WMNT/Asset/TmpSearchHelper.aspx?moc=110&prop=201&val=10.1.0.11"), out searchId));
+			// A range with only an upper bound starts at zero.
+			Assert.True(int.TryParse(Text("WMNT/Asset/TmpSearchHelper.aspx?moc=110&prop=201&minval=&maxval=100"), out searchId));
 			Assert.StartsWith("<SiteMap", Text("WMNT/Asset/NodeDetailsHelper.aspx?sys_type=1&sys_ciId=1000&sys_ciType=1"));
 			Assert.StartsWith("<SiteMap", Text("WMNT/Asset/NodeDetailsHelper.aspx?sys_type=2&sys_ciId=1000"));
+		}
+
+		[Fact]
+		public void OperatorWhoMayOnlyViewAddsNoNodeGroupToAUserGroup()
+		{
+			const string page = "WMNT/common/Item2GroupAssign.aspx?sys_type=nodegroup2usergroup";
+			string html = Text(PostBack(page, Text(Send(page, null, "operator")), "__EVENTTARGET=TreeView1&__EVENTARGUMENT=select%3A700", "operator"));
+			Assert.Matches("id=\"Grid2\".*/Locations/Berlin/Berlin<", html.Replace("\n", ""));
+			html = Text(PostBack(page, html, "Grid2%24sel=0&AddButton.x=1&AddButton.y=1", "operator"));
+			Assert.DoesNotMatch("id=\"Grid1\".*/Locations/Berlin/Berlin<.*id=\"Grid2\"", html.Replace("\n", ""));
 		}
 	}
 }
