@@ -225,9 +225,10 @@ public class _NodeChange : RTPage {
         // The node type is the three-letter prefix of the node ID, for example "MOC" from "MOC17".
         // The number after the prefix is not used here; n.Value carries it.
         string nodetype = n.ID.Substring(0, 3);
+        string sessionKey = (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id;
 
         DataSet ds = null;
-        object oo = Session["nh_ds3" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id];
+        object oo = Session["nh_ds3" + sessionKey];
         if (oo != null) {
             ds = oo as DataSet;
         } else {
@@ -245,7 +246,7 @@ public class _NodeChange : RTPage {
                     ds = null;
                 }
             }
-            Session["nh_ds3" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id] = ds;
+            Session["nh_ds3" + sessionKey] = ds;
         }
         if (ds != null) {
             // Rows are removed below, so work on a copy. Removing them from the cached set would
@@ -260,26 +261,26 @@ public class _NodeChange : RTPage {
                 } else {
                     Label2.Text = "Node Changes";
                 }
-                object oo2 = Session["nh_ds2" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id];
+                object oo2 = Session["nh_ds2" + sessionKey];
                 if (oo2 == null) {
                     if (forNode) {
                         oo2 = ServerMethods.GetGroupChange4Node(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
                     } else {
                         oo2 = oo2 = ServerMethods.GetGroupContentChange(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
                     }
-                    Session["nh_ds2" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id] = oo2;
+                    Session["nh_ds2" + sessionKey] = oo2;
                 }
                 Grid2.DataSource = oo2;
                 Grid2.DataBind();
 
-                object oo1 = Session["nh_ds1" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id];
+                object oo1 = Session["nh_ds1" + sessionKey];
                 if (oo1 == null) {
                     if (forNode) {
                         oo1 = ServerMethods.GetNodeHistoryList(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
                     } else {
                         oo1 = ServerMethods.GetGroupHistoryList(id, new long?(C1.SelectedDate.Ticks), new long?(C2.SelectedDate.Ticks), Convert.ToInt32(SourceSelect.SelectedValue), this.UserData);
                     }
-                    Session["nh_ds1" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + this.id] = oo1;
+                    Session["nh_ds1" + sessionKey] = oo1;
                 }
                 Grid1.DataSource = oo1;
                 Grid1.DataBind();
@@ -424,6 +425,7 @@ public class _NodeChange : RTPage {
     /// keep them in step.
     /// </summary>
     private void BuildAll(bool forNode, string name, int id, DateTime from, DateTime to, int source, User user) {
+        string sessionKey = (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + id;
         DataSet ds;
         if (forNode) {
             ds = ServerMethods.GetNodePropChanges(id, isBW, from, to, source, user);
@@ -451,7 +453,7 @@ public class _NodeChange : RTPage {
                 ds = null;
             }
         }
-        Session["nh_ds3" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + id] = ds;
+        Session["nh_ds3" + sessionKey] = ds;
         BuildGrid(Grid3, ds, forNode);
 
         if (forNode) {
@@ -462,7 +464,7 @@ public class _NodeChange : RTPage {
             ds = ServerMethods.GetGroupContentChange(id, new long?(from.Ticks), new long?(to.Ticks), source, user);
         }
         BuildGrid(Grid2, ds, forNode);
-        Session["nh_ds2" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + id] = ds;
+        Session["nh_ds2" + sessionKey] = ds;
 
         if (forNode) {
             ds = ServerMethods.GetNodeHistoryList(id, new long?(from.Ticks), new long?(to.Ticks), source, user);
@@ -470,7 +472,7 @@ public class _NodeChange : RTPage {
             ds = ServerMethods.GetGroupHistoryList(id, new long?(from.Ticks), new long?(to.Ticks), source, user);
         }
         BuildGrid(Grid1, ds, forNode);
-        Session["nh_ds1" + (forNode ? NODEIDENTIFIER : GROUPIDENTIFIER) + id] = ds;
+        Session["nh_ds1" + sessionKey] = ds;
 
         if (forNode) {
             Label2.Text = "Group Changes";
