@@ -769,11 +769,7 @@ public partial class _Overview : RTPage
                 string temp = conditions[i];
                 int pos = temp.IndexOf("~#~");
                 string andOr = temp.Substring(0, pos);
-                if (andOr.CompareTo("0") == 0)
-                {
-                    andOr = AndOrSelect.Items.FindByValue(andOr).Text;
-                }
-                else if (andOr.CompareTo("1") == 0)
+                if (andOr.CompareTo("0") == 0 || andOr.CompareTo("1") == 0)
                 {
                     andOr = AndOrSelect.Items.FindByValue(andOr).Text;
                 }
