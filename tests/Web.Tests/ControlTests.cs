@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.UI;
@@ -117,25 +116,6 @@ namespace Web.Tests
 			Assert.Contains("pc-ham07</td>", html);
 		}
 
-		/// <summary>A request that is a GET, or a form post when fields are given.</summary>
-		private class FormRequest : System.Web.Hosting.SimpleWorkerRequest
-		{
-			private readonly byte[] body;
-			public FormRequest(string fields, TextWriter output) : base("WMNT/page.aspx", "", output)
-			{
-				if (fields != null) body = System.Text.Encoding.ASCII.GetBytes(fields);
-			}
-			public override string GetHttpVerbName() { return body == null ? "GET" : "POST"; }
-			public override string GetKnownRequestHeader(int index)
-			{
-				if (body != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
-				if (body != null && index == HeaderContentLength) return body.Length.ToString();
-				return base.GetKnownRequestHeader(index);
-			}
-			public override byte[] GetPreloadedEntityBody() { return body; }
-			public override bool IsEntireEntityBodyIsPreloaded() { return true; }
-		}
-
 		/// <summary>A page that adds the control to its form on every load, as the WMNT pages do.</summary>
 		private class FormPage : Page
 		{
@@ -155,14 +135,11 @@ namespace Web.Tests
 		{
 			if (previous != null)
 				fields = "__VIEWSTATE=" + HttpUtility.UrlEncode(Regex.Match(previous, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value) + "&" + fields;
-			StringWriter output = new StringWriter();
-			HttpContext ctx = new HttpContext(new FormRequest(fields, output));
-			HttpContext.Current = ctx;
+			HttpContext ctx = WebHost.Request("admin", "", fields);
 			FormPage page = new FormPage(c);
 			page.EnableEventValidation = false;
 			((IHttpHandler)page).ProcessRequest(ctx);
-			ctx.Response.Flush();
-			return output.ToString();
+			return WebHost.Output(ctx);
 		}
 
 		[Fact]

@@ -36,11 +36,12 @@ namespace Web.Tests
 			};
 		}
 
-		/// <summary>A request for /WMNT/page.aspx by the given login, with a session; it becomes HttpContext.Current.</summary>
-		public static HttpContext Request(string login, string query)
+		/// <summary>A request for /WMNT/page.aspx by the given login, with a session; it becomes HttpContext.Current.
+		/// It is a GET, or a form post of 'form' when that is given.</summary>
+		public static HttpContext Request(string login, string query, string form = null)
 		{
 			StringWriter output = new StringWriter();
-			HttpContext ctx = new HttpContext(new Worker(query, output));
+			HttpContext ctx = new HttpContext(new Worker(query, form, output));
 			ctx.Items["output"] = output;
 			ctx.User = new GenericPrincipal(new GenericIdentity(login), new string[0]);
 			SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
@@ -66,11 +67,21 @@ namespace Web.Tests
 		/// <summary>A browser request in German (Accept-Language de-CH).</summary>
 		private class Worker : SimpleWorkerRequest
 		{
-			public Worker(string query, TextWriter output) : base("WMNT/page.aspx", query, output) { }
+			private readonly byte[] body;
+			public Worker(string query, string form, TextWriter output) : base("WMNT/page.aspx", query, output)
+			{
+				if (form != null) body = System.Text.Encoding.ASCII.GetBytes(form);
+			}
+			public override string GetHttpVerbName() { return body == null ? "GET" : "POST"; }
 			public override string GetKnownRequestHeader(int index)
 			{
-				return index == HeaderAcceptLanguage ? "de-CH,de;q=0.9" : base.GetKnownRequestHeader(index);
+				if (index == HeaderAcceptLanguage) return "de-CH,de;q=0.9";
+				if (body != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
+				if (body != null && index == HeaderContentLength) return body.Length.ToString();
+				return base.GetKnownRequestHeader(index);
 			}
+			public override byte[] GetPreloadedEntityBody() { return body; }
+			public override bool IsEntireEntityBodyIsPreloaded() { return body != null; }
 		}
 
 		/// <summary>Binds the page to the request, as the page handler does before its life cycle.</summary>
