@@ -68,5 +68,29 @@ namespace Wmdl.Tests
 			Cube.createErmscNodegroup(admin, 1001);
 			Assert.Equal(rows, Common.Connect().get(new AttrGetFilter(30122), new AttrCndFilter()).Count);
 		}
+
+		[Fact]
+		public void MergeNodesMovesManagedObjectsToTarget()
+		{
+			AttrObject target = new AttrObject(8192);
+			target[16] = "srv-merge01";
+			target[1330] = "srv-merge01";
+			target[1537] = 10;
+			int targetId = Common.Connect().create(target);
+			Assert.Equal(0, NodeFactory.MergeNodes(1002, targetId));
+			AttrCndFilter cnd = new AttrCndFilter();
+			cnd[8449].eq(targetId);
+			Assert.Equal(1, Common.Connect().get(new AttrGetFilter(8448), cnd).Count);
+		}
+
+		[Fact]
+		public void AddressSearchOfUnknownAddressFindsNoNode()
+		{
+			TELVAVEL.WMDL.SB.SbErmGroupFactory factory = new TELVAVEL.WMDL.SB.SbErmGroupFactory(admin);
+			factory.SearchAddress = "10.9.9.9";
+			AttrCndFilter cnd = new AttrCndFilter();
+			factory.AddSearchFilter(cnd);
+			Assert.Equal(0, Common.Connect().get(new AttrGetFilter(8192), cnd).Count);
+		}
 	}
 }

@@ -153,11 +153,12 @@ namespace TELVAVEL.WMDL
 			cnd = new AttrCndFilter();							
 			cnd[1569].eq(id); // nmsubtyperef
 			NMSubtypeProp[] properties = nm_subtype_prop_fact.GetNMSubtypePropListAsArray(0, cnd);
-			// Set after the first successful delete and never reset, so any later failure is only
-			// logged as a history write failure and does not abort the deletion.
+			// Set after a successful delete and reset for each property, so a failed delete of any
+			// property aborts the deletion.
 			bool deleted_properies = false;
 			foreach(NMSubtypeProp nm_subtype_prop in properties)
 			{
+				deleted_properies = false;
 				nm_subtype_prop.Nmuserdataref = userdataref;
 				nm_subtype_prop.Nmdate = DateTime.Now;
 				nm_subtype_prop.Nmsource = (int)Common.Source.CMDBSource_NODELETE;
@@ -168,8 +169,8 @@ namespace TELVAVEL.WMDL
                 }
                 catch (Exception exc)
                 {
-                    // A failure before anything has been deleted aborts the whole operation with a
-                    // new exception; the original is only logged.
+                    // A failure of this property's delete aborts the whole operation with a new
+                    // exception; the original is only logged.
                     if (!deleted_properies)
                     {
                         Logger.Log.Error("Failed to delete property " +
@@ -192,11 +193,12 @@ namespace TELVAVEL.WMDL
 			nm_subtype.Nmmoduser = userdataref;
 			nm_subtype.Nmmoddate = DateTime.Now;
 			nm_subtype.Nmsource = (int)Common.Source.CMDBSource_NODELETE;
+            // The flag does not carry over from the property loop, so a failed delete of the
+            // object is rethrown.
+            deleted_properies = false;
             try
             {
                 nm_subtype_fact.Delete(nm_subtype);
-                // The flag also carries over from the property loop, so if any property was
-                // deleted, a failure here is only logged and not rethrown.
                 deleted_properies = true;
             }
             catch (Exception exc)

@@ -577,7 +577,7 @@ namespace TELVAVEL.WMDL
 			List<string> list = new List<string>();
 
 			NMDB.AttrGetFilter flt = new NMDB.AttrGetFilter(0, (int)NMDB.P.Name,(int)NMDB.P.Groups,(int)NMDB.P.LftValue);
-		    NMDB.AttrGetFilter fltParam = new NMDB.AttrGetFilter(0, (int)NMDB.P.SysGeneratedId,(int)NMDB.P.Name,(int)NMDB.P.Rgt,(int)NMDB.P.Lft);
+		    NMDB.AttrGetFilter fltParam = new NMDB.AttrGetFilter(0, (int)NMDB.P.SysGeneratedId,(int)NMDB.P.Name,SBGROUP.GROUPPATH,(int)NMDB.P.Lft);
 		    
 		    NMDB.AttrCndFilter cnd = new NMDB.AttrCndFilter();
 		    if (rootGroupId != 0)
@@ -606,7 +606,7 @@ namespace TELVAVEL.WMDL
 				buffer="";
 				foreach (NMDB.AttrObject go in gps)
 				{
-					string groupName = (string)obj[(int)NMDB.P.Rgt];
+					string groupName = (string)obj[SBGROUP.GROUPPATH];
 					if (groupName.Length > 0)
 						buffer = groupName + "/";
 

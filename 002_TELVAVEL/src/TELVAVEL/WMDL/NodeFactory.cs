@@ -29,14 +29,14 @@ namespace TELVAVEL.WMDL
         {
             try
             {
-                AttrObject node = new AttrObject();
+                AttrObject node = new AttrObject(SUBT.OBJECTTYPE);
+                node[SUBT.NODEID] = targetNode;
                 AttrGetFilter gf = new AttrGetFilter(1, 36968, 4);
                 AttrCndFilter cnd = new AttrCndFilter();
-                cnd[1].eq(sourceNode);
+                cnd[SUBT.NODEID].eq(sourceNode);
                 Server s = Server.connect(true);
 
-                // Sets an empty object on rows matching sourceNode; targetNode and gf are not
-                // used.
+                // The managed objects of sourceNode move to targetNode; gf is not used.
                 s.set(node, cnd, SCP.denormalize);
 
 

@@ -1356,13 +1356,19 @@ namespace TELVAVEL.WMDL
                 ERM_XERMUSERRIGHTS_LAY_ATTR.FUNCTION);
             AttrCndFilter cnd = new AttrCndFilter();
             cnd[ObjectKeys.ATTROBJECT_ID].eq((int)Module.SitemapModificationRight);
+            AttrVector groups = new AttrVector();
+            foreach (IdNameItem group in user.GroupList)
+                groups.Add(group.id);
+            cnd[ERM_XERMUSERRIGHTS_LAY_ATTR.USERGRPREF].eq(groups);
             AttrVector vct = server.get(filter, cnd);
-            // With no rights record for the sitemap function, sitemaps are shown.
+            // With no rights record for one of the user's groups, sitemaps are not shown.
             if (vct.size() == 0)
-                return true;
+                return false;
             vct = vct.create_prop_vector(ERM_XERMUSERRIGHTS_LAY_ATTR.FUNCTION);
-            AttrObject func = (AttrObject)vct[0];
-            return (bool)func[ERM_XERMUSERRIGHTS_LAY_ATTR.FUNCTION];
+            foreach (AttrObject func in vct)
+                if ((bool)func[ERM_XERMUSERRIGHTS_LAY_ATTR.FUNCTION])
+                    return true;
+            return false;
         }
         #region DeleteGroup
 

@@ -758,18 +758,18 @@ namespace TELVAVEL.WMDL.SB
 			{
 				NMDB.AttrCndFilter addrCnd = new NMDB.AttrCndFilter();
 				addrCnd.get_Item(36912).plch_match(_searchAddress); // NODEADDR
-				cnd = cnd.OR(addrCnd);
 
 				// The search text is also expanded into other address forms, each matched as an
-				// alternative.
+				// alternative; the alternatives together are added to the filter.
 				string[] arrayOfAddreses = TELVAVEL.WMCL.BuildAddress.Convert(_searchAddress);
 				NMDB.AttrCndFilter addrCnd2;
 				foreach (string address in arrayOfAddreses)
 				{
 					addrCnd2 = new NMDB.AttrCndFilter();
 					addrCnd2.get_Item(36912).plch_match(address); // NODEADDR
-					cnd = cnd.OR(addrCnd2);
+					addrCnd = addrCnd.OR(addrCnd2);
 				}
+				cnd = cnd.AND(addrCnd);
 			}
 		
 			if(_searchLastDay)
