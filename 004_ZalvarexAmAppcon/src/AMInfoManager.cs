@@ -331,7 +331,7 @@ namespace Zalvarex.Am.Appcon
     /// <returns></returns>
     public ACReturn GetStatValueCountersPerCategory(int categoryId, out IList<StatValCounterInfoEx> counters)
     {
-      counters = new List<StatValCounterInfoEx>();
+      counters = null;
 
       // now call am client
       SIdWNamePair[] counterIds = null;
@@ -354,6 +354,7 @@ namespace Zalvarex.Am.Appcon
       {
         return ReportConnectionProblem(ex);
       }
+      counters = new List<StatValCounterInfoEx>();
       // One struct is reused; each result is wrapped in a new StatValCounterInfoEx.
       DCRegistration.SStatValCounterInfo info = new DCRegistration.SStatValCounterInfo();
 
@@ -368,15 +369,16 @@ namespace Zalvarex.Am.Appcon
           {
             err = new ACReturn(result, AmSession, false);
             Zalvarex.Utils.Logger.Logger.Error("getStatValueCounterInfo returned error: " + err.Text);            
+            counters = null;
+            return err;
           }
           
           counters.Add(new StatValCounterInfoEx(categoryId, info));
         }
         catch (Exception ex)
         {
-          // A transport exception skips just that counter and the loop goes on, so the returned
-          // list can be partial while the result is still success.
-          ReportConnectionProblem(ex);
+          counters = null;
+          return ReportConnectionProblem(ex);
         }
       }
       return new ACReturn();

@@ -144,6 +144,25 @@ namespace AmServer
             return ev.EventBase.nEventID;
         }
 
+        /// <summary>
+        /// A counter is added to a counter category of an object type on the server, as a plug-in
+        /// update does. Without its info the server lists the counter in the category but answers
+        /// E_UNKNOWN_ID when asked for its info.
+        /// </summary>
+        public void AddCounter(string staticUuidMot, int categoryId, int counterId, string name, bool withInfo)
+        {
+            lock (this)
+            {
+                XmlElement cnt = m_Data.CreateElement("CNT");
+                cnt.SetAttribute("ID", counterId.ToString());
+                cnt.SetAttribute("NAME", name);
+                cnt.SetAttribute("REPORT", "0");
+                if (!withInfo)
+                    cnt.SetAttribute("NOINFO", "1");
+                FindStatic(staticUuidMot).SelectSingleNode("STATIC_ME[@TYPE='MO']/CATCLSCNTSET/CAT[@ID='" + categoryId + "']").AppendChild(cnt);
+            }
+        }
+
         #region helpers
         private static int Int(XmlElement e, string attr)
         {
@@ -791,7 +810,7 @@ namespace AmServer
             {
                 counter = new DCRegistration.SStatValCounterInfo();
                 XmlElement c = (XmlElement)m_Static.SelectSingleNode("STATIC_ME[@TYPE='MO']/CATCLSCNTSET/CAT/CNT[@ID='" + sCounterID + "']");
-                if (c == null)
+                if (c == null || c.HasAttribute("NOINFO"))
                     return E_UNKNOWN_ID;
                 counter.lCounterID = sCounterID;
                 counter.lCategoryID = Int((XmlElement)c.ParentNode, "ID");

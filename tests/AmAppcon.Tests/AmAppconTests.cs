@@ -293,6 +293,38 @@ namespace AmAppcon.Tests
         }
 
         [Fact]
+        public void ReadingAllCountersKeepsTheTreeCountersForTheFilter()
+        {
+            AmServerStandIn server;
+            AmSystem am = Connect(out server);
+            Assert.False(AmAppCon.AddAmSystemToTreeManager(am).HasError);
+            try
+            {
+                server.AddCounter("smot-disk", 20, 203, "Inodes", true);
+                StatValCounterInfoEx[] all;
+                Assert.False(AmTreeManager.GetStatvalCounterCategory(server.ServerUuid, "smot-disk", 20).GetCounters(out all).HasError);
+                Assert.Equal(3, all.Length);
+                Assert.Equal(5, AmTreeManager.GetStatvalCounterList(new StatvalCounterFilter()).Count);
+            }
+            finally
+            {
+                AmAppCon.RemoveAmSystemFromTreeManager(am);
+            }
+        }
+
+        [Fact]
+        public void CounterInfoErrorFailsTheCategoryCounterList()
+        {
+            AmServerStandIn server;
+            AmSystem am = Connect(out server);
+            server.AddCounter("smot-disk", 20, 203, "Inodes", false);
+            MOTInfo mot;
+            Assert.False(am.ManagedNodes.GetMOTInfo("smot-disk", out mot).HasError);
+            IList<StatValCounterInfoEx> counters;
+            Assert.True(mot.GetStatValueCountersPerCategory(20, out counters).HasError);
+        }
+
+        [Fact]
         public void DynamicCollectorFilterHoldsBackEventsOfOtherCollectors()
         {
             AmServerStandIn server;

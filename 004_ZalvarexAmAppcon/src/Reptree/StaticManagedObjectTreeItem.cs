@@ -270,7 +270,7 @@ namespace Zalvarex.Am.Appcon.Reptree {
                     }
                     // Only a null cache triggers a fetch; a failed fetch leaves it null, so the
                     // next call retries.
-                    ret = moti.GetMotConfigs(out m_configs);
+                    ret = moti.GetMoConfigs(out m_configs);
                     if(ret.HasError) {
                         return ret;
                     }

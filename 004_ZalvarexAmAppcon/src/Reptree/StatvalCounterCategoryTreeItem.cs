@@ -66,9 +66,6 @@ namespace Zalvarex.Am.Appcon.Reptree
                     returnValue = motInfo.GetStatValueCountersPerCategory(m_id, out m_countersEx);
                     if (returnValue.HasError)
                         return returnValue;
-
-                    // Clears any subset so readers fall back to the freshly loaded full list.
-                    m_counters = null;
                 }
             }
             return new ACReturn();
