@@ -130,18 +130,15 @@ public partial class _HistoryList : RTPage
   {
     base.OnPreRender( e );
 
-    // The helper script is registered once, on the first load. The check on the key prevents a
-    // duplicate block.
-    if( !IsPostBack )
+    // The helper script is registered on every request, postbacks included, because a registered
+    // block is not kept across postbacks. The check on the key prevents a duplicate block.
+    ClientScriptManager cs = ClientScript;
+    if( !cs.IsClientScriptBlockRegistered( "ChangesListScript" ) )
     {
-      ClientScriptManager cs = ClientScript;
-      if( !cs.IsClientScriptBlockRegistered( "ChangesListScript" ) )
-      {
-        StringBuilder sb = new StringBuilder( );
-        WriteJS( sb );
+      StringBuilder sb = new StringBuilder( );
+      WriteJS( sb );
 
-        cs.RegisterClientScriptBlock( GetType( ), "ChangesListScript", sb.ToString( ), true );
-      }
+      cs.RegisterClientScriptBlock( GetType( ), "ChangesListScript", sb.ToString( ), true );
     }
   }
 

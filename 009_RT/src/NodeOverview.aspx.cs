@@ -1759,7 +1759,7 @@ public class _NodeOverview : RTPage
         sb.AppendLine("function showCIRel(forNode, id) {");
         sb.AppendLine("var url = \"CIRelationConfig.aspx?sys_ciId=\" + id;");
         sb.AppendLine("if(!forNode)");
-        sb.AppendLine("url += \"&sys_ciType=" + (int)TELVAVEL.WMDL.CIRelation.SourceType.NODE + "\";");
+        sb.AppendLine("url += \"&sys_ciType=" + (int)TELVAVEL.WMDL.CIRelation.SourceType.MO + "\";");
         sb.AppendLine("window.open(url);");
         sb.AppendLine("return false;");
         sb.AppendLine("}//showCIRel");

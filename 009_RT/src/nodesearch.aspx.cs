@@ -120,16 +120,14 @@ public partial class _NodeSearch : WebCtrl.RTPage
     {
         base.OnPreRender(e);
 
-        if (!Page.IsPostBack)
+        // The script is registered on every request, postbacks included, because a registered block
+        // is not kept across postbacks. The context menu and report link depend on onContextMenu and
+        // showReport being defined.
+        if (!Page.ClientScript.IsClientScriptBlockRegistered("NodeSearchScript"))
         {
-            // The script is registered on first load only. The context menu and report link depend
-            // on onContextMenu and showReport being defined.
-            if (!Page.ClientScript.IsClientScriptBlockRegistered("NodeSearchScript"))
-            {
-                StringBuilder script = new StringBuilder();
-                WriteJS(script);
-                Page.ClientScript.RegisterClientScriptBlock(GetType(), "NodeSearchScript", script.ToString(), true);
-            }
+            StringBuilder script = new StringBuilder();
+            WriteJS(script);
+            Page.ClientScript.RegisterClientScriptBlock(GetType(), "NodeSearchScript", script.ToString(), true);
         }
     }
 
