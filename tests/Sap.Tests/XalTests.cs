@@ -83,10 +83,19 @@ namespace Sap.Tests
             BAPITID status = xal.GetTidByName("SM1", "System Availability", "Availability: SM1", "SM1");
             Assert.Equal("102", status.Mtclass);
             Assert.Equal(1, xal.GetActualAlertDataForMTE(status).Value);
-            Assert.Equal(0, xal.GetPerfData(status).Alrelevval);
             xal.Logoff();
             // After Logoff the proxy is gone: the catching methods return empty objects.
             Assert.Null(xal.GetPerfData(status).Alrelvaldt);
+        }
+
+        [Fact]
+        public void ErrorReturnReachesTheCaller()
+        {
+            XAL xal = Logon("init1234");
+            BAPITID status = xal.GetTidByName("SM1", "System Availability", "Availability: SM1", "SM1");
+            // A status MTE has no performance value: the error return is raised, not an empty value.
+            Exception ex = Assert.Throws<Exception>(delegate { xal.GetPerfData(status); });
+            Assert.Equal("MTE is not a performance attribute", ex.Message);
         }
 
         [Fact]

@@ -49,8 +49,9 @@ namespace TELVAVEL.WMSAP.SAP
             }
         }        
         /// <summary>
-        /// The call fills many outputs, but only the actual alert data is returned. On failure the
-        /// empty object created below is returned, not null.
+        /// The call fills many outputs, but only the actual alert data is returned. If the call
+        /// itself fails the empty object created below is returned, not null; an error or abort
+        /// return is raised to the caller.
         /// </summary>
         public BAPIALDATA GetActualAlertDataForMTE(BAPITID tid)
         {
@@ -91,7 +92,6 @@ namespace TELVAVEL.WMSAP.SAP
                     out Parent_Data,
                     out Parent_Tid,
                     out Ret);
-                this.CheckReturn(Ret);
             }
             catch (Exception ex)
             {
@@ -100,6 +100,7 @@ namespace TELVAVEL.WMSAP.SAP
                 Logger.Log.Error("Extindex: " + tid.Extindex + " Mtclass: " + tid.Mtclass + " Mtindex: " + tid.Mtindex + " Mtcname: " + tid.Mtmcname + " Mtnumrange: " + tid.Mtnumrange + " Msysid: " + tid.Mtsysid + " Mtuid: " + tid.Mtuid);
                 Logger.Log.Error("XAL::GetActualAlertDataForMTE", ex);
             }
+            this.CheckReturn(Ret);
             return Actual_Alert_Data;
         }
 
@@ -139,35 +140,35 @@ namespace TELVAVEL.WMSAP.SAP
         /// <returns></returns>
         public BAPIAIDTable GetAlertDataforMTE(BAPITID tid)
         {
-            // Created before the try block, so even after an exception the caller gets an empty
-            // table, never null.
+            // Created before the try block, so even after an exception in the call the caller gets
+            // an empty table, never null.
             BAPIAIDTable Alert_Tables = new BAPIAIDTable();
+            BAPIRET2 Ret = new BAPIRET2();
             try
             {
-                BAPIRET2 Ret = new BAPIRET2();
                 this._proxy.Bapi_System_Mte_Getalerts(
                     this._user, 
                     tid, 
                     out Ret, 
                     ref Alert_Tables);
-                this.CheckReturn(Ret);
             }
             catch (Exception ex)
             {
                 Logger.Log.Error("Extindex: " + tid.Extindex + " Mtclass: " + tid.Mtclass + " Mtindex: " + tid.Mtindex + " Mtcname: " + tid.Mtmcname + " Mtnumrange: " + tid.Mtnumrange + " Msysid: " + tid.Mtsysid + "Mtuid: " + tid.Mtuid);
                 Logger.Log.Error("XAL::GetAlertDataforMTE", ex);                
             }
+            this.CheckReturn(Ret);
             return Alert_Tables;
         }
 
         public AlertDetail GetAlertDetails(BAPIAID aid)
         {
-            // Each part of the detail is created before the call, so a failed call still returns
-            // an object whose members are not null.
+            // Each part of the detail is created before the call, so a call that throws still
+            // returns an object whose members are not null.
             AlertDetail ad = new AlertDetail();        
+            BAPIRET2 Ret = new BAPIRET2();
             try
             {                        
-                BAPIRET2 Ret = new BAPIRET2();
                 ad.alert = new BAPIALERT();
                 ad.tid = new BAPITID();
                 ad.time = new BAPIALDATE();
@@ -177,12 +178,12 @@ namespace TELVAVEL.WMSAP.SAP
                 
                 // The two empty strings are passed as they stand to the detail call.
                 _proxy.Bapi_System_Alert_Getdetails(aid, _user, "", "", out ad.alert, out Ret, out ad.tid, out ad.time, out ad.data, out ad.message, out ad.rawmessage);
-                CheckReturn(Ret);                                
             }
             catch (Exception ex)
             {
                 Logger.Log.Error("XAL::GetAlertDetails", ex);                
             }
+            CheckReturn(Ret);
             return ad;
         }
 
@@ -221,7 +222,7 @@ namespace TELVAVEL.WMSAP.SAP
         
         /// <summary>
         /// This makes the same call as GetActualAlertDataForMTE but keeps all outputs. Every member
-        /// is set first, so a failed call leaves empty objects rather than nulls.
+        /// is set first, so a call that throws leaves empty objects rather than nulls.
         /// </summary>
         public MTEData GetDataForMTE(BAPITID tid)
         {
@@ -264,12 +265,12 @@ namespace TELVAVEL.WMSAP.SAP
                     out mteData.Parent_Data, 
                     out mteData.Parent_Tid, 
                     out Ret);
-                this.CheckReturn(Ret);
             }
             catch (Exception ex)
             {
                 Logger.Log.Error("XAL::GetAlertDataforMTE", ex);
             }
+            this.CheckReturn(Ret);
             return mteData;
         }
 
@@ -285,13 +286,12 @@ namespace TELVAVEL.WMSAP.SAP
                     ref ret, 
                     ref rsparams, 
                     ref z1equi01s);
-                this.CheckReturn(ret);
-
             }
             catch (Exception ex)
             {
                 Logger.Log.Error("XAL::GetEquipmentDetail", ex);
             }
+            this.CheckReturn(ret);
         }
 
         public BAPIMSPROP GetMonitorSetProperties(BAPIMSNAME monitorSetName)
@@ -302,13 +302,13 @@ namespace TELVAVEL.WMSAP.SAP
             try
             {
                 this._proxy.Bapi_System_Ms_Getdetails(_user, monitorSetName, out Ms_Prop, out Ret);
-                this.CheckReturn(Ret);
             }
             catch (Exception ex)
             {
                 Logger.Log.Error("Monitorset Name: " + monitorSetName.Name);
                 Logger.Log.Error("XAL::GetMonitorSetProperties", ex);
             }
+            this.CheckReturn(Ret);
             return Ms_Prop;
         }
 
@@ -337,13 +337,13 @@ namespace TELVAVEL.WMSAP.SAP
             try
             {
                 this._proxy.Bapi_System_Mte_Getperfcurval(_user, tid, out PerfData, out Ret);
-                this.CheckReturn(Ret);
             }
             catch (Exception ex)
             {
                 Logger.Log.Error("Extindex: " + tid.Extindex + " Mtclass: " + tid.Mtclass + " Mtindex: " + tid.Mtindex + " Mtcname: " + tid.Mtmcname + " Mtnumrange: " + tid.Mtnumrange + " Msysid: " + tid.Mtsysid + "Mtuid: " + tid.Mtuid);
                 Logger.Log.Error("XAL::GetPerfData", ex);
             }
+            this.CheckReturn(Ret);
             return PerfData;
         }
 
@@ -367,13 +367,13 @@ namespace TELVAVEL.WMSAP.SAP
             try
             {
                 this._proxy.Bapi_System_Mte_Getperfprop(_user, tid, out PerfProp, out Ret);
-                this.CheckReturn(Ret);
             }
             catch (Exception ex)
             {
                 Logger.Log.Error("Extindex: " + tid.Extindex + " Mtclass: " + tid.Mtclass + " Mtindex: " + tid.Mtindex + " Mtcname: " + tid.Mtmcname + " Mtnumrange: " + tid.Mtnumrange + " Msysid: " + tid.Mtsysid + "Mtuid: " + tid.Mtuid);
                 Logger.Log.Error("XAL::GetPerfProp", ex);
             }
+            this.CheckReturn(Ret);
             return PerfProp;
         }
 
@@ -427,18 +427,17 @@ namespace TELVAVEL.WMSAP.SAP
 
         private void CheckReturn(BAPIRET2 ret)
         {
-            // Only error ("E") and abort ("A") messages are logged, and only at Info level. No
-            // exception is raised, so a failed return never stops the caller or reaches its catch
-            // block.
+            // An error ("E") or abort ("A") message is raised with its text, so the caller's catch
+            // block sees the failure.
             if ((ret.Type == "E") | (ret.Type == "A"))
             {
-                Logger.Log.Info("XAL::CheckReturn: " + ret.Message);
+                throw new Exception(ret.Message);
             }
         }
 
         private void CheckReturn(BAPIRET2Table ret)
         {
-            // Each entry is checked in turn. An empty table logs nothing.
+            // Each entry is checked in turn. An empty table raises nothing.
             foreach (BAPIRET2 tmpTable in ret)
             {
                 this.CheckReturn(tmpTable);
@@ -467,7 +466,7 @@ namespace TELVAVEL.WMSAP.SAP
                     " SYSNR=" + systemnr.ToString());
                 this.Logon();
                 // Status becomes true only after both the proxy is built and Logon returns. A
-                // logon error return is only logged by CheckReturn and does not make Status false.
+                // logon error return is raised by CheckReturn and makes Status false.
                 _status = true;
             }
             catch (Exception exc)
