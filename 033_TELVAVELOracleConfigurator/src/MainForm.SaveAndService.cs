@@ -315,9 +315,8 @@ namespace TELVAVEL.Oracle.Configurator
         }
 
         /// <summary>
-        /// Starts the service and then polls its state until it reads "Running". There is no delay
-        /// or timeout, so the UI thread is blocked until that state is reached or an exception ends
-        /// the loop.
+        /// Starts the service and waits up to 30 seconds for it to read "Running"; a service that
+        /// does not get there ends in the timeout error shown in the status line.
         /// </summary>
         private void StartProcess(String processName)
         {
@@ -330,12 +329,8 @@ namespace TELVAVEL.Oracle.Configurator
                 {
                     ctlService.Start();
                 }
-                String status = "";
-                while (status != "Running")
-                {
-                    status = GetProcessState(processName).ToString();
-                    SetStatus(status);
-                }
+                ctlService.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
+                SetStatus(GetProcessState(processName).ToString());
             }
             catch (Exception ex)
             {
@@ -352,8 +347,8 @@ namespace TELVAVEL.Oracle.Configurator
         }
 
         /// <summary>
-        /// Polls the service state until it reads "Stopped", with the same blocking loop as
-        /// StartProcess.
+        /// Stops the service and waits up to 30 seconds for it to read "Stopped", as StartProcess
+        /// waits for "Running".
         /// </summary>
         private void StopProcess(String processName)
         {
@@ -369,12 +364,8 @@ namespace TELVAVEL.Oracle.Configurator
                     }
                 }
 
-                String status = "";
-                while (status != "Stopped")
-                {
-                    status = GetProcessState(processName).ToString();
-                    SetStatus(status);
-                }
+                ctlService.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                SetStatus(GetProcessState(processName).ToString());
             }
             catch (Exception ex)
             {

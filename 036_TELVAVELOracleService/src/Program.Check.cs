@@ -897,7 +897,7 @@ namespace TELVAVEL.Oracle.Service
                                                                   monitoringServerBufferCacheBufferReads.NMMOT + " : " +
                                                                   monitoringServerBufferCacheBufferReads.Attribute);
                                             property = managedObject.Properties[0];
-                                            property.Value = bufferData.BufferReads.ToString();
+                                            property.Value = bufferData.BufferReadsGets.ToString();
                                             property.Status = "1";
                                             property.Timestamp = DateTime.Now.ToString();
                                         }
@@ -946,7 +946,7 @@ namespace TELVAVEL.Oracle.Service
                                                                   monitoringServerBufferCacheBufferReads.NMMOT + " : " +
                                                                   monitoringServerBufferCacheBufferReads.Attribute);
                                             property = managedObject.Properties[0];
-                                            property.Value = bufferData.PhysicalWrites.ToString();
+                                            property.Value = bufferData.HitRatioReads.ToString();
                                             property.Status = "1";
                                             property.Timestamp = DateTime.Now.ToString();
                                         }
@@ -962,7 +962,7 @@ namespace TELVAVEL.Oracle.Service
                                                                   monitoringServerBufferCacheBufferReads.NMMOT + " : " +
                                                                   monitoringServerBufferCacheBufferReads.Attribute);
                                             property = managedObject.Properties[0];
-                                            property.Value = bufferData.PhysicalWrites.ToString();
+                                            property.Value = bufferData.HitRatioReadsGets.ToString();
                                             property.Status = "1";
                                             property.Timestamp = DateTime.Now.ToString();
                                         }
@@ -978,7 +978,7 @@ namespace TELVAVEL.Oracle.Service
                                                                   monitoringServerBufferCacheBufferReads.NMMOT + " : " +
                                                                   monitoringServerBufferCacheBufferReads.Attribute);
                                             property = managedObject.Properties[0];
-                                            property.Value = bufferData.PhysicalWrites.ToString();
+                                            property.Value = bufferData.BufferBusyWaits.ToString();
                                             property.Status = "1";
                                             property.Timestamp = DateTime.Now.ToString();
                                         }
@@ -994,7 +994,7 @@ namespace TELVAVEL.Oracle.Service
                                                                   monitoringServerBufferCacheBufferReads.NMMOT + " : " +
                                                                   monitoringServerBufferCacheBufferReads.Attribute);
                                             property = managedObject.Properties[0];
-                                            property.Value = bufferData.PhysicalWrites.ToString();
+                                            property.Value = bufferData.BufferBusyWaitTime.ToString();
                                             property.Status = "1";
                                             property.Timestamp = DateTime.Now.ToString();
                                         }
@@ -1011,7 +1011,7 @@ namespace TELVAVEL.Oracle.Service
                                                                   monitoringServerBufferCacheBufferReads.NMMOT + " : " +
                                                                   monitoringServerBufferCacheBufferReads.Attribute);
                                             property = managedObject.Properties[0];
-                                            property.Value = bufferData.PhysicalWrites.ToString();
+                                            property.Value = bufferData.BufferBusyWaits_LogicalReadGets.ToString();
                                             property.Status = "1";
                                             property.Timestamp = DateTime.Now.ToString();
                                         }
@@ -1027,7 +1027,7 @@ namespace TELVAVEL.Oracle.Service
                                                                   monitoringServerBufferCacheBufferReads.NMMOT + " : " +
                                                                   monitoringServerBufferCacheBufferReads.Attribute);
                                             property = managedObject.Properties[0];
-                                            property.Value = bufferData.PhysicalWrites.ToString();
+                                            property.Value = bufferData.BufferBusyWaitTime_Waits.ToString();
                                             property.Status = "1";
                                             property.Timestamp = DateTime.Now.ToString();
                                         }
@@ -2350,7 +2350,7 @@ namespace TELVAVEL.Oracle.Service
                                                                       datafileName + " : " +
                                                                       monitoringDatafile3.Attribute);
                                                 property = managedObject.Properties[0];
-                                                property.Value = datafile3.CheckpointTime.ToString();
+                                                property.Value = datafile3.CheckpointChange.ToString();
                                                 property.Status = "1";
                                                 property.Timestamp = DateTime.Now.ToString();
                                             }
