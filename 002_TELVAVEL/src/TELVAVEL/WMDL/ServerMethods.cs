@@ -1358,8 +1358,8 @@ namespace TELVAVEL.WMDL
             cnd[ObjectKeys.ATTROBJECT_ID].eq((int)Module.SitemapModificationRight);
             AttrVector groups = new AttrVector();
             foreach (IdNameItem group in user.GroupList)
-                groups.Add(group.id);
-            cnd[ERM_XERMUSERRIGHTS_LAY_ATTR.USERGRPREF].eq(groups);
+                groups.push_back(group.id);
+            cnd[ERM_XERMUSERRIGHTS_LAY_ATTR.USERGRPREF].is_in(groups);
             AttrVector vct = server.get(filter, cnd);
             // With no rights record for one of the user's groups, sitemaps are not shown.
             if (vct.size() == 0)
